@@ -1,0 +1,13 @@
+using System.Xml.Serialization;
+using SharpOnvifCommon.Xml;
+
+namespace SharpOnvifClient.AccessControl
+{
+    /// <summary>
+    /// Empty reply: its root element alone confirms the change.
+    /// </summary>
+    [XmlRoot("ModifyAccessPointResponse", Namespace="http://www.onvif.org/ver10/accesscontrol/wsdl")]
+    public class ModifyAccessPointResponse : XmlContract
+    {
+    }
+}

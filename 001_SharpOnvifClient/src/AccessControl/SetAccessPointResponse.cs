@@ -1,0 +1,26 @@
+using System.Xml.Serialization;
+using SharpOnvifCommon;
+using SharpOnvifCommon.Xml;
+using SharpOnvifCommon.Advanced;
+using SharpOnvifCommon.Transport;
+using SharpOnvifCommon.Serialization;
+using Tx_Advanced = SharpOnvifCommon.Internal.Advanced;
+using Tx_Transport = SharpOnvifCommon.Internal.Transport;
+using Tx_Serialization = SharpOnvifCommon.Internal.Serialization;
+
+namespace SharpOnvifClient.AccessControl
+{
+	/// <summary>
+	/// Create an access point.
+	/// </summary>
+	[XmlRoot("SetAccessPointResponse", Namespace = "http://www.onvif.org/ver10/accesscontrol/wsdl")]
+	public class SetAccessPointResponse : XmlContract
+	{
+		/// <summary>
+		/// The response body is empty; receiving it means the call succeeded.
+		/// </summary>
+		public SetAccessPointResponse()
+		{
+		}
+	}
+}

@@ -1,0 +1,11 @@
+using SharpOnvifCommon.Xml;
+using System.Xml.Serialization;
+
+namespace SharpOnvifClient.AdvancedSecurity
+{
+    /// <remarks/>
+    [XmlRoot("DeleteCertPathValidationPolicyResponse", Namespace = "http://www.onvif.org/ver10/advancedsecurity/wsdl")]
+    public class DeleteCertPathValidationPolicyResponse : XmlContract
+    {
+    }
+}

@@ -1,0 +1,57 @@
+using SharpOnvifCommon.Xml;
+using System.CodeDom.Compiler;
+using System.Xml;
+using System.Xml.Serialization;
+
+namespace SharpOnvifClient.Analytics
+{
+	/// <summary>
+	/// Asks for the analytics modules that currently sit in the given configuration.
+	/// </summary>
+	[XmlRoot("GetAnalyticsModules", Namespace = "http://www.onvif.org/ver20/analytics/wsdl")]
+	public class GetAnalyticsModulesRequest : XmlContract
+	{
+		private string configurationTokenField;
+
+		[XmlElement(Order = 0)]
+		public string ConfigurationToken
+		{
+			get
+			{
+				return this.configurationTokenField;
+			}
+			set
+			{
+				this.configurationTokenField = value;
+			}
+		}
+
+
+		public GetAnalyticsModulesRequest()
+		{
+		}
+
+		public GetAnalyticsModulesRequest(string configurationToken)
+		{
+			this.configurationTokenField = configurationToken;
+		}
+
+
+		protected override void WriteXmlContent(IXmlWriter writer)
+		{
+			writer.WriteElementString("http://www.onvif.org/ver20/analytics/wsdl", "ConfigurationToken", this.configurationTokenField);
+		}
+
+		protected override bool ReadXmlElement(IXmlReader reader)
+		{
+			// The local name and the namespace must both match; anything else is reported as not
+			// handled.
+			if (reader.LocalName == "ConfigurationToken" && !(reader.NamespaceUri != "http://www.onvif.org/ver20/analytics/wsdl"))
+			{
+				this.configurationTokenField = reader.ReadElementText();
+				return true;
+			}
+			return false;
+		}
+	}
+}

@@ -1,0 +1,56 @@
+using SharpOnvifCommon.Xml;
+using System.CodeDom.Compiler;
+using System.Xml;
+using System.Xml.Serialization;
+
+namespace SharpOnvifClient.Analytics
+{
+	/// <summary>
+	/// Asks which rule types the given configuration supports.
+	/// </summary>
+	[XmlRoot("GetSupportedRules", Namespace = "http://www.onvif.org/ver20/analytics/wsdl")]
+	public class GetSupportedRulesRequest : XmlContract
+	{
+		private string configurationTokenField;
+
+		[XmlElement(Order = 0)]
+		public string ConfigurationToken
+		{
+			get
+			{
+				return this.configurationTokenField;
+			}
+			set
+			{
+				this.configurationTokenField = value;
+			}
+		}
+
+
+		public GetSupportedRulesRequest()
+		{
+		}
+
+		public GetSupportedRulesRequest(string configurationToken)
+		{
+			this.configurationTokenField = configurationToken;
+		}
+
+
+		protected override void WriteXmlContent(IXmlWriter writer)
+		{
+			writer.WriteElementString("http://www.onvif.org/ver20/analytics/wsdl", "ConfigurationToken", this.configurationTokenField);
+		}
+
+		protected override bool ReadXmlElement(IXmlReader reader)
+		{
+			// Reads the token only from the analytics namespace; any other element returns false.
+			if (reader.LocalName == "ConfigurationToken" && !(reader.NamespaceUri != "http://www.onvif.org/ver20/analytics/wsdl"))
+			{
+				this.configurationTokenField = reader.ReadElementText();
+				return true;
+			}
+			return false;
+		}
+	}
+}

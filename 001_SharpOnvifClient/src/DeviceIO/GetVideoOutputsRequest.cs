@@ -1,0 +1,11 @@
+using System.Xml.Serialization;
+using SharpOnvifCommon.Xml;
+
+namespace SharpOnvifClient.DeviceIO;
+
+/// <summary>
+/// Empty request; the root element alone selects the operation.
+/// </summary>
+[System.Xml.Serialization.XmlRootAttribute("GetVideoOutputs", Namespace="http://www.onvif.org/ver10/deviceIO/wsdl")]
+public class GetVideoOutputsRequest : XmlContract {
+}

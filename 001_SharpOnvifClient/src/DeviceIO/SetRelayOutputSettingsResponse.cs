@@ -1,0 +1,13 @@
+using SharpOnvifCommon.Xml;
+using SharpOnvifCommon.Onvif;
+using System.Xml.Serialization;
+
+namespace SharpOnvifClient.DeviceIO;
+
+/// <summary>
+/// Response with no content of its own.
+/// </summary>
+[XmlRoot("SetRelayOutputSettingsResponse", Namespace="http://www.onvif.org/ver10/deviceIO/wsdl")]
+public class SetRelayOutputSettingsResponse : XmlContract
+{
+}

@@ -1,0 +1,14 @@
+using System.Diagnostics.CodeAnalysis;
+using System.Xml.Serialization;
+using SharpOnvifCommon.Xml;
+
+namespace SharpOnvifClient.DeviceMgmt;
+
+/// <summary>
+/// Empty request body; the root element alone names the operation.
+/// </summary>
+[XmlRoot("GetUsers", Namespace = "http://www.onvif.org/ver10/device/wsdl")]
+public class GetUsersRequest : XmlContract
+{
+    public GetUsersRequest() { }
+}

@@ -1,0 +1,14 @@
+using System.Diagnostics.CodeAnalysis;
+using System.Xml.Serialization;
+using SharpOnvifCommon.Xml;
+
+namespace SharpOnvifClient.DeviceMgmt;
+
+/// <summary>
+/// Empty request body; the root element alone names the operation.
+/// </summary>
+[XmlRoot("GetWsdlUrl", Namespace = "http://www.onvif.org/ver10/device/wsdl")]
+public class GetWsdlUrlRequest : XmlContract
+{
+    public GetWsdlUrlRequest() { }
+}

@@ -1,0 +1,14 @@
+using System.Diagnostics.CodeAnalysis;
+using System.Xml.Serialization;
+using SharpOnvifCommon.Xml;
+
+namespace SharpOnvifClient.DeviceMgmt;
+
+/// <summary>
+/// Empty response body; only the root element is expected back.
+/// </summary>
+[XmlRoot("LoadCACertificatesResponse", Namespace = "http://www.onvif.org/ver10/device/wsdl")]
+public class LoadCACertificatesResponse : XmlContract
+{
+    public LoadCACertificatesResponse() { }
+}

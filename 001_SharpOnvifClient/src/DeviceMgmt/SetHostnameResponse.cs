@@ -1,0 +1,16 @@
+using SharpOnvifCommon.Xml;
+using System.Xml.Serialization;
+
+namespace SharpOnvifClient.DeviceMgmt
+{
+    /// <summary>
+    /// Empty response; acknowledgement only.
+    /// </summary>
+    [XmlRoot("SetHostnameResponse", Namespace = "http://www.onvif.org/ver10/device/wsdl")]
+    public class SetHostnameResponse : XmlContract
+    {
+        public SetHostnameResponse()
+        {
+        }
+    }
+}

@@ -1,0 +1,15 @@
+namespace SharpOnvifClient.DoorControl;
+
+using System.Xml;
+using SharpOnvifCommon.Xml;
+
+// Generated C# code from the XML Schema.
+
+[System.Xml.Serialization.XmlRoot("LockOpenReleaseDoorResponse", Namespace="http://www.onvif.org/ver10/doorcontrol/wsdl")]
+public partial class LockOpenReleaseDoorResponse : XmlContract {
+    /// <summary>
+    /// Empty response; the root element is the reply to the release request.
+    /// </summary>
+    public LockOpenReleaseDoorResponse() {
+    }
+}

@@ -1,0 +1,15 @@
+using SharpOnvifCommon.Xml;
+
+namespace SharpOnvifClient.Media
+{
+    /// <summary>
+    /// Empty reply. It carries no content, only confirms the removal.
+    /// </summary>
+    [System.Xml.Serialization.XmlRoot("RemoveVideoAnalyticsConfigurationResponse", Namespace = "http://www.onvif.org/ver10/media/wsdl")]
+    public class RemoveVideoAnalyticsConfigurationResponse : XmlContract
+    {
+        public RemoveVideoAnalyticsConfigurationResponse()
+        {
+        }
+    }
+}

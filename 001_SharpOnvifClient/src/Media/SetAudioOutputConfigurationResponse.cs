@@ -1,0 +1,15 @@
+using SharpOnvifCommon.Xml;
+
+namespace SharpOnvifClient.Media
+{
+    /// <summary>
+    /// Empty reply. It carries no content, only confirms the change.
+    /// </summary>
+    [System.Xml.Serialization.XmlRoot("SetAudioOutputConfigurationResponse", Namespace = "http://www.onvif.org/ver10/media/wsdl")]
+    public class SetAudioOutputConfigurationResponse : XmlContract
+    {
+        public SetAudioOutputConfigurationResponse()
+        {
+        }
+    }
+}

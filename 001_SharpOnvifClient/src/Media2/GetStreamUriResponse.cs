@@ -1,0 +1,55 @@
+using System.Xml.Serialization;
+
+using SharpOnvifCommon.Xml;
+
+namespace SharpOnvifClient.Media2;
+
+/// <remarks />
+[XmlRoot(Namespace = "http://www.onvif.org/ver20/media/wsdl")]
+public class GetStreamUriResponse
+    : XmlContract
+{
+    private string? uriField;
+
+    /// <remarks />
+    [XmlElement(Order = 0, DataType = "anyURI")]
+    public string? Uri
+    {
+        get => uriField;
+        set => uriField = value;
+    }
+
+    public GetStreamUriResponse()
+    {
+    }
+
+    public GetStreamUriResponse(
+        string? uri)
+    {
+        uriField = uri;
+    }
+
+    protected override void WriteXmlContent(IXmlWriter writer)
+    {
+        writer.WriteElementString(
+            "http://www.onvif.org/ver20/media/wsdl",
+            "Uri",
+            uriField);
+    }
+
+    /// <summary>
+    /// The stream URI is taken as text without validation; a repeated Uri element overwrites the
+    /// earlier one.
+    /// </summary>
+    protected override bool ReadXmlElement(IXmlReader reader)
+    {
+        if (reader.LocalName == "Uri" &&
+            reader.NamespaceUri == "http://www.onvif.org/ver20/media/wsdl")
+        {
+            uriField = reader.ReadElementText();
+            return true;
+        }
+
+        return false;
+    }
+}

@@ -1,0 +1,48 @@
+namespace SharpOnvifClient.Schedule;
+
+using System;
+using System.Xml;
+using System.Xml.Serialization;
+using System.Linq;
+using SharpOnvifCommon.Xml;
+using SharpOnvifCommon.Onvif;
+/// <summary>
+/// Holds unknown elements found inside a time period so they survive a round trip.
+/// </summary>
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schedule/wsdl")]
+public class TimePeriodExtension : SharpOnvifCommon.Xml.XmlContract {
+    
+    private System.Xml.XmlElement[] anyField;
+    
+    [System.Xml.Serialization.XmlAnyElementAttribute(Order=0)]
+    public System.Xml.XmlElement[] Any {
+        get {
+            return this.anyField;
+        }
+        set {
+            this.anyField = value;
+        }
+    }
+
+    protected override string XmlTypeName => "TimePeriodExtension";
+    protected override string XmlTypeNamespace => "http://www.onvif.org/ver10/schedule/wsdl";
+
+    protected override void WriteXmlContent(SharpOnvifCommon.Xml.IXmlWriter writer) {
+        writer.WriteAny(anyField);
+    }
+
+    /// <summary>
+    /// Every child element is accepted and stored.
+    /// </summary>
+    protected override bool ReadXmlElement(SharpOnvifCommon.Xml.IXmlReader reader) {
+        reader.Append(ref anyField, reader.ReadAnyElement());
+        return true;
+    }
+
+    /// <summary>
+    /// Trims the stored element array to the number of elements actually read.
+    /// </summary>
+    protected override void EndXmlRead(SharpOnvifCommon.Xml.IXmlReader reader) {
+        reader.Trim(ref anyField);
+    }
+}

@@ -1,0 +1,902 @@
+using cOpen.Common;
+using cOpen.Config;
+using cOpen.GFigure.Models;
+using cOpen.Protocol;
+using cOpen.Protocol.DataStructs;
+using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Net;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Windows;
+using UserRun.Base;
+using UserRun.ViewModels;
+
+namespace UserRun.Models
+{
+	public class ParamManager
+	{
+		public IPAddress DevIP;
+
+		public tag_setup TagSetup;
+
+		public Meter _Meter;
+
+		public byte[] TotalLevelData = new byte[10080];
+
+		public byte[] TotalCameraData = new byte[10080];
+
+		public List<PageData> ListInputPageDta = new List<PageData>();
+
+		public List<PageData> ListOutputPageData = new List<PageData>();
+
+		public List<PageData> ListAutoMixerPageData = new List<PageData>();
+
+		public List<PageData> ListMainMixerPageData = new List<PageData>();
+
+		public EnumDeviceType_old DeviceType;
+
+		public bool IsShowCmd = true;
+
+		public bool IsSendToDevice = true;
+
+		public bool IsChangeBySelf = true;
+
+		public object IsGroupValueChanged = false;
+
+		private System.Timers.Timer timer = new System.Timers.Timer();
+
+		public CameraSetting CameraSetting;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private List<BaseParam> dspParamList;
+
+		public Dictionary<cOpen.Config.DSPType, Type> TypeDic;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private Dictionary<string, List<BaseParam>> dspParamDic;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private Dictionary<string, NotifyValueInfo> indexDspParamDic;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private Dictionary<int, BaseParam> indexToParamDic;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private Dictionary<INotifyValue, NotifyValueInfo> notifyValueDic;
+
+		private int currentInputChanIndex;
+
+		private int currentOutputChanIndex;
+
+		public List<BaseParam> DspParamList
+		{
+			[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
+			get
+			{
+				return dspParamList;
+			}
+			[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
+			private set
+			{
+				dspParamList = value;
+			}
+		}
+
+		public Dictionary<string, List<BaseParam>> DspParamDic
+		{
+			[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
+			get
+			{
+				return dspParamDic;
+			}
+			[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
+			private set
+			{
+				dspParamDic = value;
+			}
+		}
+
+		public Dictionary<string, NotifyValueInfo> IndexDspParamDic
+		{
+			[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
+			get
+			{
+				return indexDspParamDic;
+			}
+			[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
+			private set
+			{
+				indexDspParamDic = value;
+			}
+		}
+
+		public Dictionary<int, BaseParam> IndexToParamDic
+		{
+			[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
+			get
+			{
+				return indexToParamDic;
+			}
+			[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
+			private set
+			{
+				indexToParamDic = value;
+			}
+		}
+
+		public Dictionary<INotifyValue, NotifyValueInfo> NotifyValueDic
+		{
+			[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
+			get
+			{
+				return notifyValueDic;
+			}
+			[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
+			private set
+			{
+				notifyValueDic = value;
+			}
+		}
+
+		public int CurrentInputChanIndex
+		{
+			[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
+			get
+			{
+				return currentInputChanIndex;
+			}
+			[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
+			set
+			{
+				// The channel-changed notice is raised only when the index actually changes. It
+				// requires a message manager registered for DevIP.
+				if (currentInputChanIndex != value)
+				{
+					currentInputChanIndex = value;
+					HelperCollection.DicMsgManager[DevIP].NotifyCurrentInputChanChanged(value);
+				}
+			}
+		}
+
+		public int CurrentOutputChanIndex
+		{
+			[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
+			get
+			{
+				return currentOutputChanIndex;
+			}
+			[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
+			set
+			{
+				if (currentOutputChanIndex != value)
+				{
+					currentOutputChanIndex = value;
+					HelperCollection.DicMsgManager[DevIP].NotifyCurrentOutputChanChanged(value);
+				}
+			}
+		}
+
+		public void InitParam(IPAddress devIp)
+		{
+			DevIP = devIp;
+			DspParamList = new List<BaseParam>();
+			DspParamDic = new Dictionary<string, List<BaseParam>>();
+			IndexToParamDic = new Dictionary<int, BaseParam>();
+			IndexDspParamDic = new Dictionary<string, NotifyValueInfo>();
+			CameraSetting = new CameraSetting(devIp);
+			Assembly executingAssembly = Assembly.GetAssembly(typeof(BaseParam));
+			foreach (DSPConfig dspConfig in ConfigBase.DspConfigs)
+			{
+				// The param class is looked up by name from the config's DspType. Config entries
+				// with no matching type are skipped silently.
+				string text = "Tw.U64.UserRun.ViewModels." + dspConfig.DspType;
+				Type type = executingAssembly.GetType(text, throwOnError: false);
+				if (type == null)
+				{
+					continue;
+				}
+				if (!DspParamDic.ContainsKey(dspConfig.DspName))
+				{
+					DspParamDic.Add(dspConfig.DspName, new List<BaseParam>());
+				}
+				// These names get one shared instance, and its DspIndex is taken as is from the
+				// config.
+				if (dspConfig.DspName == "Param.InputCfg" || dspConfig.DspName == "Param.OutputCfg" || dspConfig.DspName == "Param.mixerCfg" || dspConfig.DspName == "Param.VideoMixer" || dspConfig.DspName == "Param.InputChan" || dspConfig.DspName == "Param.SetInputLinker" || dspConfig.DspName == "Param.InputDanCfg" || dspConfig.DspName == "Param.ExtSysCfg" || dspConfig.DspName == "Param.SysCfg" || dspConfig.DspName == "Param.LMCCfg" || dspConfig.DspName == "Param.OutputChan")
+				{
+					BaseParam baseParam = (BaseParam)executingAssembly.CreateInstance(text);
+					baseParam.DevIP = devIp;
+					// SetCompileFiledList must run before CompileFiledList is read below to build
+					// the lookup keys.
+					MethodInfo method = executingAssembly.GetType(text).GetMethod("SetCompileFiledList");
+					method.Invoke(baseParam, null);
+					baseParam.Name = dspConfig.DspName;
+					baseParam.InputType = dspConfig.InputType;
+					baseParam.InputTypeEn = dspConfig.InputTypeEn;
+					baseParam.Tag = dspConfig.Tag;
+					baseParam.TagEn = dspConfig.TagEn;
+					DspParamDic[dspConfig.DspName].Add(baseParam);
+					baseParam.DspIndex = dspConfig.DspIndex;
+					DspParamList.Add(baseParam);
+					{
+						foreach (NotifyValueInfo compileFiled in baseParam.CompileFiledList)
+						{
+							// Lookup key is DspIndex followed by the field index padded to two
+							// digits, plus the first item index padded to two digits for
+							// collection fields. For example, DspIndex 120, field 3 and item 5
+							// give "1200305". AnalySisDevParam rebuilds keys the same way, so the
+							// two formats must stay in step.
+							string text2 = compileFiled.Param.DspIndex + ((compileFiled.FieldInfo.FieldIndex < 10) ? ("0" + compileFiled.FieldInfo.FieldIndex) : compileFiled.FieldInfo.FieldIndex.ToString());
+							if (compileFiled.FieldInfo.Type == CompileFiledType.Collection)
+							{
+								int num = compileFiled.FieldInfo.ItemIndexs[0];
+								text2 += ((num < 10) ? ("0" + num) : num.ToString());
+							}
+							// When two fields produce the same key, the first one registered wins
+							// and later ones cannot be reached through IndexDspParamDic.
+							if (!IndexDspParamDic.ContainsKey(text2))
+							{
+								IndexDspParamDic.Add(text2, compileFiled);
+							}
+						}
+						continue;
+					}
+				}
+				// These names get one instance per channel, up to TOTALINPUTNUM. Each uses
+				// DspIndex base + channel, so neighbouring channels differ by 1 in DspIndex.
+				if (dspConfig.DspName == "Param.InputInputChan" || dspConfig.DspName == "Param.Compressor" || dspConfig.DspName == "Param.Limiter" || dspConfig.DspName == "Param.OutputOutputChan" || dspConfig.DspName == "Param.OutputLimiter" || dspConfig.DspName == "Param.NetWorkChan" || dspConfig.DspName == "Param.USBCInputMixer" || dspConfig.DspName == "Param.USBCOutputMixer" || dspConfig.DspName == "Param.BluetoothInputMixer" || dspConfig.DspName == "Param.BluetoothOutputMixer" || dspConfig.DspName == "Param.PlayFileOutputMixer")
+				{
+					for (int i = 0; i < DSPParamConfigCollection.DicDSPParamConfig[DevIP].TOTALINPUTNUM; i++)
+					{
+						BaseParam baseParam2 = (BaseParam)executingAssembly.CreateInstance(text);
+						baseParam2.DevIP = devIp;
+						MethodInfo method2 = executingAssembly.GetType(text).GetMethod("SetCompileFiledList");
+						method2.Invoke(baseParam2, null);
+						baseParam2.Name = dspConfig.DspName;
+						baseParam2.InputType = dspConfig.InputType;
+						baseParam2.InputTypeEn = dspConfig.InputTypeEn;
+						baseParam2.Tag = dspConfig.Tag;
+						baseParam2.TagEn = dspConfig.TagEn;
+						DspParamDic[dspConfig.DspName].Add(baseParam2);
+						baseParam2.DspIndex = dspConfig.DspIndex + i;
+						baseParam2.ChnnIndex = i;
+						DspParamList.Add(baseParam2);
+						foreach (NotifyValueInfo compileFiled2 in baseParam2.CompileFiledList)
+						{
+							string text3 = compileFiled2.Param.DspIndex + ((compileFiled2.FieldInfo.FieldIndex < 10) ? ("0" + compileFiled2.FieldInfo.FieldIndex) : compileFiled2.FieldInfo.FieldIndex.ToString());
+							if (compileFiled2.FieldInfo.Type == CompileFiledType.Collection)
+							{
+								int num2 = compileFiled2.FieldInfo.ItemIndexs[0];
+								text3 += ((num2 < 10) ? ("0" + num2) : num2.ToString());
+							}
+							if (!IndexDspParamDic.ContainsKey(text3))
+							{
+								IndexDspParamDic.Add(text3, compileFiled2);
+							}
+						}
+					}
+				}
+			}
+			initTimer();
+		}
+
+		private void initTimer()
+		{
+			// The timer fires every second once started.
+			timer.Interval = 1000.0;
+			// The handler is removed before being added, so calling InitParam again does not
+			// attach it twice.
+			timer.Elapsed -= new System.Timers.ElapsedEventHandler(timer_Elapsed);
+			timer.Elapsed += new System.Timers.ElapsedEventHandler(timer_Elapsed);
+		}
+
+		private void timer_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
+		{
+			SendCheckMixerToDevice();
+		}
+
+		public void InitDspTypeDic()
+		{
+			TypeDic = new Dictionary<cOpen.Config.DSPType, Type>();
+			TypeDic.Add(cOpen.Config.DSPType.DT_P17B_TEST_AECSelector, typeof(tag_automixer));
+		}
+
+		public bool GetCommandDataByNotifyValue(INotifyValue nv, object innerValue, out cmd_data cmdData)
+		{
+			if (NotifyValueDic.ContainsKey(nv))
+			{
+				NotifyValueInfo notifyValueInfo = NotifyValueDic[nv];
+				if (innerValue == null)
+				{
+					innerValue = notifyValueInfo.Value.Value;
+					if (notifyValueInfo.Value.IsSetp)
+					{
+						// Step fields send the change since the last value, not the absolute
+						// value. For example, going from 7 to 10 sends 3.
+						innerValue = Convert.ToInt32(notifyValueInfo.Value.Value) - Convert.ToInt32(notifyValueInfo.Value.OldValue);
+					}
+				}
+				// The result of FillCommandData replaces innerValue, so both hold the same int
+				// array from here on.
+				int[] array = (int[])(innerValue = FillCommandData(notifyValueInfo, innerValue));
+				int chnnIndex = notifyValueInfo.Param.ChnnIndex;
+				int num = 0;
+				int num2 = 0;
+				if (notifyValueInfo.Param is MainMixer || notifyValueInfo.Param is AECSelector || notifyValueInfo.Param is VideoMixer)
+				{
+					// For mixer-style params, the first value is a flat cell number of input +
+					// output * INITTOTALINPUTNUM_MIXER. It is split and repacked with the input in
+					// the low byte and the output in the next byte. For example, with 16 inputs,
+					// cell 35 gives input 3 and output 2, and it is sent as 3 | (2 << 8) = 515.
+					num = array[0] % DSPParamConfigCollection.DicDSPParamConfig[DevIP].INITTOTALINPUTNUM_MIXER;
+					num2 = array[0] / DSPParamConfigCollection.DicDSPParamConfig[DevIP].INITTOTALINPUTNUM_MIXER;
+					// The repacked array keeps only the cell and array[1], so it assumes
+					// FillCommandData produced exactly two ints for these params.
+					array = new int[2]
+					{
+						num | (num2 << 8),
+						array[1]
+					};
+				}
+				cmdData = new cmd_data(notifyValueInfo.Param.DspIndex, (int)notifyValueInfo.FieldInfo.FieldIndex, -1, array);
+				string value = string.Empty;
+				if (CommonData.CurrentLanguage == 0)
+				{
+					if (!string.IsNullOrEmpty(notifyValueInfo.Param.InputType))
+					{
+						value = value + notifyValueInfo.Param.InputType + "->";
+					}
+				}
+				else if (!string.IsNullOrEmpty(notifyValueInfo.Param.InputTypeEn))
+				{
+					value = value + notifyValueInfo.Param.InputTypeEn + "->";
+				}
+				if (CommonData.CurrentLanguage == 0)
+				{
+					if (!string.IsNullOrEmpty(notifyValueInfo.Param.Tag))
+					{
+						value = value + notifyValueInfo.Param.Tag + "->";
+					}
+				}
+				else if (!string.IsNullOrEmpty(notifyValueInfo.Param.TagEn))
+				{
+					value = value + notifyValueInfo.Param.TagEn + "->";
+				}
+				// Slots: [0] readable path, [1] display value, [2] hex of the full command, [3]
+				// channel number as text.
+				string[] array2 = new string[4];
+				string format = "G15";
+				if (notifyValueInfo.FieldInfo.ObjectFileName == "VOLUMEgainlr" || notifyValueInfo.FieldInfo.ObjectFileName == "EQgain" || notifyValueInfo.FieldInfo.ObjectFileName == "LIMITERthreshold" || notifyValueInfo.FieldInfo.ObjectFileName == "Compressorthreshold" || notifyValueInfo.FieldInfo.ObjectFileName == "GateThreshold")
+				{
+					// Gain and threshold fields are shown with two decimals. A raw 125 with
+					// DisplayDecimalOffset 10 shows as "12.50".
+					format = "F2";
+				}
+				string str = Application.Current.TryFindResource("Channel").ToString();
+				string str2 = Application.Current.TryFindResource("InputSource").ToString();
+				string str3 = Application.Current.TryFindResource("ToOutput").ToString();
+				if (chnnIndex > -1)
+				{
+					array2[3] = chnnIndex.ToString();
+					value = value + str + (chnnIndex + 1) + "->";
+					// EQ commands carry the band in array[0] and the value in array[1]. Bands are
+					// shown 1-based.
+					if ((notifyValueInfo.Param is InEQ || notifyValueInfo.Param is OutEQ) && array.Length >= 2)
+					{
+						if (CommonData.CurrentLanguage == 0)
+						{
+							value = value + (array[0] + 1) + "号param";
+						}
+						else
+						{
+							value = value + "param" + (array[0] + 1);
+						}
+						array2[1] = ((notifyValueInfo.FieldInfo.DisplayDecimalOffset > 0) ? ((double)array[1] / (double)notifyValueInfo.FieldInfo.DisplayDecimalOffset).ToString(format) : array[1].ToString());
+					}
+					else
+					{
+						array2[1] = ((notifyValueInfo.FieldInfo.DisplayDecimalOffset > 0) ? ((double)array[0] / (double)notifyValueInfo.FieldInfo.DisplayDecimalOffset).ToString(format) : array[0].ToString());
+					}
+				}
+				else if (array.Length >= 2)
+				{
+					if (notifyValueInfo.Param is MainMixer || notifyValueInfo.Param is VideoMixer)
+					{
+						array2[3] = num.ToString();
+						value = value + str2 + (num + 1) + "->" + str3 + (num2 + 1) + "->";
+					}
+					else
+					{
+						array2[3] = array[0].ToString();
+						value = value + str + (array[0] + 1) + "->";
+					}
+					array2[1] = ((notifyValueInfo.FieldInfo.DisplayDecimalOffset > 0) ? ((double)array[1] / (double)notifyValueInfo.FieldInfo.DisplayDecimalOffset).ToString(format) : array[1].ToString());
+				}
+				else
+				{
+					array2[1] = ((notifyValueInfo.FieldInfo.DisplayDecimalOffset > 0) ? ((double)array[0] / (double)notifyValueInfo.FieldInfo.DisplayDecimalOffset).ToString(format) : array[0].ToString());
+				}
+				if (CommonData.CurrentLanguage == 0)
+				{
+					if (!string.IsNullOrEmpty(notifyValueInfo.FieldInfo.ObjectFileName))
+					{
+						value += notifyValueInfo.FieldInfo.ObjectFileName;
+					}
+				}
+				else if (!string.IsNullOrEmpty(notifyValueInfo.FieldInfo.ObjectFileName_En))
+				{
+					value += notifyValueInfo.FieldInfo.ObjectFileName_En;
+				}
+				array2[0] = value;
+				MsgData msgData = default(MsgData);
+				msgData.messageType = MsgType.MSG_SET_DEVPARAM;
+				if (array != null)
+				{
+					msgData.data = cmdData.ToBytes();
+				}
+				byte[] array3 = msgData.ToBytes();
+				array2[2] = cOpen.Common.DataConvert.BytesToHex(msgData.ToCmdBytes());
+				// IsGroupValueChanged is held as an object and unboxed to bool here. It must
+				// always hold a boolean or this cast throws.
+				if (!(bool)IsGroupValueChanged)
+				{
+					AnalySisDevParam(msgData.data);
+				}
+				return true;
+			}
+			cmdData = default(cmd_data);
+			return false;
+		}
+
+		private void addOperator(string[] items)
+		{
+		}
+
+		private void AnalySisDevParam(byte[] data)
+		{
+			if (data == null)
+			{
+				return;
+			}
+			// The payload is read as 2-byte fields. Bytes 0-1 hold the DspIndex and bytes 2-3 the
+			// field index. For a simple field the value is at byte 4. For a collection field,
+			// bytes 4-5 hold the item index and the value is at byte 6.
+			int num = cOpen.Common.DataConvert.BytesToInt(data, 0, 2);
+			// Mixer, input-linker and video-mixer commands are never mirrored to a stereo partner.
+			if (num == DspParamDic["Param.mixerCfg"][0].DspIndex || num == DspParamDic["Param.SetInputLinker"][0].DspIndex || num == DspParamDic["Param.VideoMixer"][0].DspIndex)
+			{
+				return;
+			}
+			int num2 = cOpen.Common.DataConvert.BytesToInt(data, 2, 2);
+			int num3 = cOpen.Common.DataConvert.BytesToInt(data, 4, 2);
+			string text = num + ((num2 < 10) ? ("0" + num2) : num2.ToString());
+			if (IndexDspParamDic.ContainsKey(text))
+			{
+				if (IndexDspParamDic[text].Param.InputType == "OUT")
+				{
+					OutputSource outputSource = (OutputSource)DspParamDic["Param.OutputChan"][0];
+					int value = BitConverter.ToInt16(data, 4);
+					int chnnIndex = IndexDspParamDic[text].Param.ChnnIndex;
+					// Stereo pairs are an even channel and the odd channel after it. The link flag
+					// is always read from the odd channel of the pair. The partner's DspIndex is
+					// one above or below, because per-channel params were created with consecutive
+					// DspIndex values in InitParam.
+					if (chnnIndex % 2 == 0)
+					{
+						int num4 = chnnIndex + 1;
+						if (outputSource.ChanOutputList[num4].Link)
+						{
+							text = (num + 1) + ((num2 < 10) ? ("0" + num2) : num2.ToString());
+							if (IndexDspParamDic.ContainsKey(text))
+							{
+								// IsChangeBySelf is cleared while the partner is written. Its
+								// PropertyChanged then reaches SendNotifyValueToDevice, which
+								// skips the send. Without this, the partner would send its own
+								// command and mirror back again.
+								IsChangeBySelf = false;
+								IndexDspParamDic[text].Value.Value = value;
+								IsChangeBySelf = true;
+							}
+						}
+					}
+					else
+					{
+						if (outputSource.ChanOutputList[chnnIndex].Link)
+						{
+							text = (num - 1) + ((num2 < 10) ? ("0" + num2) : num2.ToString());
+							if (IndexDspParamDic.ContainsKey(text))
+							{
+								IsChangeBySelf = false;
+								IndexDspParamDic[text].Value.Value = value;
+								IsChangeBySelf = true;
+							}
+						}
+					}
+				}
+				else
+				{
+					InputSource inputSource = (InputSource)DspParamDic["Param.InputChan"][0];
+					int value2 = BitConverter.ToInt16(data, 4);
+					int chnnIndex2 = IndexDspParamDic[text].Param.ChnnIndex;
+					if (chnnIndex2 % 2 == 0)
+					{
+						int num6 = chnnIndex2 + 1;
+						if (inputSource.ChanInputList[num6].Link)
+						{
+							text = (num + 1) + ((num2 < 10) ? ("0" + num2) : num2.ToString());
+							if (IndexDspParamDic.ContainsKey(text))
+							{
+								IsChangeBySelf = false;
+								IndexDspParamDic[text].Value.Value = value2;
+								IsChangeBySelf = true;
+							}
+						}
+					}
+					else
+					{
+						if (inputSource.ChanInputList[chnnIndex2].Link)
+						{
+							text = (num - 1) + ((num2 < 10) ? ("0" + num2) : num2.ToString());
+							if (IndexDspParamDic.ContainsKey(text))
+							{
+								IsChangeBySelf = false;
+								IndexDspParamDic[text].Value.Value = value2;
+								IsChangeBySelf = true;
+							}
+						}
+					}
+				}
+				return;
+			}
+			// This is reached only when the two-part key is unknown, meaning a collection field.
+			// Bytes 4-5 are read as the item index to complete the key.
+			num3 = cOpen.Common.DataConvert.BytesToInt(data, 4, 2);
+			string text2 = text;
+			text += ((num3 < 10) ? ("0" + num3) : num3.ToString());
+			if (!IndexDspParamDic.ContainsKey(text))
+			{
+				return;
+			}
+			string text3 = IndexDspParamDic[text].FieldInfo.FieldName;
+			// Fields named Safe or StrSafe are never mirrored to the linked partner.
+			if (text3 == "Safe" || text3 == "StrSafe")
+			{
+				return;
+			}
+			if (IndexDspParamDic[text].Param.InputType == "OUT")
+			{
+				OutputSource outputSource2 = (OutputSource)DspParamDic["Param.OutputChan"][0];
+				int value3 = BitConverter.ToInt16(data, 6);
+				// For EQ params, the item index is kept as the band number in the partner key, and
+				// the channel index from the param decides the pair.
+				if (IndexDspParamDic[text].Param is InEQ || IndexDspParamDic[text].Param is OutEQ)
+				{
+					int num8 = cOpen.Common.DataConvert.BytesToInt(data, 4, 2);
+					num3 = IndexDspParamDic[text].Param.ChnnIndex;
+					if (num3 % 2 == 0)
+					{
+						int num9 = num3 + 1;
+						if (outputSource2.ChanOutputList[num9].Link)
+						{
+							text2 = (num + 1) + ((num2 < 10) ? ("0" + num2) : num2.ToString()) + ((num8 < 10) ? ("0" + num8) : num8.ToString());
+							if (IndexDspParamDic.ContainsKey(text2))
+							{
+								IsChangeBySelf = false;
+								IndexDspParamDic[text2].Value.Value = value3;
+								IsChangeBySelf = true;
+							}
+						}
+					}
+					else
+					{
+						if (outputSource2.ChanOutputList[num3].Link)
+						{
+							text2 = (num - 1) + ((num2 < 10) ? ("0" + num2) : num2.ToString()) + ((num8 < 10) ? ("0" + num8) : num8.ToString());
+							if (IndexDspParamDic.ContainsKey(text2))
+							{
+								IsChangeBySelf = false;
+								IndexDspParamDic[text2].Value.Value = value3;
+								IsChangeBySelf = true;
+							}
+						}
+					}
+					return;
+				}
+				// For other collection fields, the item index is treated as the channel number.
+				// The partner key keeps the same DspIndex and field and swaps in the partner
+				// channel. For example, item 4 becomes item 5.
+				if (num3 % 2 == 0)
+				{
+					int num11 = num3 + 1;
+					if (outputSource2.ChanOutputList[num11].Link)
+					{
+						text2 += ((num11 < 10) ? ("0" + num11) : num11.ToString());
+						if (IndexDspParamDic.ContainsKey(text2))
+						{
+							IsChangeBySelf = false;
+							IndexDspParamDic[text2].Value.Value = value3;
+							IsChangeBySelf = true;
+						}
+					}
+				}
+				else
+				{
+					int num12 = num3 - 1;
+					if (outputSource2.ChanOutputList[num3].Link)
+					{
+						text2 += ((num12 < 10) ? ("0" + num12) : num12.ToString());
+						if (IndexDspParamDic.ContainsKey(text2))
+						{
+							IsChangeBySelf = false;
+							IndexDspParamDic[text2].Value.Value = value3;
+							IsChangeBySelf = true;
+						}
+					}
+				}
+				return;
+			}
+			InputSource inputSource2 = (InputSource)DspParamDic["Param.InputChan"][0];
+			int value4 = BitConverter.ToInt16(data, 6);
+			if (IndexDspParamDic[text].Param is InEQ || IndexDspParamDic[text].Param is OutEQ)
+			{
+				int num13 = cOpen.Common.DataConvert.BytesToInt(data, 4, 2);
+				num3 = IndexDspParamDic[text].Param.ChnnIndex;
+				if (num3 % 2 == 0)
+				{
+					int num14 = num3 + 1;
+					if (inputSource2.ChanInputList[num14].Link)
+					{
+						text2 = (num + 1) + ((num2 < 10) ? ("0" + num2) : num2.ToString()) + ((num13 < 10) ? ("0" + num13) : num13.ToString());
+						if (IndexDspParamDic.ContainsKey(text2))
+						{
+							IsChangeBySelf = false;
+							IndexDspParamDic[text2].Value.Value = value4;
+							IsChangeBySelf = true;
+						}
+					}
+				}
+				else
+				{
+					if (inputSource2.ChanInputList[num3].Link)
+					{
+						text2 = (num - 1) + ((num2 < 10) ? ("0" + num2) : num2.ToString()) + ((num13 < 10) ? ("0" + num13) : num13.ToString());
+						if (IndexDspParamDic.ContainsKey(text2))
+						{
+							IsChangeBySelf = false;
+							IndexDspParamDic[text2].Value.Value = value4;
+							IsChangeBySelf = true;
+						}
+					}
+				}
+			}
+			else
+			{
+				if (num3 % 2 == 0)
+				{
+					int num16 = num3 + 1;
+					if (inputSource2.ChanInputList[num16].Link)
+					{
+						text2 += ((num16 < 10) ? ("0" + num16) : num16.ToString());
+						if (IndexDspParamDic.ContainsKey(text2))
+						{
+							IsChangeBySelf = false;
+							IndexDspParamDic[text2].Value.Value = value4;
+							IsChangeBySelf = true;
+						}
+					}
+				}
+				else
+				{
+					int num17 = num3 - 1;
+					if (inputSource2.ChanInputList[num3].Link)
+					{
+						text2 += ((num17 < 10) ? ("0" + num17) : num17.ToString());
+						if (IndexDspParamDic.ContainsKey(text2))
+						{
+							IsChangeBySelf = false;
+							IndexDspParamDic[text2].Value.Value = value4;
+							IsChangeBySelf = true;
+						}
+					}
+				}
+			}
+		}
+
+		public void InitNotifyValue()
+		{
+			NotifyValueDic = new Dictionary<INotifyValue, NotifyValueInfo>();
+			foreach (BaseParam dspParam in DspParamList)
+			{
+				foreach (NotifyValueInfo compileFiled in dspParam.CompileFiledList)
+				{
+					// A value object shared by several fields maps to the first field registered.
+					if (!NotifyValueDic.ContainsKey(compileFiled.Value))
+					{
+						NotifyValueDic.Add(compileFiled.Value, compileFiled);
+					}
+					if (!compileFiled.FieldInfo.NotSendToDevice)
+					{
+						// Unsubscribing first keeps repeated calls to InitNotifyValue from sending
+						// each change more than once.
+						compileFiled.Value.PropertyChanged -= Finished_PropertyChanged;
+						compileFiled.Value.PropertyChanged += Finished_PropertyChanged;
+					}
+				}
+			}
+		}
+
+		private void Finished_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+		{
+			INotifyValue notifyValue = sender as INotifyValue;
+			if (notifyValue == null || !NotifyValueDic.ContainsKey(notifyValue))
+			{
+				return;
+			}
+			NotifyValueInfo item = NotifyValueDic[notifyValue];
+			if (!item.FieldInfo.NotSendToDevice)
+			{
+				SendNotifyValueToDevice(notifyValue);
+			}
+		}
+
+		public void SendNotifyValueToDevice(INotifyValue value)
+		{
+			// Nothing is sent while IsChangeBySelf is false, which is the case while device data
+			// is loaded or a partner channel is mirrored.
+			if (IsChangeBySelf && GetCommandDataByNotifyValue(value, out cmd_data cmdData))
+			{
+				if (IsSendToDevice)
+				{
+					if (DevManager.OnlinedDevices.ContainsKey(DevIP) && DevManager.OnlinedDevices[DevIP] != null)
+					{
+						// The connection tag is passed only for serial-port connections. Network
+						// sends use an empty tag.
+						string devTag = (DevManager.OnlinedDevices[DevIP].ConnecttedType == Enum_CanConnectType.SERIALPORT) ? DevManager.OnlinedDevices[DevIP].conTag : string.Empty;
+						cOpen.Protocol.CmdManager.SetDspParam(DevIP, cmdData.ToBytes(), devTag);
+					}
+				}
+			}
+		}
+
+		public bool GetCommandDataByNotifyValue(INotifyValue nv, out cmd_data cmdData)
+		{
+			return GetCommandDataByNotifyValue(nv, nv.Value, out cmdData);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
+		private int[] FillCommandData(NotifyValueInfo info, object innerValue)
+		{
+			int[] array = null;
+			int[] array2 = null;
+			// Simple fields send one int, which is the value. Collection fields send their item
+			// indexes followed by the value. A string value is expanded into 4 ints by
+			// MyConvert.StrTo4IntArray, and these are appended after the indexes.
+			if (info.FieldInfo.Type == CompileFiledType.Simple)
+			{
+				array = new int[1];
+			}
+			else if (info.FieldInfo.Type == CompileFiledType.Collection)
+			{
+				if (innerValue is string)
+				{
+					array2 = MyConvert.StrTo4IntArray(innerValue.ToString());
+					array = new int[info.FieldInfo.ItemIndexs.Length + array2.Length];
+				}
+				else
+				{
+					array = new int[info.FieldInfo.ItemIndexs.Length + 1];
+				}
+				for (int i = 0; i < info.FieldInfo.ItemIndexs.Length; i++)
+				{
+					array[i] = info.FieldInfo.ItemIndexs[i];
+				}
+			}
+			if (innerValue is string && array2 != null)
+			{
+				Array.ConstrainedCopy(array2, 0, array, array.Length - array2.Length, array2.Length);
+			}
+			else
+			{
+				// This throws if innerValue cannot be converted to Int32.
+				array[array.Length - 1] = Convert.ToInt32(innerValue);
+			}
+			return array;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
+		public void AnalysisTop(IPAddress ip, tag_setup tagParams)
+		{
+			try
+			{
+				// Sending is off during loading, so filling parameters from device data does not
+				// echo commands back to the device.
+				IsSendToDevice = false;
+				IsChangeBySelf = false;
+				if (ip == null)
+				{
+					cOpen.Config.DSPParamConfigCollection.DicDSPParamConfig[ip].LOCALOUTPUTNUM = cOpen.Config.DSPParamConfigCollection.DicDSPParamConfig[ip].INITLOCALOUTPUTNUM;
+					cOpen.Config.DSPParamConfigCollection.DicDSPParamConfig[ip].LOCALINPUTNUM = cOpen.Config.DSPParamConfigCollection.DicDSPParamConfig[ip].INITLOCALINPUTNUM;
+					cOpen.Config.DSPParamConfigCollection.DicDSPParamConfig[ip].DANTEINPUTNUM = cOpen.Config.DSPParamConfigCollection.DicDSPParamConfig[ip].INITDANTEINPUTNUM;
+					cOpen.Config.DSPParamConfigCollection.DicDSPParamConfig[ip].DANTEOUTPUTNUM = cOpen.Config.DSPParamConfigCollection.DicDSPParamConfig[ip].INITDANTEOUTPUTNUM;
+				}
+				AnalysisVertex(tagParams);
+			}
+			catch (Exception)
+			{
+			}
+			finally
+			{
+				IsChangeBySelf = true;
+				// Sending is turned back on only if this device is online and the data came from
+				// its own address. Otherwise loaded values stay local until something else
+				// re-enables it.
+				if (DevManager.OnlinedDevices.ContainsKey(DevIP) && DevManager.OnlinedDevices[DevIP] != null && DevIP.Equals(ip))
+				{
+					IsSendToDevice = true;
+				}
+			}
+		}
+
+		public void SendCheckMixerToDevice()
+		{
+			try
+			{
+				// This runs on the timer thread, and any failure is swallowed so the timer keeps
+				// running.
+				tag_sMixer tag_sMixer = (tag_sMixer)DspParamDic["Param.mixerCfg"][0].FillAudioStruct();
+				cOpen.Protocol.CmdManager.SetCheckMixerData(DevIP, tag_sMixer);
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		public void StartSendCheckMixerData()
+		{
+		}
+
+		public void StopSendCheckMixerData()
+		{
+		}
+
+		public void AnalysisVertex(tag_setup tagParams)
+		{
+			Enum_ProductType enum_ProductType = Enum_ProductType.pro_none;
+			if (DevManager.OnlinedDevices.ContainsKey(DevIP))
+			{
+				enum_ProductType = DevManager.OnlinedDevices[DevIP].DeviceType;
+			}
+			int totalInput_Discount = 0;
+			int totalOutput_Discount = 0;
+			// Product types not listed keep a discount of 0, the same as pro_uma64d.
+			switch (enum_ProductType)
+			{
+			case Enum_ProductType.pro_uma44d:
+				totalInput_Discount = 6;
+				totalOutput_Discount = 2;
+				break;
+			case Enum_ProductType.pro_uma:
+			case Enum_ProductType.pro_uma32d:
+			case Enum_ProductType.pro_ben:
+				totalInput_Discount = 4;
+				totalOutput_Discount = 1;
+				break;
+			case Enum_ProductType.pro_uma64d:
+				totalInput_Discount = 0;
+				totalOutput_Discount = 0;
+				break;
+			}
+			// The mixer discount must be set before the mixer is filled from device data.
+			DSPParamConfigCollection.DicDSPParamConfig[DevIP].SetMixerDiscount(totalInput_Discount, totalOutput_Discount);
+			DspParamDic["Param.mixerCfg"][0].FillParams(tagParams.mainmixer);
+		}
+
+		public void AnalysisVideoMixer(tag_videoXixer tag_Mixer)
+		{
+			DspParamDic["Param.VideoMixer"][0].FillParams(tag_Mixer);
+		}
+	}
+}

@@ -1,0 +1,14 @@
+using UserRun.Models;
+using System.Net;
+
+namespace UserRun.ViewModels
+{
+    public class SystemSettingViewModel
+    {
+        public static SystemSetting Model(IPAddress DevIP)
+        {
+            // Throws KeyNotFoundException for an address not in DicParamManager.
+            return (SystemSetting)ParamManagerCollection.DicParamManager[DevIP].DspParamDic["SystemSetting"][0];
+        }
+    }
+}
