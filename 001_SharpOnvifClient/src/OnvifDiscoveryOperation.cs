@@ -3,12 +3,8 @@ using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using SharpOnvifCommon.Xml;
 using SharpOnvifCommon;
-using SharpOnvifCommon.Discovery;
-using SharpOnvifCommon.Advanced;
 using SharpOnvifCommon.Transport;
 using SharpOnvifCommon.Serialization;
-using Tx_Advanced = SharpOnvifCommon.Internal.Advanced;
-using Tx_Transport = SharpOnvifCommon.Internal.Transport;
 using Tx_Serialization = SharpOnvifCommon.Internal.Serialization;
 
 namespace SharpOnvifClient

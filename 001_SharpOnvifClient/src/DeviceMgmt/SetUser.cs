@@ -2,7 +2,6 @@ using System;
 using System.Xml.Serialization;
 using SharpOnvifCommon;
 using SharpOnvifCommon.Onvif;
-using SharpOnvifCommon.Service;
 using SharpOnvifCommon.Xml;
 
 #pragma warning disable CS1591

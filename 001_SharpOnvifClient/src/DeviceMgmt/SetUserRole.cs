@@ -1,7 +1,6 @@
 using System.Xml.Serialization;
 using SharpOnvifCommon;
 using SharpOnvifCommon.Onvif;
-using SharpOnvifCommon.Service;
 using SharpOnvifCommon.Xml;
 
 #pragma warning disable CS1591

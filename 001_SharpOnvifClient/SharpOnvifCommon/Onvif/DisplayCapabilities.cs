@@ -1,0 +1,98 @@
+using System;
+using System.Xml;
+using System.Xml.Serialization;
+using SharpOnvifCommon.Xml;
+
+namespace SharpOnvifCommon.Onvif
+{
+    /// <summary>
+    /// DisplayCapabilities in http://www.onvif.org/ver10/schema.
+    /// </summary>
+    [XmlType("DisplayCapabilities", Namespace = "http://www.onvif.org/ver10/schema")]
+    public class DisplayCapabilities : XmlContract
+    {
+        private string xAddrField;
+        private bool fixedLayoutField;
+        private XmlElement[] anyField;
+        private XmlAttribute[] anyAttrField;
+
+        [XmlElement(Order = 0)]
+        public string XAddr
+        {
+            get { return this.xAddrField; }
+            set { this.xAddrField = value; }
+        }
+
+        [XmlElement(Order = 1)]
+        public bool FixedLayout
+        {
+            get { return this.fixedLayoutField; }
+            set { this.fixedLayoutField = value; }
+        }
+
+        [XmlAnyElement(Order = 2)]
+        public XmlElement[] Any
+        {
+            get { return this.anyField; }
+            set { this.anyField = value; }
+        }
+
+        [XmlAnyAttribute]
+        public XmlAttribute[] AnyAttr
+        {
+            get { return this.anyAttrField; }
+            set { this.anyAttrField = value; }
+        }
+
+        protected override string XmlTypeName => "DisplayCapabilities";
+
+        protected override string XmlTypeNamespace => "http://www.onvif.org/ver10/schema";
+
+        protected override void WriteXmlAttributes(IXmlWriter writer)
+        {
+            writer.WriteAnyAttributes(this.anyAttrField);
+        }
+
+        protected override bool ReadXmlAttribute(IXmlReader reader)
+        {
+            reader.Append(ref this.anyAttrField, reader.ReadAnyAttribute());
+            return true;
+        }
+
+        protected override void WriteXmlContent(IXmlWriter writer)
+        {
+            writer.WriteElementString("http://www.onvif.org/ver10/schema", "XAddr", this.xAddrField);
+            writer.WriteElementString("http://www.onvif.org/ver10/schema", "FixedLayout", writer.ToXml(this.fixedLayoutField));
+            writer.WriteAny(this.anyField);
+        }
+
+        protected override bool ReadXmlElement(IXmlReader reader)
+        {
+            switch (reader.LocalName)
+            {
+                case "XAddr":
+                    if (reader.NamespaceUri != "http://www.onvif.org/ver10/schema")
+                    {
+                        break;
+                    }
+                    this.xAddrField = reader.ReadElementText();
+                    return true;
+                case "FixedLayout":
+                    if (reader.NamespaceUri != "http://www.onvif.org/ver10/schema")
+                    {
+                        break;
+                    }
+                    this.fixedLayoutField = reader.ToBoolean(reader.ReadElementText());
+                    return true;
+            }
+            reader.Append(ref this.anyField, reader.ReadAnyElement());
+            return true;
+        }
+
+        protected override void EndXmlRead(IXmlReader reader)
+        {
+            reader.Trim(ref this.anyField);
+            reader.Trim(ref this.anyAttrField);
+        }
+    }
+}

@@ -1,0 +1,109 @@
+namespace SharpOnvifCommon.Onvif
+{
+    public static partial class EnumXml
+    {
+        public static string ToXml(CapabilityCategory value) => Text(value);
+
+        public static CapabilityCategory ParseCapabilityCategory(string value) => Parse<CapabilityCategory>(value);
+
+        public static string ToXml(DigitalIdleState value) => Text(value);
+
+        public static DigitalIdleState ParseDigitalIdleState(string value) => Parse<DigitalIdleState>(value);
+
+        public static string ToXml(DiscoveryMode value) => Text(value);
+
+        public static DiscoveryMode ParseDiscoveryMode(string value) => Parse<DiscoveryMode>(value);
+
+        public static string ToXml(Dot11AuthAndMangementSuite value) => Text(value);
+
+        public static Dot11AuthAndMangementSuite ParseDot11AuthAndMangementSuite(string value) => Parse<Dot11AuthAndMangementSuite>(value);
+
+        public static string ToXml(Dot11Cipher value) => Text(value);
+
+        public static Dot11Cipher ParseDot11Cipher(string value) => Parse<Dot11Cipher>(value);
+
+        public static string ToXml(Dot11SecurityMode value) => Text(value);
+
+        public static Dot11SecurityMode ParseDot11SecurityMode(string value) => Parse<Dot11SecurityMode>(value);
+
+        public static string ToXml(Dot11SignalStrength value) => Text(value);
+
+        public static Dot11SignalStrength ParseDot11SignalStrength(string value) => Parse<Dot11SignalStrength>(value);
+
+        public static string ToXml(Dot11StationMode value) => Text(value);
+
+        public static Dot11StationMode ParseDot11StationMode(string value) => Parse<Dot11StationMode>(value);
+
+        public static string ToXml(Duplex value) => Text(value);
+
+        public static Duplex ParseDuplex(string value) => Parse<Duplex>(value);
+
+        public static string ToXml(DynamicDNSType value) => Text(value);
+
+        public static DynamicDNSType ParseDynamicDNSType(string value) => Parse<DynamicDNSType>(value);
+
+        public static string ToXml(FactoryDefaultType value) => Text(value);
+
+        public static FactoryDefaultType ParseFactoryDefaultType(string value) => Parse<FactoryDefaultType>(value);
+
+        public static string ToXml(IPAddressFilterType value) => Text(value);
+
+        public static IPAddressFilterType ParseIPAddressFilterType(string value) => Parse<IPAddressFilterType>(value);
+
+        public static string ToXml(IPType value) => Text(value);
+
+        public static IPType ParseIPType(string value) => Parse<IPType>(value);
+
+        public static string ToXml(IPv6DHCPConfiguration value) => Text(value);
+
+        public static IPv6DHCPConfiguration ParseIPv6DHCPConfiguration(string value) => Parse<IPv6DHCPConfiguration>(value);
+
+        public static string ToXml(NetworkHostType value) => Text(value);
+
+        public static NetworkHostType ParseNetworkHostType(string value) => Parse<NetworkHostType>(value);
+
+        public static string ToXml(NetworkProtocolType value) => Text(value);
+
+        public static NetworkProtocolType ParseNetworkProtocolType(string value) => Parse<NetworkProtocolType>(value);
+
+        public static string ToXml(PTZPresetTourOperation value) => Text(value);
+
+        public static PTZPresetTourOperation ParsePTZPresetTourOperation(string value) => Parse<PTZPresetTourOperation>(value);
+
+        public static string ToXml(ReceiverMode value) => Text(value);
+
+        public static ReceiverMode ParseReceiverMode(string value) => Parse<ReceiverMode>(value);
+
+        public static string ToXml(RelayIdleState value) => Text(value);
+
+        public static RelayIdleState ParseRelayIdleState(string value) => Parse<RelayIdleState>(value);
+
+        public static string ToXml(RelayLogicalState value) => Text(value);
+
+        public static RelayLogicalState ParseRelayLogicalState(string value) => Parse<RelayLogicalState>(value);
+
+        public static string ToXml(RelayMode value) => Text(value);
+
+        public static RelayMode ParseRelayMode(string value) => Parse<RelayMode>(value);
+
+        public static string ToXml(ScopeDefinition value) => Text(value);
+
+        public static ScopeDefinition ParseScopeDefinition(string value) => Parse<ScopeDefinition>(value);
+
+        public static string ToXml(SearchState value) => Text(value);
+
+        public static SearchState ParseSearchState(string value) => Parse<SearchState>(value);
+
+        public static string ToXml(SetDateTimeType value) => Text(value);
+
+        public static SetDateTimeType ParseSetDateTimeType(string value) => Parse<SetDateTimeType>(value);
+
+        public static string ToXml(SystemLogType value) => Text(value);
+
+        public static SystemLogType ParseSystemLogType(string value) => Parse<SystemLogType>(value);
+
+        public static string ToXml(UserLevel value) => Text(value);
+
+        public static UserLevel ParseUserLevel(string value) => Parse<UserLevel>(value);
+    }
+}
