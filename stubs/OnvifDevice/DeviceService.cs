@@ -167,6 +167,23 @@ namespace OnvifDevice
                         new XElement(Tt + "KerberosToken", "false"),
                         new XElement(Tt + "RELToken", "false"))));
             }
+            if (Wanted("Imaging"))
+            {
+                capabilities.Add(new XElement(Tt + "Imaging", new XElement(Tt + "XAddr", BaseUri + "onvif/imaging_service")));
+            }
+            if (Wanted("Media"))
+            {
+                capabilities.Add(new XElement(Tt + "Media",
+                    new XElement(Tt + "XAddr", BaseUri + "onvif/media_service"),
+                    new XElement(Tt + "StreamingCapabilities",
+                        new XElement(Tt + "RTPMulticast", "false"),
+                        new XElement(Tt + "RTP_TCP", "true"),
+                        new XElement(Tt + "RTP_RTSP_TCP", "true"))));
+            }
+            if (Wanted("PTZ"))
+            {
+                capabilities.Add(new XElement(Tt + "PTZ", new XElement(Tt + "XAddr", BaseUri + "onvif/ptz_service")));
+            }
             if (!capabilities.HasElements)
             {
                 throw new DeviceFault("NoSuchService", "The requested category is not served.");

@@ -37,6 +37,10 @@ namespace OnvifDevice
         {
             users.Add(new DeviceUser(userName, password, "Administrator"));
             AddDeviceService();
+            AddMediaService();
+            AddMedia2Service();
+            AddPtzService();
+            AddImagingService();
         }
 
         public string BaseUri { get; private set; }

@@ -14,14 +14,62 @@ namespace SharpOnvifCommon.Onvif
         {
             switch (ns + "|" + name)
             {
+                case "http://docs.oasis-open.org/wsn/b-2|FilterType":
+                    return new FilterType();
+                case "http://www.onvif.org/ver10/schema|AACDecOptions":
+                    return new AACDecOptions();
+                case "http://www.onvif.org/ver10/schema|AbsoluteFocus":
+                    return new AbsoluteFocus();
+                case "http://www.onvif.org/ver10/schema|AbsoluteFocusOptions":
+                    return new AbsoluteFocusOptions();
                 case "http://www.onvif.org/ver10/schema|AnalyticsCapabilities":
                     return new AnalyticsCapabilities();
                 case "http://www.onvif.org/ver10/schema|AnalyticsDeviceCapabilities":
                     return new AnalyticsDeviceCapabilities();
                 case "http://www.onvif.org/ver10/schema|AnalyticsDeviceExtension":
                     return new AnalyticsDeviceExtension();
+                case "http://www.onvif.org/ver10/schema|AnalyticsEngineConfiguration":
+                    return new AnalyticsEngineConfiguration();
+                case "http://www.onvif.org/ver10/schema|AnalyticsEngineConfigurationExtension":
+                    return new AnalyticsEngineConfigurationExtension();
                 case "http://www.onvif.org/ver10/schema|AttachmentData":
                     return new AttachmentData();
+                case "http://www.onvif.org/ver10/schema|AudioDecoderConfiguration":
+                    return new AudioDecoderConfiguration();
+                case "http://www.onvif.org/ver10/schema|AudioDecoderConfigurationOptions":
+                    return new AudioDecoderConfigurationOptions();
+                case "http://www.onvif.org/ver10/schema|AudioDecoderConfigurationOptionsExtension":
+                    return new AudioDecoderConfigurationOptionsExtension();
+                case "http://www.onvif.org/ver10/schema|AudioEncoder2Configuration":
+                    return new AudioEncoder2Configuration();
+                case "http://www.onvif.org/ver10/schema|AudioEncoder2ConfigurationOptions":
+                    return new AudioEncoder2ConfigurationOptions();
+                case "http://www.onvif.org/ver10/schema|AudioEncoderConfiguration":
+                    return new AudioEncoderConfiguration();
+                case "http://www.onvif.org/ver10/schema|AudioEncoderConfigurationOption":
+                    return new AudioEncoderConfigurationOption();
+                case "http://www.onvif.org/ver10/schema|AudioEncoderConfigurationOptions":
+                    return new AudioEncoderConfigurationOptions();
+                case "http://www.onvif.org/ver10/schema|AudioOutput":
+                    return new AudioOutput();
+                case "http://www.onvif.org/ver10/schema|AudioOutputConfiguration":
+                    return new AudioOutputConfiguration();
+                case "http://www.onvif.org/ver10/schema|AudioOutputConfigurationOptions":
+                    return new AudioOutputConfigurationOptions();
+                case "http://www.onvif.org/ver10/schema|AudioSource":
+                    return new AudioSource();
+                case "http://www.onvif.org/ver10/schema|AudioSourceConfiguration":
+                    return new AudioSourceConfiguration();
+                case "http://www.onvif.org/ver10/schema|AudioSourceConfigurationOptions":
+                    return new AudioSourceConfigurationOptions();
+                case "http://www.onvif.org/ver10/schema|AudioSourceOptionsExtension":
+                    return new AudioSourceOptionsExtension();
+                case "http://www.onvif.org/ver10/schema|BacklightCompensation":
+                    return new BacklightCompensation();
+                case "http://www.onvif.org/ver10/schema|BacklightCompensation20":
+                    return new BacklightCompensation20();
+                case "http://www.onvif.org/ver10/schema|BacklightCompensationOptions20":
+                    return new BacklightCompensationOptions20();
                 case "http://www.onvif.org/ver10/schema|BackupFile":
                     return new BackupFile();
                 case "http://www.onvif.org/ver10/schema|BinaryData":
@@ -44,6 +92,20 @@ namespace SharpOnvifCommon.Onvif
                     return new CertificateUsage();
                 case "http://www.onvif.org/ver10/schema|CertificateWithPrivateKey":
                     return new CertificateWithPrivateKey();
+                case "http://www.onvif.org/ver10/schema|Color":
+                    return new Color();
+                case "http://www.onvif.org/ver10/schema|ColorOptions":
+                    return new ColorOptions();
+                case "http://www.onvif.org/ver10/schema|ColorspaceRange":
+                    return new ColorspaceRange();
+                case "http://www.onvif.org/ver10/schema|Config":
+                    return new Config();
+                case "http://www.onvif.org/ver10/schema|ConfigurationEntity":
+                    return new ConfigurationEntity();
+                case "http://www.onvif.org/ver10/schema|ContinuousFocus":
+                    return new ContinuousFocus();
+                case "http://www.onvif.org/ver10/schema|ContinuousFocusOptions":
+                    return new ContinuousFocusOptions();
                 case "http://www.onvif.org/ver10/schema|DNSInformation":
                     return new DNSInformation();
                 case "http://www.onvif.org/ver10/schema|DNSInformationExtension":
@@ -54,6 +116,12 @@ namespace SharpOnvifCommon.Onvif
                     return new OnvifDateTime();
                 case "http://www.onvif.org/ver10/schema|DateTimeRange":
                     return new DateTimeRange();
+                case "http://www.onvif.org/ver10/schema|Defogging":
+                    return new Defogging();
+                case "http://www.onvif.org/ver10/schema|DefoggingExtension":
+                    return new DefoggingExtension();
+                case "http://www.onvif.org/ver10/schema|DefoggingOptions":
+                    return new DefoggingOptions();
                 case "http://www.onvif.org/ver10/schema|DeviceCapabilities":
                     return new DeviceCapabilities();
                 case "http://www.onvif.org/ver10/schema|DeviceCapabilitiesExtension":
@@ -88,20 +156,70 @@ namespace SharpOnvifCommon.Onvif
                     return new Dot1XConfigurationExtension();
                 case "http://www.onvif.org/ver10/schema|Dot3Configuration":
                     return new Dot3Configuration();
+                case "http://www.onvif.org/ver10/schema|DurationRange":
+                    return new DurationRange();
                 case "http://www.onvif.org/ver10/schema|DynamicDNSInformation":
                     return new DynamicDNSInformation();
                 case "http://www.onvif.org/ver10/schema|DynamicDNSInformationExtension":
                     return new DynamicDNSInformationExtension();
                 case "http://www.onvif.org/ver10/schema|EAPMethodConfiguration":
                     return new EAPMethodConfiguration();
+                case "http://www.onvif.org/ver10/schema|EFlip":
+                    return new EFlip();
+                case "http://www.onvif.org/ver10/schema|EFlipOptions":
+                    return new EFlipOptions();
+                case "http://www.onvif.org/ver10/schema|EFlipOptionsExtension":
+                    return new EFlipOptionsExtension();
+                case "http://www.onvif.org/ver10/schema|EQPreset":
+                    return new EQPreset();
                 case "http://www.onvif.org/ver10/schema|EapMethodExtension":
                     return new EapMethodExtension();
                 case "http://www.onvif.org/ver10/schema|EventCapabilities":
                     return new EventCapabilities();
+                case "http://www.onvif.org/ver10/schema|EventSubscription":
+                    return new EventSubscription();
+                case "http://www.onvif.org/ver10/schema|EventSubscriptionSubscriptionPolicy":
+                    return new EventSubscriptionSubscriptionPolicy();
+                case "http://www.onvif.org/ver10/schema|Exposure":
+                    return new Exposure();
+                case "http://www.onvif.org/ver10/schema|Exposure20":
+                    return new Exposure20();
+                case "http://www.onvif.org/ver10/schema|ExposureOptions20":
+                    return new ExposureOptions20();
+                case "http://www.onvif.org/ver10/schema|FloatList":
+                    return new FloatList();
+                case "http://www.onvif.org/ver10/schema|FloatRange":
+                    return new FloatRange();
+                case "http://www.onvif.org/ver10/schema|FocusConfiguration":
+                    return new FocusConfiguration();
+                case "http://www.onvif.org/ver10/schema|FocusConfiguration20":
+                    return new FocusConfiguration20();
+                case "http://www.onvif.org/ver10/schema|FocusConfiguration20Extension":
+                    return new FocusConfiguration20Extension();
+                case "http://www.onvif.org/ver10/schema|FocusMove":
+                    return new FocusMove();
+                case "http://www.onvif.org/ver10/schema|FocusOptions20":
+                    return new FocusOptions20();
+                case "http://www.onvif.org/ver10/schema|FocusOptions20Extension":
+                    return new FocusOptions20Extension();
+                case "http://www.onvif.org/ver10/schema|FocusStatus20":
+                    return new FocusStatus20();
+                case "http://www.onvif.org/ver10/schema|FocusStatus20Extension":
+                    return new FocusStatus20Extension();
+                case "http://www.onvif.org/ver10/schema|G711DecOptions":
+                    return new G711DecOptions();
+                case "http://www.onvif.org/ver10/schema|G726DecOptions":
+                    return new G726DecOptions();
                 case "http://www.onvif.org/ver10/schema|GeoLocation":
                     return new GeoLocation();
                 case "http://www.onvif.org/ver10/schema|GeoOrientation":
                     return new GeoOrientation();
+                case "http://www.onvif.org/ver10/schema|H264Configuration":
+                    return new H264Configuration();
+                case "http://www.onvif.org/ver10/schema|H264Options":
+                    return new H264Options();
+                case "http://www.onvif.org/ver10/schema|H264Options2":
+                    return new H264Options2();
                 case "http://www.onvif.org/ver10/schema|HostnameInformation":
                     return new HostnameInformation();
                 case "http://www.onvif.org/ver10/schema|HostnameInformationExtension":
@@ -132,20 +250,116 @@ namespace SharpOnvifCommon.Onvif
                     return new IPv6NetworkInterface();
                 case "http://www.onvif.org/ver10/schema|IPv6NetworkInterfaceSetConfiguration":
                     return new IPv6NetworkInterfaceSetConfiguration();
+                case "http://www.onvif.org/ver10/schema|ImageStabilization":
+                    return new ImageStabilization();
+                case "http://www.onvif.org/ver10/schema|ImageStabilizationExtension":
+                    return new ImageStabilizationExtension();
+                case "http://www.onvif.org/ver10/schema|ImageStabilizationOptions":
+                    return new ImageStabilizationOptions();
+                case "http://www.onvif.org/ver10/schema|ImageStabilizationOptionsExtension":
+                    return new ImageStabilizationOptionsExtension();
                 case "http://www.onvif.org/ver10/schema|ImagingCapabilities":
                     return new ImagingCapabilities();
+                case "http://www.onvif.org/ver10/schema|ImagingOptions20":
+                    return new ImagingOptions20();
+                case "http://www.onvif.org/ver10/schema|ImagingOptions20Extension":
+                    return new ImagingOptions20Extension();
+                case "http://www.onvif.org/ver10/schema|ImagingOptions20Extension2":
+                    return new ImagingOptions20Extension2();
+                case "http://www.onvif.org/ver10/schema|ImagingOptions20Extension3":
+                    return new ImagingOptions20Extension3();
+                case "http://www.onvif.org/ver10/schema|ImagingOptions20Extension4":
+                    return new ImagingOptions20Extension4();
+                case "http://www.onvif.org/ver10/schema|ImagingSettings":
+                    return new ImagingSettings();
+                case "http://www.onvif.org/ver10/schema|ImagingSettings20":
+                    return new ImagingSettings20();
+                case "http://www.onvif.org/ver10/schema|ImagingSettingsExtension":
+                    return new ImagingSettingsExtension();
+                case "http://www.onvif.org/ver10/schema|ImagingSettingsExtension20":
+                    return new ImagingSettingsExtension20();
+                case "http://www.onvif.org/ver10/schema|ImagingSettingsExtension202":
+                    return new ImagingSettingsExtension202();
+                case "http://www.onvif.org/ver10/schema|ImagingSettingsExtension203":
+                    return new ImagingSettingsExtension203();
+                case "http://www.onvif.org/ver10/schema|ImagingSettingsExtension204":
+                    return new ImagingSettingsExtension204();
+                case "http://www.onvif.org/ver10/schema|ImagingStatus20":
+                    return new ImagingStatus20();
+                case "http://www.onvif.org/ver10/schema|ImagingStatus20Extension":
+                    return new ImagingStatus20Extension();
+                case "http://www.onvif.org/ver10/schema|IntList":
+                    return new IntList();
                 case "http://www.onvif.org/ver10/schema|IntRange":
                     return new IntRange();
+                case "http://www.onvif.org/ver10/schema|IntRectangle":
+                    return new IntRectangle();
+                case "http://www.onvif.org/ver10/schema|IntRectangleRange":
+                    return new IntRectangleRange();
+                case "http://www.onvif.org/ver10/schema|IrCutFilterAutoAdjustment":
+                    return new IrCutFilterAutoAdjustment();
+                case "http://www.onvif.org/ver10/schema|IrCutFilterAutoAdjustmentExtension":
+                    return new IrCutFilterAutoAdjustmentExtension();
+                case "http://www.onvif.org/ver10/schema|IrCutFilterAutoAdjustmentOptions":
+                    return new IrCutFilterAutoAdjustmentOptions();
+                case "http://www.onvif.org/ver10/schema|IrCutFilterAutoAdjustmentOptionsExtension":
+                    return new IrCutFilterAutoAdjustmentOptionsExtension();
+                case "http://www.onvif.org/ver10/schema|ItemList":
+                    return new ItemList();
+                case "http://www.onvif.org/ver10/schema|ItemListElementItem":
+                    return new ItemListElementItem();
+                case "http://www.onvif.org/ver10/schema|ItemListExtension":
+                    return new ItemListExtension();
+                case "http://www.onvif.org/ver10/schema|ItemListSimpleItem":
+                    return new ItemListSimpleItem();
+                case "http://www.onvif.org/ver10/schema|JpegOptions":
+                    return new JpegOptions();
+                case "http://www.onvif.org/ver10/schema|JpegOptions2":
+                    return new JpegOptions2();
+                case "http://www.onvif.org/ver10/schema|LensDescription":
+                    return new LensDescription();
+                case "http://www.onvif.org/ver10/schema|LensOffset":
+                    return new LensOffset();
+                case "http://www.onvif.org/ver10/schema|LensProjection":
+                    return new LensProjection();
                 case "http://www.onvif.org/ver10/schema|LocalLocation":
                     return new LocalLocation();
                 case "http://www.onvif.org/ver10/schema|LocalOrientation":
                     return new LocalOrientation();
                 case "http://www.onvif.org/ver10/schema|LocationEntity":
                     return new LocationEntity();
+                case "http://www.onvif.org/ver10/schema|MaximumNumberOfOSDs":
+                    return new MaximumNumberOfOSDs();
                 case "http://www.onvif.org/ver10/schema|MediaCapabilities":
                     return new MediaCapabilities();
                 case "http://www.onvif.org/ver10/schema|MediaCapabilitiesExtension":
                     return new MediaCapabilitiesExtension();
+                case "http://www.onvif.org/ver10/schema|MediaUri":
+                    return new MediaUri();
+                case "http://www.onvif.org/ver10/schema|MetadataConfiguration":
+                    return new MetadataConfiguration();
+                case "http://www.onvif.org/ver10/schema|MetadataConfigurationExtension":
+                    return new MetadataConfigurationExtension();
+                case "http://www.onvif.org/ver10/schema|MetadataConfigurationOptions":
+                    return new MetadataConfigurationOptions();
+                case "http://www.onvif.org/ver10/schema|MetadataConfigurationOptionsExtension":
+                    return new MetadataConfigurationOptionsExtension();
+                case "http://www.onvif.org/ver10/schema|MetadataConfigurationOptionsExtension2":
+                    return new MetadataConfigurationOptionsExtension2();
+                case "http://www.onvif.org/ver10/schema|MoveOptions20":
+                    return new MoveOptions20();
+                case "http://www.onvif.org/ver10/schema|Mpeg4Configuration":
+                    return new Mpeg4Configuration();
+                case "http://www.onvif.org/ver10/schema|Mpeg4Options":
+                    return new Mpeg4Options();
+                case "http://www.onvif.org/ver10/schema|Mpeg4Options2":
+                    return new Mpeg4Options2();
+                case "http://www.onvif.org/ver10/schema|MulticastAudioDecoderConfiguration":
+                    return new MulticastAudioDecoderConfiguration();
+                case "http://www.onvif.org/ver10/schema|MulticastAudioDecoderConfigurationOptions":
+                    return new MulticastAudioDecoderConfigurationOptions();
+                case "http://www.onvif.org/ver10/schema|MulticastConfiguration":
+                    return new MulticastConfiguration();
                 case "http://www.onvif.org/ver10/schema|NTPInformation":
                     return new NTPInformation();
                 case "http://www.onvif.org/ver10/schema|NTPInformationExtension":
@@ -190,24 +404,160 @@ namespace SharpOnvifCommon.Onvif
                     return new NetworkZeroConfigurationExtension();
                 case "http://www.onvif.org/ver10/schema|NetworkZeroConfigurationExtension2":
                     return new NetworkZeroConfigurationExtension2();
+                case "http://www.onvif.org/ver10/schema|NoiseReduction":
+                    return new NoiseReduction();
+                case "http://www.onvif.org/ver10/schema|NoiseReductionOptions":
+                    return new NoiseReductionOptions();
+                case "http://www.onvif.org/ver10/schema|OSDColor":
+                    return new OSDColor();
+                case "http://www.onvif.org/ver10/schema|OSDColorOptions":
+                    return new OSDColorOptions();
+                case "http://www.onvif.org/ver10/schema|OSDColorOptionsExtension":
+                    return new OSDColorOptionsExtension();
+                case "http://www.onvif.org/ver10/schema|OSDConfiguration":
+                    return new OSDConfiguration();
+                case "http://www.onvif.org/ver10/schema|OSDConfigurationExtension":
+                    return new OSDConfigurationExtension();
+                case "http://www.onvif.org/ver10/schema|OSDConfigurationOptions":
+                    return new OSDConfigurationOptions();
+                case "http://www.onvif.org/ver10/schema|OSDConfigurationOptionsExtension":
+                    return new OSDConfigurationOptionsExtension();
+                case "http://www.onvif.org/ver10/schema|OSDImgConfiguration":
+                    return new OSDImgConfiguration();
+                case "http://www.onvif.org/ver10/schema|OSDImgConfigurationExtension":
+                    return new OSDImgConfigurationExtension();
+                case "http://www.onvif.org/ver10/schema|OSDImgOptions":
+                    return new OSDImgOptions();
+                case "http://www.onvif.org/ver10/schema|OSDImgOptionsExtension":
+                    return new OSDImgOptionsExtension();
+                case "http://www.onvif.org/ver10/schema|OSDPosConfiguration":
+                    return new OSDPosConfiguration();
+                case "http://www.onvif.org/ver10/schema|OSDPosConfigurationExtension":
+                    return new OSDPosConfigurationExtension();
+                case "http://www.onvif.org/ver10/schema|OSDReference":
+                    return new OSDReference();
+                case "http://www.onvif.org/ver10/schema|OSDTextConfiguration":
+                    return new OSDTextConfiguration();
+                case "http://www.onvif.org/ver10/schema|OSDTextConfigurationExtension":
+                    return new OSDTextConfigurationExtension();
+                case "http://www.onvif.org/ver10/schema|OSDTextOptions":
+                    return new OSDTextOptions();
+                case "http://www.onvif.org/ver10/schema|OSDTextOptionsExtension":
+                    return new OSDTextOptionsExtension();
                 case "http://www.onvif.org/ver10/schema|OnvifVersion":
                     return new OnvifVersion();
+                case "http://www.onvif.org/ver10/schema|PTControlDirection":
+                    return new PTControlDirection();
+                case "http://www.onvif.org/ver10/schema|PTControlDirectionExtension":
+                    return new PTControlDirectionExtension();
+                case "http://www.onvif.org/ver10/schema|PTControlDirectionOptions":
+                    return new PTControlDirectionOptions();
+                case "http://www.onvif.org/ver10/schema|PTControlDirectionOptionsExtension":
+                    return new PTControlDirectionOptionsExtension();
                 case "http://www.onvif.org/ver10/schema|PTZCapabilities":
                     return new PTZCapabilities();
+                case "http://www.onvif.org/ver10/schema|PTZConfiguration":
+                    return new PTZConfiguration();
+                case "http://www.onvif.org/ver10/schema|PTZConfigurationExtension":
+                    return new PTZConfigurationExtension();
+                case "http://www.onvif.org/ver10/schema|PTZConfigurationExtension2":
+                    return new PTZConfigurationExtension2();
+                case "http://www.onvif.org/ver10/schema|PTZConfigurationOptions":
+                    return new PTZConfigurationOptions();
+                case "http://www.onvif.org/ver10/schema|PTZConfigurationOptions2":
+                    return new PTZConfigurationOptions2();
+                case "http://www.onvif.org/ver10/schema|PTZFilter":
+                    return new PTZFilter();
+                case "http://www.onvif.org/ver10/schema|PTZMoveStatus":
+                    return new PTZMoveStatus();
+                case "http://www.onvif.org/ver10/schema|PTZNode":
+                    return new PTZNode();
+                case "http://www.onvif.org/ver10/schema|PTZNodeExtension":
+                    return new PTZNodeExtension();
+                case "http://www.onvif.org/ver10/schema|PTZNodeExtension2":
+                    return new PTZNodeExtension2();
+                case "http://www.onvif.org/ver10/schema|PTZPreset":
+                    return new PTZPreset();
+                case "http://www.onvif.org/ver10/schema|PTZPresetTourExtension":
+                    return new PTZPresetTourExtension();
+                case "http://www.onvif.org/ver10/schema|PTZPresetTourOptions":
+                    return new PTZPresetTourOptions();
+                case "http://www.onvif.org/ver10/schema|PTZPresetTourPresetDetail":
+                    return new PTZPresetTourPresetDetail();
+                case "http://www.onvif.org/ver10/schema|PTZPresetTourPresetDetailOptions":
+                    return new PTZPresetTourPresetDetailOptions();
+                case "http://www.onvif.org/ver10/schema|PTZPresetTourPresetDetailOptionsExtension":
+                    return new PTZPresetTourPresetDetailOptionsExtension();
+                case "http://www.onvif.org/ver10/schema|PTZPresetTourSpot":
+                    return new PTZPresetTourSpot();
+                case "http://www.onvif.org/ver10/schema|PTZPresetTourSpotExtension":
+                    return new PTZPresetTourSpotExtension();
+                case "http://www.onvif.org/ver10/schema|PTZPresetTourSpotOptions":
+                    return new PTZPresetTourSpotOptions();
+                case "http://www.onvif.org/ver10/schema|PTZPresetTourStartingCondition":
+                    return new PTZPresetTourStartingCondition();
+                case "http://www.onvif.org/ver10/schema|PTZPresetTourStartingConditionExtension":
+                    return new PTZPresetTourStartingConditionExtension();
+                case "http://www.onvif.org/ver10/schema|PTZPresetTourStartingConditionOptions":
+                    return new PTZPresetTourStartingConditionOptions();
+                case "http://www.onvif.org/ver10/schema|PTZPresetTourStartingConditionOptionsExtension":
+                    return new PTZPresetTourStartingConditionOptionsExtension();
+                case "http://www.onvif.org/ver10/schema|PTZPresetTourStatus":
+                    return new PTZPresetTourStatus();
+                case "http://www.onvif.org/ver10/schema|PTZPresetTourStatusExtension":
+                    return new PTZPresetTourStatusExtension();
+                case "http://www.onvif.org/ver10/schema|PTZPresetTourSupported":
+                    return new PTZPresetTourSupported();
+                case "http://www.onvif.org/ver10/schema|PTZPresetTourSupportedExtension":
+                    return new PTZPresetTourSupportedExtension();
+                case "http://www.onvif.org/ver10/schema|PTZPresetTourTypeExtension":
+                    return new PTZPresetTourTypeExtension();
+                case "http://www.onvif.org/ver10/schema|PTZSpaces":
+                    return new PTZSpaces();
+                case "http://www.onvif.org/ver10/schema|PTZSpacesExtension":
+                    return new PTZSpacesExtension();
+                case "http://www.onvif.org/ver10/schema|PTZSpeed":
+                    return new PTZSpeed();
+                case "http://www.onvif.org/ver10/schema|PTZStatus":
+                    return new PTZStatus();
+                case "http://www.onvif.org/ver10/schema|PTZStatusFilterOptions":
+                    return new PTZStatusFilterOptions();
+                case "http://www.onvif.org/ver10/schema|PTZStatusFilterOptionsExtension":
+                    return new PTZStatusFilterOptionsExtension();
+                case "http://www.onvif.org/ver10/schema|PTZVector":
+                    return new PTZVector();
+                case "http://www.onvif.org/ver10/schema|PanTiltLimits":
+                    return new PanTiltLimits();
                 case "http://www.onvif.org/ver10/schema|PrefixedIPv4Address":
                     return new PrefixedIPv4Address();
                 case "http://www.onvif.org/ver10/schema|PrefixedIPv6Address":
                     return new PrefixedIPv6Address();
+                case "http://www.onvif.org/ver10/schema|PresetTour":
+                    return new PresetTour();
+                case "http://www.onvif.org/ver10/schema|Profile":
+                    return new Profile();
                 case "http://www.onvif.org/ver10/schema|ProfileCapabilities":
                     return new ProfileCapabilities();
+                case "http://www.onvif.org/ver10/schema|ProfileExtension":
+                    return new ProfileExtension();
+                case "http://www.onvif.org/ver10/schema|ProfileExtension2":
+                    return new ProfileExtension2();
                 case "http://www.onvif.org/ver10/schema|RealTimeStreamingCapabilities":
                     return new RealTimeStreamingCapabilities();
                 case "http://www.onvif.org/ver10/schema|RealTimeStreamingCapabilitiesExtension":
                     return new RealTimeStreamingCapabilitiesExtension();
                 case "http://www.onvif.org/ver10/schema|ReceiverCapabilities":
                     return new ReceiverCapabilities();
+                case "http://www.onvif.org/ver10/schema|ReceiverConfiguration":
+                    return new ReceiverConfiguration();
                 case "http://www.onvif.org/ver10/schema|RecordingCapabilities":
                     return new RecordingCapabilities();
+                case "http://www.onvif.org/ver10/schema|Rectangle":
+                    return new Rectangle();
+                case "http://www.onvif.org/ver10/schema|RelativeFocus":
+                    return new RelativeFocus();
+                case "http://www.onvif.org/ver10/schema|RelativeFocusOptions20":
+                    return new RelativeFocusOptions20();
                 case "http://www.onvif.org/ver10/schema|RelayOutput":
                     return new RelayOutput();
                 case "http://www.onvif.org/ver10/schema|RelayOutputSettings":
@@ -216,6 +566,26 @@ namespace SharpOnvifCommon.Onvif
                     return new RemoteUser();
                 case "http://www.onvif.org/ver10/schema|ReplayCapabilities":
                     return new ReplayCapabilities();
+                case "http://www.onvif.org/ver10/schema|Reverse":
+                    return new Reverse();
+                case "http://www.onvif.org/ver10/schema|ReverseOptions":
+                    return new ReverseOptions();
+                case "http://www.onvif.org/ver10/schema|ReverseOptionsExtension":
+                    return new ReverseOptionsExtension();
+                case "http://www.onvif.org/ver10/schema|Rotate":
+                    return new Rotate();
+                case "http://www.onvif.org/ver10/schema|RotateExtension":
+                    return new RotateExtension();
+                case "http://www.onvif.org/ver10/schema|RotateOptions":
+                    return new RotateOptions();
+                case "http://www.onvif.org/ver10/schema|RotateOptionsExtension":
+                    return new RotateOptionsExtension();
+                case "http://www.onvif.org/ver10/schema|RuleEngineConfiguration":
+                    return new RuleEngineConfiguration();
+                case "http://www.onvif.org/ver10/schema|RuleEngineConfigurationExtension":
+                    return new RuleEngineConfigurationExtension();
+                case "http://www.onvif.org/ver10/schema|SceneOrientation":
+                    return new SceneOrientation();
                 case "http://www.onvif.org/ver10/schema|Scope":
                     return new OnvifScope();
                 case "http://www.onvif.org/ver10/schema|SearchCapabilities":
@@ -226,6 +596,12 @@ namespace SharpOnvifCommon.Onvif
                     return new SecurityCapabilitiesExtension();
                 case "http://www.onvif.org/ver10/schema|SecurityCapabilitiesExtension2":
                     return new SecurityCapabilitiesExtension2();
+                case "http://www.onvif.org/ver10/schema|Space1DDescription":
+                    return new Space1DDescription();
+                case "http://www.onvif.org/ver10/schema|Space2DDescription":
+                    return new Space2DDescription();
+                case "http://www.onvif.org/ver10/schema|StreamSetup":
+                    return new StreamSetup();
                 case "http://www.onvif.org/ver10/schema|SupportInformation":
                     return new SupportInformation();
                 case "http://www.onvif.org/ver10/schema|SystemCapabilities":
@@ -248,12 +624,84 @@ namespace SharpOnvifCommon.Onvif
                     return new Time();
                 case "http://www.onvif.org/ver10/schema|TimeZone":
                     return new OnvifTimeZone();
+                case "http://www.onvif.org/ver10/schema|ToneCompensation":
+                    return new ToneCompensation();
+                case "http://www.onvif.org/ver10/schema|ToneCompensationExtension":
+                    return new ToneCompensationExtension();
+                case "http://www.onvif.org/ver10/schema|ToneCompensationOptions":
+                    return new ToneCompensationOptions();
+                case "http://www.onvif.org/ver10/schema|Transport":
+                    return new Transport();
                 case "http://www.onvif.org/ver10/schema|User":
                     return new User();
                 case "http://www.onvif.org/ver10/schema|UserExtension":
                     return new UserExtension();
                 case "http://www.onvif.org/ver10/schema|UserRole":
                     return new UserRole();
+                case "http://www.onvif.org/ver10/schema|Vector":
+                    return new Vector();
+                case "http://www.onvif.org/ver10/schema|Vector1D":
+                    return new Vector1D();
+                case "http://www.onvif.org/ver10/schema|Vector2D":
+                    return new Vector2D();
+                case "http://www.onvif.org/ver10/schema|VideoAnalyticsConfiguration":
+                    return new VideoAnalyticsConfiguration();
+                case "http://www.onvif.org/ver10/schema|VideoEncoder2Configuration":
+                    return new VideoEncoder2Configuration();
+                case "http://www.onvif.org/ver10/schema|VideoEncoder2ConfigurationOptions":
+                    return new VideoEncoder2ConfigurationOptions();
+                case "http://www.onvif.org/ver10/schema|VideoEncoderConfiguration":
+                    return new VideoEncoderConfiguration();
+                case "http://www.onvif.org/ver10/schema|VideoEncoderConfigurationOptions":
+                    return new VideoEncoderConfigurationOptions();
+                case "http://www.onvif.org/ver10/schema|VideoEncoderOptionsExtension":
+                    return new VideoEncoderOptionsExtension();
+                case "http://www.onvif.org/ver10/schema|VideoEncoderOptionsExtension2":
+                    return new VideoEncoderOptionsExtension2();
+                case "http://www.onvif.org/ver10/schema|VideoRateControl":
+                    return new VideoRateControl();
+                case "http://www.onvif.org/ver10/schema|VideoRateControl2":
+                    return new VideoRateControl2();
+                case "http://www.onvif.org/ver10/schema|VideoResolution":
+                    return new VideoResolution();
+                case "http://www.onvif.org/ver10/schema|VideoResolution2":
+                    return new VideoResolution2();
+                case "http://www.onvif.org/ver10/schema|VideoSource":
+                    return new VideoSource();
+                case "http://www.onvif.org/ver10/schema|VideoSourceConfiguration":
+                    return new VideoSourceConfiguration();
+                case "http://www.onvif.org/ver10/schema|VideoSourceConfigurationExtension":
+                    return new VideoSourceConfigurationExtension();
+                case "http://www.onvif.org/ver10/schema|VideoSourceConfigurationExtension2":
+                    return new VideoSourceConfigurationExtension2();
+                case "http://www.onvif.org/ver10/schema|VideoSourceConfigurationOptions":
+                    return new VideoSourceConfigurationOptions();
+                case "http://www.onvif.org/ver10/schema|VideoSourceConfigurationOptionsExtension":
+                    return new VideoSourceConfigurationOptionsExtension();
+                case "http://www.onvif.org/ver10/schema|VideoSourceConfigurationOptionsExtension2":
+                    return new VideoSourceConfigurationOptionsExtension2();
+                case "http://www.onvif.org/ver10/schema|VideoSourceExtension":
+                    return new VideoSourceExtension();
+                case "http://www.onvif.org/ver10/schema|VideoSourceExtension2":
+                    return new VideoSourceExtension2();
+                case "http://www.onvif.org/ver10/schema|WhiteBalance":
+                    return new WhiteBalance();
+                case "http://www.onvif.org/ver10/schema|WhiteBalance20":
+                    return new WhiteBalance20();
+                case "http://www.onvif.org/ver10/schema|WhiteBalance20Extension":
+                    return new WhiteBalance20Extension();
+                case "http://www.onvif.org/ver10/schema|WhiteBalanceOptions20":
+                    return new WhiteBalanceOptions20();
+                case "http://www.onvif.org/ver10/schema|WhiteBalanceOptions20Extension":
+                    return new WhiteBalanceOptions20Extension();
+                case "http://www.onvif.org/ver10/schema|WideDynamicRange":
+                    return new WideDynamicRange();
+                case "http://www.onvif.org/ver10/schema|WideDynamicRange20":
+                    return new WideDynamicRange20();
+                case "http://www.onvif.org/ver10/schema|WideDynamicRangeOptions20":
+                    return new WideDynamicRangeOptions20();
+                case "http://www.onvif.org/ver10/schema|ZoomLimits":
+                    return new ZoomLimits();
                 case "http://www.w3.org/2004/08/xop/include|Include":
                     return new Include();
                 default:

@@ -82,6 +82,7 @@ namespace SharpOnvifClient.Imaging {
             request.VideoSourceToken = VideoSourceToken;
             request.ImagingSettings = ImagingSettings;
             request.ForcePersistence = ForcePersistence;
+            request.ForcePersistenceSpecified = true;
             return this.SetImagingSettingsAsync(request, cancellationToken);
         }
         

@@ -1,0 +1,74 @@
+using System;
+using System.Xml;
+using System.Xml.Serialization;
+using SharpOnvifCommon.Xml;
+
+namespace SharpOnvifCommon.Onvif
+{
+    /// <summary>
+    /// AudioDecoderConfiguration in http://www.onvif.org/ver10/schema.
+    /// </summary>
+    [XmlType("AudioDecoderConfiguration", Namespace = "http://www.onvif.org/ver10/schema")]
+    public class AudioDecoderConfiguration : ConfigurationEntity
+    {
+        private XmlElement[] anyField;
+        private XmlAttribute[] anyAttrField;
+
+        [XmlAnyElement(Order = 0)]
+        public XmlElement[] Any
+        {
+            get { return this.anyField; }
+            set { this.anyField = value; }
+        }
+
+        [XmlAnyAttribute]
+        public XmlAttribute[] AnyAttr
+        {
+            get { return this.anyAttrField; }
+            set { this.anyAttrField = value; }
+        }
+
+        protected override string XmlTypeName => "AudioDecoderConfiguration";
+
+        protected override string XmlTypeNamespace => "http://www.onvif.org/ver10/schema";
+
+        protected override void WriteXmlAttributes(IXmlWriter writer)
+        {
+            base.WriteXmlAttributes(writer);
+            writer.WriteAnyAttributes(this.anyAttrField);
+        }
+
+        protected override bool ReadXmlAttribute(IXmlReader reader)
+        {
+            if (base.ReadXmlAttribute(reader))
+            {
+                return true;
+            }
+            reader.Append(ref this.anyAttrField, reader.ReadAnyAttribute());
+            return true;
+        }
+
+        protected override void WriteXmlContent(IXmlWriter writer)
+        {
+            base.WriteXmlContent(writer);
+            writer.WriteAny(this.anyField);
+        }
+
+        protected override bool ReadXmlElement(IXmlReader reader)
+        {
+            if (base.ReadXmlElement(reader))
+            {
+                return true;
+            }
+            reader.Append(ref this.anyField, reader.ReadAnyElement());
+            return true;
+        }
+
+        protected override void EndXmlRead(IXmlReader reader)
+        {
+            base.EndXmlRead(reader);
+            reader.Trim(ref this.anyField);
+            reader.Trim(ref this.anyAttrField);
+        }
+    }
+}

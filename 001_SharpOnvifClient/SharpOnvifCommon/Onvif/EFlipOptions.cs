@@ -1,0 +1,94 @@
+using System;
+using System.Xml;
+using System.Xml.Serialization;
+using SharpOnvifCommon.Xml;
+
+namespace SharpOnvifCommon.Onvif
+{
+    /// <summary>
+    /// EFlipOptions in http://www.onvif.org/ver10/schema.
+    /// </summary>
+    [XmlType("EFlipOptions", Namespace = "http://www.onvif.org/ver10/schema")]
+    public class EFlipOptions : XmlContract
+    {
+        private EFlipMode[] modeField;
+        private EFlipOptionsExtension extensionField;
+        private XmlAttribute[] anyAttrField;
+
+        [XmlElement("Mode", Order = 0)]
+        public EFlipMode[] Mode
+        {
+            get { return this.modeField; }
+            set { this.modeField = value; }
+        }
+
+        [XmlElement(Order = 1)]
+        public EFlipOptionsExtension Extension
+        {
+            get { return this.extensionField; }
+            set { this.extensionField = value; }
+        }
+
+        [XmlAnyAttribute]
+        public XmlAttribute[] AnyAttr
+        {
+            get { return this.anyAttrField; }
+            set { this.anyAttrField = value; }
+        }
+
+        protected override string XmlTypeName => "EFlipOptions";
+
+        protected override string XmlTypeNamespace => "http://www.onvif.org/ver10/schema";
+
+        protected override void WriteXmlAttributes(IXmlWriter writer)
+        {
+            writer.WriteAnyAttributes(this.anyAttrField);
+        }
+
+        protected override bool ReadXmlAttribute(IXmlReader reader)
+        {
+            reader.Append(ref this.anyAttrField, reader.ReadAnyAttribute());
+            return true;
+        }
+
+        protected override void WriteXmlContent(IXmlWriter writer)
+        {
+            if (this.modeField != null)
+            {
+                foreach (EFlipMode item in this.modeField)
+                {
+                    writer.WriteElementString("http://www.onvif.org/ver10/schema", "Mode", EnumXml.ToXml(item));
+                }
+            }
+            writer.WriteElement("http://www.onvif.org/ver10/schema", "Extension", this.extensionField, "http://www.onvif.org/ver10/schema", "EFlipOptionsExtension");
+        }
+
+        protected override bool ReadXmlElement(IXmlReader reader)
+        {
+            switch (reader.LocalName)
+            {
+                case "Mode":
+                    if (reader.NamespaceUri != "http://www.onvif.org/ver10/schema")
+                    {
+                        break;
+                    }
+                    reader.Append(ref this.modeField, EnumXml.ParseEFlipMode(reader.ReadElementText()));
+                    return true;
+                case "Extension":
+                    if (reader.NamespaceUri != "http://www.onvif.org/ver10/schema")
+                    {
+                        break;
+                    }
+                    this.extensionField = reader.ReadElementObject(() => new EFlipOptionsExtension());
+                    return true;
+            }
+            return false;
+        }
+
+        protected override void EndXmlRead(IXmlReader reader)
+        {
+            reader.Trim(ref this.modeField);
+            reader.Trim(ref this.anyAttrField);
+        }
+    }
+}

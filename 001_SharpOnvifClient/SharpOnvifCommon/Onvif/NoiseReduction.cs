@@ -1,0 +1,82 @@
+using System;
+using System.Xml;
+using System.Xml.Serialization;
+using SharpOnvifCommon.Xml;
+
+namespace SharpOnvifCommon.Onvif
+{
+    /// <summary>
+    /// NoiseReduction in http://www.onvif.org/ver10/schema.
+    /// </summary>
+    [XmlType("NoiseReduction", Namespace = "http://www.onvif.org/ver10/schema")]
+    public class NoiseReduction : XmlContract
+    {
+        private float levelField;
+        private XmlElement[] anyField;
+        private XmlAttribute[] anyAttrField;
+
+        [XmlElement(Order = 0)]
+        public float Level
+        {
+            get { return this.levelField; }
+            set { this.levelField = value; }
+        }
+
+        [XmlAnyElement(Order = 1)]
+        public XmlElement[] Any
+        {
+            get { return this.anyField; }
+            set { this.anyField = value; }
+        }
+
+        [XmlAnyAttribute]
+        public XmlAttribute[] AnyAttr
+        {
+            get { return this.anyAttrField; }
+            set { this.anyAttrField = value; }
+        }
+
+        protected override string XmlTypeName => "NoiseReduction";
+
+        protected override string XmlTypeNamespace => "http://www.onvif.org/ver10/schema";
+
+        protected override void WriteXmlAttributes(IXmlWriter writer)
+        {
+            writer.WriteAnyAttributes(this.anyAttrField);
+        }
+
+        protected override bool ReadXmlAttribute(IXmlReader reader)
+        {
+            reader.Append(ref this.anyAttrField, reader.ReadAnyAttribute());
+            return true;
+        }
+
+        protected override void WriteXmlContent(IXmlWriter writer)
+        {
+            writer.WriteElementString("http://www.onvif.org/ver10/schema", "Level", writer.ToXml(this.levelField));
+            writer.WriteAny(this.anyField);
+        }
+
+        protected override bool ReadXmlElement(IXmlReader reader)
+        {
+            switch (reader.LocalName)
+            {
+                case "Level":
+                    if (reader.NamespaceUri != "http://www.onvif.org/ver10/schema")
+                    {
+                        break;
+                    }
+                    this.levelField = reader.ToSingle(reader.ReadElementText());
+                    return true;
+            }
+            reader.Append(ref this.anyField, reader.ReadAnyElement());
+            return true;
+        }
+
+        protected override void EndXmlRead(IXmlReader reader)
+        {
+            reader.Trim(ref this.anyField);
+            reader.Trim(ref this.anyAttrField);
+        }
+    }
+}

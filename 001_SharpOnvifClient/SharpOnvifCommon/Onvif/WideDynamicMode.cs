@@ -1,0 +1,13 @@
+using System.Xml.Serialization;
+
+namespace SharpOnvifCommon.Onvif
+{
+    /// <summary>
+    /// WideDynamicMode in http://www.onvif.org/ver10/schema.
+    /// </summary>
+    public enum WideDynamicMode
+    {
+        OFF,
+        ON
+    }
+}
