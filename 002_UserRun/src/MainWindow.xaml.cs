@@ -149,7 +149,7 @@ namespace UserRun
         public event EventHandler ReadyForInteraction;
         public event EventHandler<UnhandledExceptionNotificationEventArgs> UnhandledException;
 
-        protected virtual void Dc_system_DrawingAttach(Drawing dw_system)
+        protected virtual void Dc_system_DrawingAttach(cOpen.GFigure.Drawing dw_system)
         {
             dw_system.BehaviorChanged += Dw_system_BehaviorChanged;
             // Exceptions from the drawing reach this window's subscribers directly, through the

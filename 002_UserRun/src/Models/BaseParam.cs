@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using cOpen.Common;
-using DataFormat;
-using MixAuApp.File;
 using cOpen.Protocol.DataStructs;
 
 namespace UserRun.Models

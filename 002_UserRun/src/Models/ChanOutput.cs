@@ -668,19 +668,19 @@ namespace UserRun.Models
                     // matter.
                     if (paraData is XOver)
                     {
-                        ((ParamManagerCollection.DicParamManager[DevIP].DspParamDic["XOVER"][this.ChanIndex] as XOver).Paste(paraData));
+                        (ParamManagerCollection.DicParamManager[DevIP].DspParamDic["XOVER"][this.ChanIndex] as XOver).Paste(paraData);
                     }
                     else if (paraData is OutEQ)
                     {
-                        ((ParamManagerCollection.DicParamManager[DevIP].DspParamDic["OUTEQ"][this.ChanIndex] as OutEQ).Paste(paraData));
+                        (ParamManagerCollection.DicParamManager[DevIP].DspParamDic["OUTEQ"][this.ChanIndex] as OutEQ).Paste(paraData);
                     }
                     else if (paraData is OutDelay)
                     {
-                        ((ParamManagerCollection.DicParamManager[DevIP].DspParamDic["OUTDELAY"][this.ChanIndex] as OutDelay).Paste(paraData));
+                        (ParamManagerCollection.DicParamManager[DevIP].DspParamDic["OUTDELAY"][this.ChanIndex] as OutDelay).Paste(paraData);
                     }
                     else if (paraData is OutLimiter)
                     {
-                        ((ParamManagerCollection.DicParamManager[DevIP].DspParamDic["OUTLIMITER"][this.ChanIndex] as OutLimiter).Paste(paraData));
+                        (ParamManagerCollection.DicParamManager[DevIP].DspParamDic["OUTLIMITER"][this.ChanIndex] as OutLimiter).Paste(paraData);
                     }
                 }
                 #endregion

@@ -1039,7 +1039,7 @@ namespace UserRun.Models
         /// Dante设备信息构造器
         /// </summary>
         /// <param name="info">来自库的数据类型</param>
-        public Dante(DataStructs.dante_device info)
+        public Dante(cOpen.Protocol.DataStructs.dante_device info)
         {
             linkSpeed1 = "-1";
             linkSpeed2 = "-1";

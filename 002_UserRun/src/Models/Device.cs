@@ -17,7 +17,6 @@ using System.Security.Cryptography;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using cOpen.Config;
-using UserRun.Views;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
 

@@ -2,7 +2,6 @@ using cOpen.Protocol.DataStructs;
 using cOpen.Common;
 using System.Windows;
 using Newtonsoft.Json;
-using cOpen.Theme.Fonts;
 
 namespace UserRun.Models
 {

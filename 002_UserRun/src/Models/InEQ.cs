@@ -110,7 +110,7 @@ namespace UserRun.Models
                 NotifyValue<bool> temp = sender as NotifyValue<bool>;
                 if (temp != null)
                 {
-                    if (temp.newValue == false) BypassAll = true;
+                    if (temp.NewValue == false) BypassAll = true;
                 }
                 else
                 {

@@ -43,16 +43,8 @@ namespace UserRun.Models
                 ThreadEnd = true;
                 //必须设置响应标志,以退出循环
                 Puls();            
-                // Dispose sets ThreadEnd and pulses first so the loop can leave on its own; the
-                // abort only covers a thread that is still blocked.
-                try
-                {
-                   ThreadObj.Abort();
-
-                }
-                catch (ThreadAbortException) { }
-           
-                   
+                // .NET 10 has no Thread.Abort: the loop leaves on its own once it sees ThreadEnd,
+                // and a wait that missed the pulse ends without acting on its timeout.
             }
 
           public void Puls()
@@ -74,7 +66,7 @@ namespace UserRun.Models
                      
                       // Wait releases the lock while blocked and returns false only when ten
                       // seconds pass with no Pulse; each Puls call restarts the ten-second window.
-                      if (!System.Threading.Monitor.Wait(obj, 1000*10))
+                      if (!System.Threading.Monitor.Wait(obj, 1000*10) && !ThreadEnd)
                       {
                           // Heartbeats stop before the disconnect so no further heartbeat is sent
                           // to the device while re-login runs.

@@ -141,7 +141,7 @@ namespace UserRun.Models
                 FilterStr = sb.ToString();
                 // A band switch turning off, or any frequency, gain or Q change, sets BypassAll to
                 // true. A band switch turning on leaves BypassAll unchanged.
-                if (sender is NotifyValue<Boolean> v && !v.newValue)
+                if (sender is NotifyValue<Boolean> v && !v.NewValue)
                 {
 
                     BypassAll = true;

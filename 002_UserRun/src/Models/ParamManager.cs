@@ -12,7 +12,6 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows;
-using UserRun.Base;
 using UserRun.ViewModels;
 
 namespace UserRun.Models

@@ -1,5 +1,4 @@
 using System;
-using SimpleMvvmToolkit.ModelExtensions;
 using System.Collections.ObjectModel;
 using cOpen.Protocol.DataStructs;
 using cOpen.Common;

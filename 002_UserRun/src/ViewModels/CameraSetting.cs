@@ -463,7 +463,7 @@ namespace UserRun.ViewModels
         /// Updates live per-channel activity from a status packet. A value of 1 means active and
         /// any other value means inactive.
         /// </summary>
-        internal void GetAts(byte[] msg)
+        internal void UpdateDisplay(byte[] msg)
         {
             ats_state_t info = DataPack.ToStruct<ats_state_t>(msg);
             // Reads channel_input and channel_output for every row in the list, so both arrays

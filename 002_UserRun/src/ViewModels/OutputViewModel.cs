@@ -1,5 +1,4 @@
 using UserRun.Models;
-using UserRun.PageUserControl.OutputPage;
 using System.Net;
 
 namespace UserRun.ViewModels
