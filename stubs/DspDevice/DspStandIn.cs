@@ -16,8 +16,9 @@ namespace DspDevice
 {
     /// <summary>
     /// A DSP device on one UDP address and port that answers cOpen.Protocol requests from its
-    /// own state: 64 input and 64 output channels, 16 scenes, a main mixer and camera (ATS)
-    /// settings. It keeps no audio; its level report is each channel's gain (-120 dB when muted).
+    /// own state: 64 input and 64 output channels, 16 scenes, a main mixer, camera (ATS)
+    /// settings and every DSP parameter set on it (Params). It keeps no audio; its level report is
+    /// each channel's gain (-120 dB when muted).
     /// Its header code is its own, written from the MsgData description.
     /// </summary>
     public class DspStandIn : IDisposable
@@ -38,6 +39,18 @@ namespace DspDevice
 
         public bool LoggedIn;
 
+        /// <summary>
+        /// The values of every cmd_data set on the device, by (module, field, item); item is -1
+        /// for a 6-byte command (module, field, value), else the first value after the field,
+        /// and the values are the 2-byte fields after it.
+        /// </summary>
+        public readonly Dictionary<(int Module, int Field, int Item), short[]> Params = new Dictionary<(int Module, int Field, int Item), short[]>();
+
+        /// <summary>
+        /// Whether the last camera settings uploaded were a tag_AtsModel whose crc checks out.
+        /// </summary>
+        public bool AtsCrcOk;
+
         public DspStandIn(IPAddress address, int port, int cpuid, string name)
         {
             Address = address;
@@ -56,6 +69,7 @@ namespace DspDevice
             Info.name = name;
             Info.version = "1.2.0";
             Info.localrx = Info.localtx = Info.danterx = Info.dantetx = 32;
+            Info.cpuid = cpuid;
 
             Status = DataPack.ToStruct<sInfo_status>(DataPack.ToBytes(new sInfo_status()));
             Status.nrxchannels = (ushort)Status.input_channel_status.Length;
@@ -86,14 +100,22 @@ namespace DspDevice
         public int Cpuid { get; }
 
         /// <summary>
-        /// DSP module index of the input channels in cmd_data (field 1 gain, 2 mute).
+        /// DSP module index of the input channels in cmd_data (field 1 gain, 2 mute, 8 name), as
+        /// in UserRun's DspConfig.json.
         /// </summary>
-        public int InputDspIndex { get; set; } = 1;
+        public int InputDspIndex { get; set; } = 100;
 
         /// <summary>
-        /// DSP module index of the output channels in cmd_data (field 1 gain, 2 mute).
+        /// DSP module index of the output channels in cmd_data (field 1 gain, 2 mute, 3 name), as
+        /// in UserRun's DspConfig.json.
         /// </summary>
-        public int OutputDspIndex { get; set; } = 2;
+        public int OutputDspIndex { get; set; } = 101;
+
+        /// <summary>
+        /// DSP module index of the main mixer in cmd_data (field 1: a cross-point on or off, the
+        /// cell sent as input | output &lt;&lt; 8), as in UserRun's DspConfig.json.
+        /// </summary>
+        public int MixerDspIndex { get; set; } = 102;
 
         public void Start()
         {
@@ -211,12 +233,12 @@ namespace DspDevice
                     Reply(from, type, data);
                     break;
                 case MsgType.MSG_CHECK_MIXER:
-                    object mixer = DataPack.ToStruct(data, typeof(tag_sMixer));
-                    if (mixer != null)
+                    // A check: the device reports its own routing only when the program's differs.
+                    byte[] own = DataPack.ToBytes(new tag_sMixer { mixer_mask = Status.mixer_mask });
+                    if (!own.AsSpan().SequenceEqual(data))
                     {
-                        Status.mixer_mask = ((tag_sMixer)mixer).mixer_mask;
+                        Reply(from, type, own);
                     }
-                    Reply(from, type, DataPack.ToBytes(new tag_sMixer { mixer_mask = Status.mixer_mask }));
                     break;
                 case MsgType.MSG_PASTE_CHANNEL:
                     if (data.Length >= 6)
@@ -263,6 +285,7 @@ namespace DspDevice
                     if (index == count - 1 && atsParts.Count == count)
                     {
                         atsData = atsParts.SelectMany(p => p).ToArray();
+                        AtsCrcOk = AtsCrcChecks(atsData);
                     }
                     Send(from, type, data, count, index);
                     break;
@@ -270,19 +293,32 @@ namespace DspDevice
         }
 
         /// <summary>
-        /// Applies a cmd_data (2-byte fields: module, field, channel, value) to the input or
-        /// output channels.
+        /// Keeps a cmd_data (2-byte fields: module, field, item, values) in Params and applies the
+        /// gain, mute and name of an input or output channel (item = channel).
         /// </summary>
         private void ApplyParam(byte[] data)
         {
-            if (data.Length < 8)
+            if (data.Length < 6)
             {
                 return;
             }
             int module = BinaryPrimitives.ReadInt16LittleEndian(data);
             int field = BinaryPrimitives.ReadInt16LittleEndian(data.AsSpan(2));
-            int channel = BinaryPrimitives.ReadInt16LittleEndian(data.AsSpan(4));
-            short value = BinaryPrimitives.ReadInt16LittleEndian(data.AsSpan(6));
+            int channel = data.Length < 8 ? -1 : BinaryPrimitives.ReadInt16LittleEndian(data.AsSpan(4));
+            int first = channel < 0 ? 4 : 6;
+            short[] values = new short[(data.Length - first) / 2];
+            for (int i = 0; i < values.Length; i++)
+            {
+                values[i] = BinaryPrimitives.ReadInt16LittleEndian(data.AsSpan(first + i * 2));
+            }
+            Params[(module, field, channel)] = values;
+            if (module == MixerDspIndex && field == 1 && channel >= 0 && values.Length > 0)
+            {
+                ushort[] words = Status.mixer_mask[channel >> 8].input_mask;
+                int input = channel & 0xFF;
+                words[input / 16] = (ushort)(values[0] != 0 ? words[input / 16] | (1 << input % 16) : words[input / 16] & ~(1 << input % 16));
+                return;
+            }
             channel_status[] channels = module == InputDspIndex ? Status.input_channel_status
                 : module == OutputDspIndex ? Status.output_channel_status : null;
             if (channels == null || channel < 0 || channel >= channels.Length)
@@ -291,12 +327,32 @@ namespace DspDevice
             }
             if (field == 1)
             {
-                channels[channel].gain = value;
+                channels[channel].gain = values[0];
             }
             else if (field == 2)
             {
-                channels[channel].mute = value;
+                channels[channel].mute = values[0];
             }
+            else if (field == (module == InputDspIndex ? 8 : 3))
+            {
+                // The name's UTF-8 bytes, 2 in each value (MyConvert.StrTo4IntArray).
+                channels[channel].name = new byte[channels[channel].name.Length];
+                Array.Copy(data, 6, channels[channel].name, 0, Math.Min(data.Length - 6, channels[channel].name.Length));
+            }
+        }
+
+        private static bool AtsCrcChecks(byte[] data)
+        {
+            object ats = DataPack.ToStruct(data, typeof(tag_AtsModel));
+            if (ats == null)
+            {
+                return false;
+            }
+            var model = (tag_AtsModel)ats;
+            uint crc = model.crc;
+            model.crc = 0;
+            byte[] unsigned = DataPack.ToBytes(model);
+            return CRC.ssh_crc32(unsigned, unsigned.Length) == crc;
         }
 
         private void Paste(int inOut, int src, int dst)

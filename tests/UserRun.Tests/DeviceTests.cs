@@ -1,11 +1,14 @@
 using System;
+using System.Linq;
 using System.Net;
 using System.Threading.Tasks;
 using cOpen.Common;
+using cOpen.Config;
 using cOpen.Protocol;
 using cOpen.Protocol.DataStructs;
 using DspDevice;
 using UserRun.Models;
+using UserRun.ViewModels;
 using Xunit;
 
 // The protocol layer is static (settings, endpoints, managers), so tests run one at a time.
@@ -127,8 +130,33 @@ namespace UserRun.Tests
         {
             // Input channel 3 gain (field 1) to -6 dB, as ParamManager builds it: channel as item index.
             SetDspParam(new cmd_data(device.InputDspIndex, 1, -1, new[] { 3, -600 }));
+            // Input channel 5's name (field 8) as ParamManager sends a string: the channel, then
+            // MyConvert.StrTo4IntArray's 4 values of 2 bytes; a name's first 8 UTF-8 bytes go through.
+            SetDspParam(new cmd_data(device.InputDspIndex, 8, -1, new[] { 5 }.Concat(MyConvert.StrTo4IntArray("Podium left")).ToArray()));
+            sInfo_status status = AllInfo();
 
-            Assert.Equal(-600, AllInfo().input_channel_status[3].gain);
+            Assert.Equal(-600, status.input_channel_status[3].gain);
+            Assert.Equal("Podium l", DataConvert.BytesToUTF8(status.input_channel_status[5].name));
+        }
+
+        [Fact]
+        public void ADspBlockValueReachesTheDevice()
+        {
+            // The compressor of input channel 3, made as ParamManager.InitParam makes it from
+            // DspConfig.json (ParamManager itself needs WPF: ChanInput/ChanOutput and its command text).
+            DSPConfig config = ConfigBase.DspConfigs.Single(c => c.DspName == "InComp");
+            var compressor = (BaseParam)typeof(BaseParam).Assembly.CreateInstance("UserRun.Models." + config.DspType);
+            compressor.InitParam();
+            compressor.SetCompileFiledList();
+            compressor.DspIndex = config.DspIndex + 3;
+            NotifyValueInfo threshold = compressor.CompileFiledList.Single(f => f.FieldInfo.FieldName == "N_Threshold");
+            threshold.Value.Value = -9000;
+
+            // A simple field goes out as (module, field, value), as ParamManager.FillCommandData makes it.
+            SetDspParam(new cmd_data(compressor.DspIndex, (int)threshold.FieldInfo.FieldIndex, -1, new[] { Convert.ToInt32(threshold.Value.Value) }));
+
+            // InitParam's limit (-48 dB) held.
+            Assert.Equal(new short[] { -4800 }, device.Params[(config.DspIndex + 3, (int)threshold.FieldInfo.FieldIndex, -1)]);
         }
 
         [Fact]
@@ -146,10 +174,20 @@ namespace UserRun.Tests
         }
 
         [Fact]
-        public void SetIpReachesTheDeviceWithThatCpuid()
+        public void AddingAndReaddressingADevice()
         {
+            // What wnd_addDevice and wnd_setIp refuse before sending anything.
+            Assert.False(Lib.IsValidIP("192.168.5.256"));
+            Assert.False(Lib.IsValidIP("192.168.5"));
+            Assert.False(Lib.IsValidMask("255.0.255.0"));
+
+            // Adding: the device at the address typed answers (its DevicesGetted closes the dialog).
+            NetEventArgs found = Reply(h => CommonMsgManager.DevicesGetted += h, h => CommonMsgManager.DevicesGetted -= h, () => CmdManager.GetDeviceInfo(Ip));
+            Assert.Equal(Ip, found.IP);
+
+            // Setting the IP: the tag_ip names the device by its devInfo's cpuid (Device.Ssid).
             var ip = new tag_ip(0);
-            ip.cpuid = Cpuid;
+            ip.cpuid = ((devInfo)found.obj).cpuid;
             ip.ipaddr = IPAddress.Parse("192.168.5.20").GetAddressBytes();
             ip.netmask = IPAddress.Parse("255.255.0.0").GetAddressBytes();
             ip.gateway = IPAddress.Parse("192.168.5.1").GetAddressBytes();
@@ -163,6 +201,25 @@ namespace UserRun.Tests
             Assert.Equal(Cpuid, ((tag_ip)set.obj).cpuid);
             Assert.Equal(IPAddress.Parse("192.168.5.20"), new IPAddress(((devInfo)info.obj).ipaddr));
             Assert.Equal(IPAddress.Parse("255.255.0.0"), new IPAddress(((devInfo)info.obj).netmask));
+        }
+
+        [Fact]
+        public void CameraSettingsAreReadAndSavedWithTheirCrc()
+        {
+            // As the program joins them: ParamManager's CameraSetting, filled from AtsCmdGetted
+            // (MainWindowViewModel), saved by the camera button (SaveParams: CRC, packets, SetAtsCmd).
+            var camera = new CameraSetting(Ip);
+            camera.FillParams((tag_AtsModel)Reply(h => manager.AtsCmdGetted += h, h => manager.AtsCmdGetted -= h, () => CmdManager.GetAtsCmd(Ip, string.Empty)).obj);
+            camera.CloseUpPeakDetect = 2.5f;
+            camera.CameraMicList[3].ByPass = true;
+
+            Reply(h => manager.AtsCmdSetting += h, h => manager.AtsCmdSetting -= h, camera.SaveParams);
+            var saved = (tag_AtsModel)Reply(h => manager.AtsCmdGetted += h, h => manager.AtsCmdGetted -= h, () => CmdManager.GetAtsCmd(Ip, string.Empty)).obj;
+
+            Assert.True(device.AtsCrcOk);
+            Assert.Equal(250, saved.anti_shake);
+            Assert.Equal(1, saved.cmdInfo[3].active);
+            Assert.Equal(0, saved.cmdInfo[4].active);
         }
 
         [Fact]

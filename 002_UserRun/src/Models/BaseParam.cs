@@ -64,6 +64,15 @@ namespace UserRun.Models
             }
         }
 
+        /// <summary>
+        /// (Re)builds CompileFiledList from the fields as they are now (ParamManager calls it once
+        /// the block's InitParam has created them).
+        /// </summary>
+        public void SetCompileFiledList()
+        {
+            _compileFiledList = GetAllCompileFiledInfo();
+        }
+
         public BaseParam()
         {
             // -1 means no channel has been assigned yet.

@@ -642,13 +642,13 @@ namespace UserRun.Models
             set
             {
                 // Level takes hundredths and stores dB, capped at 0. For example, -7200 becomes
-                // -72 and +300 becomes 0. Only DisPlayLevel is notified, never "Level".
+                // -72 and +300 becomes 0.
                 m_chanLevel = value / 100.0F; ;   //无人想做 默认值72 取消
                 if (m_chanLevel > 0.0F)
                 {
                     m_chanLevel = 0.0F;
                 }
-                this.NotifyPropertyChanged("DisPlayLevel");
+                this.NotifyPropertyChanged("Level");
             }
         }
 
@@ -1067,6 +1067,8 @@ namespace UserRun.Models
         public IChanViewData Copy()
         {
             ChanInput chanInCopy = new ChanInput();
+            // PasteChanelPara sends the copy's ChanIndex to the device as the source channel.
+            chanInCopy.ChanIndex = this.ChanIndex;
             chanInCopy.Freq = this.Freq;
             chanInCopy.LineInput = this.LineInput;
             chanInCopy.Mute = this.Mute;

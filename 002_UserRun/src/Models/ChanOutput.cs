@@ -832,6 +832,8 @@ namespace UserRun.Models
             // channel's limits. Gain is set after the other values and is clamped against those
             // defaults.
             ChanOutput chan = new ChanOutput();
+            // PasteChanel sends the copy's ChanIndex to the device as the source channel.
+            chan.ChanIndex = ChanIndex;
             chan.Mute = Mute;
             chan.Phase = Phase;
             chan.Sensitivity = Sensitivity;

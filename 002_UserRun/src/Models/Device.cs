@@ -396,6 +396,7 @@ namespace UserRun.Models
             this.serailConnectTxt = "打开";
             this.isOnline = Visibility.Hidden;
             _timerLogin = new System.Timers.Timer();
+            TimerLoginInit();
             isConnectOver = true;
             threadsList = new List<MThread>();
             IPAddr = ipaddr;
@@ -416,6 +417,7 @@ namespace UserRun.Models
             this.serailConnectTxt = "打开";
             this.isOnline = Visibility.Hidden;
             _timerLogin = new System.Timers.Timer();
+            TimerLoginInit();
             isConnectOver = true;
             threadsList = new List<MThread>();
             DevNo = s_devInfo.no;
@@ -455,6 +457,7 @@ namespace UserRun.Models
                 MacAddr = string.Join("-", s_devInfo.macaddr.Select(t => t.ToString("x")).ToArray());
             }
             AutoStartPreset = this.DevNo;
+            Ssid = s_devInfo.cpuid;
             Name = s_devInfo.name;
             DevInfo = s_devInfo;
             Version = s_devInfo.version;

@@ -192,7 +192,7 @@ namespace UserRun.Models
 			{
 				// The param class is looked up by name from the config's DspType. Config entries
 				// with no matching type are skipped silently.
-				string text = "Tw.U64.UserRun.ViewModels." + dspConfig.DspType;
+				string text = "UserRun.Models." + dspConfig.DspType;
 				Type type = executingAssembly.GetType(text, throwOnError: false);
 				if (type == null)
 				{
@@ -208,6 +208,7 @@ namespace UserRun.Models
 				{
 					BaseParam baseParam = (BaseParam)executingAssembly.CreateInstance(text);
 					baseParam.DevIP = devIp;
+					baseParam.InitParam();
 					// SetCompileFiledList must run before CompileFiledList is read below to build
 					// the lookup keys.
 					MethodInfo method = executingAssembly.GetType(text).GetMethod("SetCompileFiledList");
@@ -246,12 +247,13 @@ namespace UserRun.Models
 				}
 				// These names get one instance per channel, up to TOTALINPUTNUM. Each uses
 				// DspIndex base + channel, so neighbouring channels differ by 1 in DspIndex.
-				if (dspConfig.DspName == "Param.InputInputChan" || dspConfig.DspName == "Param.Compressor" || dspConfig.DspName == "Param.Limiter" || dspConfig.DspName == "Param.OutputOutputChan" || dspConfig.DspName == "Param.OutputLimiter" || dspConfig.DspName == "Param.NetWorkChan" || dspConfig.DspName == "Param.USBCInputMixer" || dspConfig.DspName == "Param.USBCOutputMixer" || dspConfig.DspName == "Param.BluetoothInputMixer" || dspConfig.DspName == "Param.BluetoothOutputMixer" || dspConfig.DspName == "Param.PlayFileOutputMixer")
+				if (dspConfig.DspName == "Param.InputInputChan" || dspConfig.DspName == "Param.Compressor" || dspConfig.DspName == "Param.Limiter" || dspConfig.DspName == "Param.OutputOutputChan" || dspConfig.DspName == "Param.OutputLimiter" || dspConfig.DspName == "Param.NetWorkChan" || dspConfig.DspName == "Param.USBCInputMixer" || dspConfig.DspName == "Param.USBCOutputMixer" || dspConfig.DspName == "Param.BluetoothInputMixer" || dspConfig.DspName == "Param.BluetoothOutputMixer" || dspConfig.DspName == "Param.PlayFileOutputMixer" || dspConfig.DspName == "InComp" || dspConfig.DspName == "InEQ" || dspConfig.DspName == "InExpander" || dspConfig.DspName == "AFC" || dspConfig.DspName == "AGC" || dspConfig.DspName == "XOVER" || dspConfig.DspName == "OUTEQ" || dspConfig.DspName == "OUTDELAY" || dspConfig.DspName == "OUTLIMITER")
 				{
 					for (int i = 0; i < DSPParamConfigCollection.DicDSPParamConfig[DevIP].TOTALINPUTNUM; i++)
 					{
 						BaseParam baseParam2 = (BaseParam)executingAssembly.CreateInstance(text);
 						baseParam2.DevIP = devIp;
+						baseParam2.InitParam();
 						MethodInfo method2 = executingAssembly.GetType(text).GetMethod("SetCompileFiledList");
 						method2.Invoke(baseParam2, null);
 						baseParam2.Name = dspConfig.DspName;
@@ -329,9 +331,11 @@ namespace UserRun.Models
 					// For mixer-style params, the first value is a flat cell number of input +
 					// output * INITTOTALINPUTNUM_MIXER. It is split and repacked with the input in
 					// the low byte and the output in the next byte. For example, with 16 inputs,
-					// cell 35 gives input 3 and output 2, and it is sent as 3 | (2 << 8) = 515.
-					num = array[0] % DSPParamConfigCollection.DicDSPParamConfig[DevIP].INITTOTALINPUTNUM_MIXER;
-					num2 = array[0] / DSPParamConfigCollection.DicDSPParamConfig[DevIP].INITTOTALINPUTNUM_MIXER;
+					// cell 35 gives input 3 and output 2, and it is sent as 3 | (2 << 8) = 515. The AEC
+					// selector's rows are its own InputNum long.
+					int rowLength = (notifyValueInfo.Param is AECSelector) ? ((AECSelector)notifyValueInfo.Param).InputNum : DSPParamConfigCollection.DicDSPParamConfig[DevIP].INITTOTALINPUTNUM_MIXER;
+					num = array[0] % rowLength;
+					num2 = array[0] / rowLength;
 					// The repacked array keeps only the cell and array[1], so it assumes
 					// FillCommandData produced exactly two ints for these params.
 					array = new int[2]
@@ -464,8 +468,9 @@ namespace UserRun.Models
 			// field index. For a simple field the value is at byte 4. For a collection field,
 			// bytes 4-5 hold the item index and the value is at byte 6.
 			int num = cOpen.Common.DataConvert.BytesToInt(data, 0, 2);
-			// Mixer, input-linker and video-mixer commands are never mirrored to a stereo partner.
-			if (num == DspParamDic["Param.mixerCfg"][0].DspIndex || num == DspParamDic["Param.SetInputLinker"][0].DspIndex || num == DspParamDic["Param.VideoMixer"][0].DspIndex)
+			// Mixer, input-linker, video-mixer and system commands are never mirrored to a stereo
+			// partner.
+			if (num == DspParamDic["Param.mixerCfg"][0].DspIndex || num == DspParamDic["Param.SetInputLinker"][0].DspIndex || num == DspParamDic["Param.VideoMixer"][0].DspIndex || num == DspParamDic["Param.SysCfg"][0].DspIndex)
 			{
 				return;
 			}
@@ -855,10 +860,12 @@ namespace UserRun.Models
 
 		public void StartSendCheckMixerData()
 		{
+			timer.Start();
 		}
 
 		public void StopSendCheckMixerData()
 		{
+			timer.Stop();
 		}
 
 		public void AnalysisVertex(tag_setup tagParams)

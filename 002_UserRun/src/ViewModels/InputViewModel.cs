@@ -18,9 +18,9 @@ namespace UserRun.ViewModels
         {
             if (ParamManagerCollection.DicParamManager.ContainsKey(DevIP))
             {
-                // Hands back the first INPUTSOURCE entry stored for this device. For an unknown
+                // Hands back the first "Param.InputChan" entry stored for this device. For an unknown
                 // address, a new default instance is returned and not stored.
-                return ((InputSource)ParamManagerCollection.DicParamManager[DevIP].DspParamDic["INPUTSOURCE"][0]);
+                return ((InputSource)ParamManagerCollection.DicParamManager[DevIP].DspParamDic["Param.InputChan"][0]);
             }
             else
             {

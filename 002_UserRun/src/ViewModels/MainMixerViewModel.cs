@@ -13,9 +13,9 @@ namespace UserRun.ViewModels
         {
             if (ParamManagerCollection.DicParamManager.ContainsKey(DevIP))
             {
-                // Gives the first MAINMIXER entry for a known device. For an unknown address a
+                // Gives the first "Param.mixerCfg" entry for a known device. For an unknown address a
                 // fresh default is returned, so its edits are not kept.
-                return ((MainMixer)ParamManagerCollection.DicParamManager[DevIP].DspParamDic["MAINMIXER"][0]);
+                return ((MainMixer)ParamManagerCollection.DicParamManager[DevIP].DspParamDic["Param.mixerCfg"][0]);
             }
             else
             {
@@ -26,9 +26,9 @@ namespace UserRun.ViewModels
         {
             if (ParamManagerCollection.DicParamManager.ContainsKey(DevIP))
             {
-                // Same as the main mixer, but reads the first VIDEOMIXER entry and falls back to a
+                // Same as the main mixer, but reads the first "Param.VideoMixer" entry and falls back to a
                 // new, unstored VideoMixer.
-                return ((VideoMixer)ParamManagerCollection.DicParamManager[DevIP].DspParamDic["VIDEOMIXER"][0]);
+                return ((VideoMixer)ParamManagerCollection.DicParamManager[DevIP].DspParamDic["Param.VideoMixer"][0]);
             }
             else
             {

@@ -62,8 +62,8 @@ namespace UserRun.ViewModels
             {
                 // IS and OS remain null when no param manager exists for this address. SetMeters
                 // would then throw inside the handler's catch whenever refreshMeters is true.
-                IS = (InputSource)ParamManagerCollection.DicParamManager[this.ipaddr].DspParamDic["IS"][0];
-                OS = (OutputSource)ParamManagerCollection.DicParamManager[this.ipaddr].DspParamDic["OS"][0];
+                IS = (InputSource)ParamManagerCollection.DicParamManager[this.ipaddr].DspParamDic["Param.InputChan"][0];
+                OS = (OutputSource)ParamManagerCollection.DicParamManager[this.ipaddr].DspParamDic["Param.OutputChan"][0];
             }
             registEvents();
             if (!timer1.Enabled)
@@ -274,9 +274,9 @@ namespace UserRun.ViewModels
                     int typeMainTemp = DataConvert.BytesToInt(data, 0, 2);
                     int typeSubTemp = DataConvert.BytesToInt(data, 2, 2);
                     // The lookup key is the main type followed by the sub type, with single-digit
-                    // sub types written with a "$0" prefix. For example, main 5 and sub 3 give
-                    // "5$03", and sub 12 gives "512".
-                    string typeTemp = typeMainTemp.ToString() + (typeSubTemp < 10 ? ("$0" + typeSubTemp.ToString()) : typeSubTemp.ToString());
+                    // sub types written with a "0" prefix, as ParamManager registers them. For
+                    // example, main 5 and sub 3 give "503", and sub 12 gives "512".
+                    string typeTemp = typeMainTemp.ToString() + (typeSubTemp < 10 ? ("0" + typeSubTemp.ToString()) : typeSubTemp.ToString());
                     if (ParamManagerCollection.DicParamManager[this.ipaddr].IndexDspParamDic.ContainsKey(typeTemp))
                     {
                         int valueTemp = (Int16)(System.BitConverter.ToInt16(data, 4));
@@ -289,12 +289,12 @@ namespace UserRun.ViewModels
                     }
                     else
                     {
-                        if (typeMainTemp == ParamManagerCollection.DicParamManager[this.ipaddr].DspParamDic["IS"][0].DspIndex 
-                            || typeMainTemp == ParamManagerCollection.DicParamManager[this.ipaddr].DspParamDic["OS"][0].DspIndex)
+                        if (typeMainTemp == ParamManagerCollection.DicParamManager[this.ipaddr].DspParamDic["Param.mixerCfg"][0].DspIndex 
+                            || typeMainTemp == ParamManagerCollection.DicParamManager[this.ipaddr].DspParamDic["Param.VideoMixer"][0].DspIndex)
                         {
                             int chan1 = DataConvert.BytesToInt(data, 4, 1);
                             int chan2 = DataConvert.BytesToInt(data, 5, 1);
-                            // For input and output source packets, bytes 4 and 5 are the matrix
+                            // For main and video mixer packets, bytes 4 and 5 are the matrix
                             // column and row. Their flat index is row * INITTOTALINPUTNUM_MIXER +
                             // column. For example, with 8 mixer inputs, chan1 = 2 and chan2 = 3
                             // give index 26.
@@ -307,12 +307,12 @@ namespace UserRun.ViewModels
                             }
                             // This padding test uses > 9 while the branch below uses < 10. Both
                             // give the same result for non-negative indexes.
-                            typeTemp += paramIndex > 9 ? paramIndex.ToString() : "$0" + paramIndex.ToString();
+                            typeTemp += paramIndex > 9 ? paramIndex.ToString() : "0" + paramIndex.ToString();
                         }
                         else
                         {
                             int paramIndex = DataConvert.BytesToInt(data, 4, 2);
-                            typeTemp += paramIndex < 10 ? ("$0" + paramIndex.ToString()) : paramIndex.ToString();
+                            typeTemp += paramIndex < 10 ? ("0" + paramIndex.ToString()) : paramIndex.ToString();
                         }
                         if (ParamManagerCollection.DicParamManager[this.ipaddr].IndexDspParamDic.ContainsKey(typeTemp))
                         {

@@ -908,8 +908,7 @@ namespace UserRun.ViewModels
                 string cName = (item)["type"].ToString();
 
                 //獲取控件類型
-                var t = System.AppDomain.CurrentDomain.GetAssemblies().FirstOrDefault(x => x.GetName().Name.Contains("UserRun"));
-                Type ts = t.GetType(cName);
+                Type ts = System.AppDomain.CurrentDomain.GetAssemblies().Select(x => x.GetType(cName)).FirstOrDefault(x => x != null);
                 // An unknown control type stops the loop, so no later controls in this window are
                 // loaded. The same happens when deserialization returns null.
                 if (ts == null)
@@ -1178,6 +1177,10 @@ namespace UserRun.ViewModels
                     baseSkips.Clear();
                     foreach (var temp in dHost.DrawingControl.Children)
                     {
+                        if (temp is cOpen.GFigure.Controls.EditCornerToggleButton)
+                        {
+                            BindGainButton(temp as cOpen.GFigure.Controls.EditCornerToggleButton);
+                        }
                         if (temp is cOpen.GFigure.ControlBase)
                         {
 
@@ -1200,6 +1203,7 @@ namespace UserRun.ViewModels
                                             if (uc.InIndex >= 1)
                                             {
                                                 chanIn = InputViewModel.InputModel(System.Net.IPAddress.Parse(uc.IPAddr??"0.0.0.0")).ChanInputList[uc.InIndex - 1];
+                                                SetChanContextMenu(uc, chanIn.CopyChanelCmd, chanIn.PasteChanelCmd);
                                                 // Several controls can show the same channel.
                                                 // Contains keeps each model channel once, so group
                                                 // handling visits it only once.
@@ -1229,6 +1233,7 @@ namespace UserRun.ViewModels
                                             if (uc.InIndex >= 1)
                                             {
                                                 chanOut = OutputViewModel.OutputModel(System.Net.IPAddress.Parse(uc.IPAddr??"0.0.0.0")).ChanOutputList[uc.InIndex - 1];
+                                                SetChanContextMenu(uc, chanOut.CopyChanelCmd, chanOut.PasteChanelCmd);
                                                 if (!this.outputChannels.Contains(chanOut))
                                                 {
                                                     this.outputChannels.Add(chanOut);
@@ -1264,6 +1269,7 @@ namespace UserRun.ViewModels
                                             if (ug.InIndex >= 1)
                                             {
                                                 chanIn = InputViewModel.InputModel(System.Net.IPAddress.Parse(ug.IPAddr??"0.0.0.0")).ChanInputList[ug.InIndex - 1];
+                                                SetChanContextMenu(ug, chanIn.CopyChanelCmd, chanIn.PasteChanelCmd);
                                                 if (!this.inputChannels.Contains(chanIn))
                                                 {
                                                     this.inputChannels.Add(chanIn);
@@ -1286,6 +1292,7 @@ namespace UserRun.ViewModels
                                             if (ug.InIndex >= 1)
                                             {
                                                 chanOut = OutputViewModel.OutputModel(System.Net.IPAddress.Parse(ug.IPAddr??"0.0.0.0")).ChanOutputList[ug.InIndex - 1];
+                                                SetChanContextMenu(ug, chanOut.CopyChanelCmd, chanOut.PasteChanelCmd);
                                                 if (!this.outputChannels.Contains(chanOut))
                                                 {
                                                     this.outputChannels.Add(chanOut);
@@ -1648,7 +1655,7 @@ namespace UserRun.ViewModels
                                     {
                                         modelss = SystemSettingViewModel.Model(System.Net.IPAddress.Parse(deviceStats.IPAddr??"0.0.0.0"));
                                     }
-                                    deviceStats.SetBinding(cOpen.GFigure.Controls.UserDeviceStatus.IsMuteOnProperty, new System.Windows.Data.Binding("N_Mute") { Source = modelss, Mode = System.Windows.Data.BindingMode.TwoWay });
+                                    deviceStats.SetBinding(cOpen.GFigure.Controls.UserDeviceStatus.IsMuteOnProperty, new System.Windows.Data.Binding("Mute") { Source = modelss, Mode = System.Windows.Data.BindingMode.TwoWay });
 
                                     deviceStatusControls.Add(deviceStats);
 
@@ -1773,6 +1780,89 @@ namespace UserRun.ViewModels
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// 綁定混音增益按鈕: the cell's gain of its module's mixer as DataContext, and the gain
+        /// context menu
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void BindGainButton(cOpen.GFigure.Controls.EditCornerToggleButton gainBtn)
+        {
+            initParams(System.Net.IPAddress.Parse(gainBtn.IPAddr ?? "0.0.0.0"));
+            var gainMixer = GainMixer(gainBtn);
+            if (gainMixer != null && gainBtn.OutIndex >= 1 && gainBtn.OutIndex <= gainMixer.MixGains.GetLength(0) && gainBtn.InIndex >= 1 && gainBtn.InIndex <= gainMixer.MixGains.GetLength(1))
+            {
+                gainBtn.DataContext = gainMixer.MixGains[gainBtn.OutIndex - 1, gainBtn.InIndex - 1];
+            }
+            gainBtn.ContextMenu = gainContextMenu;
+            gainBtn.ContextMenuOpening -= GainButton_ContextMenuOpening;
+            gainBtn.ContextMenuOpening += GainButton_ContextMenuOpening;
+        }
+
+        /// <summary>
+        /// 增益按鈕右鍵菜單打開
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void GainButton_ContextMenuOpening(object sender, System.Windows.Controls.ContextMenuEventArgs e)
+        {
+            selectedGainButton = sender as cOpen.GFigure.Controls.EditCornerToggleButton;
+            selectedGainButton.IsActive = true;
+        }
+
+        /// <summary>
+        /// The mixer of a gain button's module (CommonData.DicDSPModuleParam), made on first use
+        /// from its device's main mixer and kept in step with it both ways: cell switches, and
+        /// gains in dB against the device's hundredths of a dB. Null while the device has none.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static cOpen.GFigure.Models.DSP.MainMixer GainMixer(cOpen.GFigure.Controls.EditCornerToggleButton gainBtn)
+        {
+            if (gainBtn.ModuelID == null)
+            {
+                return null;
+            }
+            if (!CommonData.DicDSPModuleParam.ContainsKey(gainBtn.ModuelID))
+            {
+                var mixer = MainMixerViewModel.MixerModel(System.Net.IPAddress.Parse(gainBtn.IPAddr ?? "0.0.0.0"));
+                if (mixer.MixMatrix == null)
+                {
+                    return null;
+                }
+                var gainMixer = new cOpen.GFigure.Models.DSP.MainMixer(mixer.MixMatrix.GetLength(1), mixer.MixMatrix.GetLength(0));
+                for (int o = 0; o < mixer.MixMatrix.GetLength(0); o++)
+                {
+                    for (int i = 0; i < mixer.MixMatrix.GetLength(1); i++)
+                    {
+                        var isOn = mixer.MixMatrix[o, i];
+                        var gain = mixer.InputGain[o, i];
+                        var cellOn = gainMixer.MixMatrix[o, i];
+                        var cellGain = gainMixer.MixGains[o, i];
+                        cellOn.Value = isOn.Value;
+                        cellGain.Value = gain.Value / 100f;
+                        isOn.PropertyChanged += (a, c) => cellOn.Value = isOn.Value;
+                        cellOn.PropertyChanged += (a, c) => isOn.Value = cellOn.Value;
+                        gain.PropertyChanged += (a, c) => cellGain.Value = gain.Value / 100f;
+                        cellGain.PropertyChanged += (a, c) => gain.Value = (short)System.Math.Round(cellGain.Value * 100);
+                    }
+                }
+                var moduleParam = new DSPModuleParam();
+                moduleParam.DicDSPParams.Add(gainBtn.ModuelID, gainMixer);
+                CommonData.DicDSPModuleParam.Add(gainBtn.ModuelID, moduleParam);
+            }
+            return CommonData.DicDSPModuleParam[gainBtn.ModuelID].DicDSPParams[gainBtn.ModuelID] as cOpen.GFigure.Models.DSP.MainMixer;
+        }
+
+        /// <summary>
+        /// 通道右鍵菜單: copy and paste of the channel's settings
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static void SetChanContextMenu(cOpen.GFigure.Controls.UserChan userChan, System.Windows.Input.ICommand copyCmd, System.Windows.Input.ICommand pasteCmd)
+        {
+            var menu = new System.Windows.Controls.ContextMenu();
+            menu.Items.Add(new System.Windows.Controls.MenuItem { Header = System.Windows.Application.Current.TryFindResource("CopyChannel"), Command = copyCmd });
+            menu.Items.Add(new System.Windows.Controls.MenuItem { Header = System.Windows.Application.Current.TryFindResource("PasteChannel"), Command = pasteCmd });
+            userChan.ContextMenu = menu;
         }
 
         /// <summary>
@@ -2154,7 +2244,7 @@ namespace UserRun.ViewModels
                  {
                      case cOpen.GFigure.EnumSystemCmdype.MATRIX:
 
-                        btn.SetBinding(cOpen.GFigure.Controls.UserCheckButton.IsCheckedProperty, "mixer_Mute");
+                        btn.SetBinding(cOpen.GFigure.Controls.UserCheckButton.IsCheckedProperty, "Value");
                         try
                         {
                              // The mixer matrix is indexed as [output, input]. Bad indexes or
@@ -2168,7 +2258,7 @@ namespace UserRun.ViewModels
                             break;
                         case cOpen.GFigure.EnumSystemCmdype.MATRIX_VIDEO:
 
-                        btn.SetBinding(cOpen.GFigure.Controls.UserCheckButton.IsCheckedProperty, "mixer_Mute");
+                        btn.SetBinding(cOpen.GFigure.Controls.UserCheckButton.IsCheckedProperty, "Value");
                         try
                         {
                             var tempVMixerMute = MainMixerViewModel.VideoMixerModel(System.Net.IPAddress.Parse(btn.SystemCmd.IPAddr)).MixMatrix[btn.SystemCmd.ChanIndex_Out, btn.SystemCmd.ChanIndex_In];
@@ -2184,13 +2274,13 @@ namespace UserRun.ViewModels
                         switch (btn.SystemCmd.CMDType)
                          {
                              case cOpen.GFigure.EnumCMDType.MUTE:
-                                 btn.SetBinding(cOpen.GFigure.Controls.UserCheckButton.IsCheckedProperty, "N_Mute");
+                                 btn.SetBinding(cOpen.GFigure.Controls.UserCheckButton.IsCheckedProperty, "Mute");
                                 break;
                              case cOpen.GFigure.EnumCMDType.PHANT:
-                                 btn.SetBinding(cOpen.GFigure.Controls.UserCheckButton.IsCheckedProperty, "N_Phant48");
+                                 btn.SetBinding(cOpen.GFigure.Controls.UserCheckButton.IsCheckedProperty, "Phant");
                                 break;
                              case cOpen.GFigure.EnumCMDType.PHASE:
-                                 btn.SetBinding(cOpen.GFigure.Controls.UserCheckButton.IsCheckedProperty, "N_Phase");
+                                 btn.SetBinding(cOpen.GFigure.Controls.UserCheckButton.IsCheckedProperty, "Phase");
                                 break;
                          }
                         btn.DataContext = inChan;
@@ -2200,13 +2290,13 @@ namespace UserRun.ViewModels
                         switch (btn.SystemCmd.CMDType)
                          {
                              case cOpen.GFigure.EnumCMDType.MUTE:
-                                 btn.SetBinding(cOpen.GFigure.Controls.UserCheckButton.IsCheckedProperty, "N_Mute");
+                                 btn.SetBinding(cOpen.GFigure.Controls.UserCheckButton.IsCheckedProperty, "Mute");
                                 break;
                              case cOpen.GFigure.EnumCMDType.PHANT:
-                                 btn.SetBinding(cOpen.GFigure.Controls.UserCheckButton.IsCheckedProperty, "N_Phant48");
+                                 btn.SetBinding(cOpen.GFigure.Controls.UserCheckButton.IsCheckedProperty, "Phant");
                                 break;
                              case cOpen.GFigure.EnumCMDType.PHASE:
-                                 btn.SetBinding(cOpen.GFigure.Controls.UserCheckButton.IsCheckedProperty, "N_Phase");
+                                 btn.SetBinding(cOpen.GFigure.Controls.UserCheckButton.IsCheckedProperty, "Phase");
                                 break;
                          }
 
@@ -2217,7 +2307,7 @@ namespace UserRun.ViewModels
                        try
                        {
                           var tmSSSS = SystemSettingViewModel.Model(System.Net.IPAddress.Parse(btn.SystemCmd.IPAddr));
-                          btn.SetBinding(cOpen.GFigure.Controls.UserCheckButton.IsCheckedProperty, "N_Mute");
+                          btn.SetBinding(cOpen.GFigure.Controls.UserCheckButton.IsCheckedProperty, "Mute");
                           btn.DataContext = tmSSSS;
                        }
                        catch (Exception)

@@ -12,7 +12,7 @@ namespace UserRun.ViewModels
         public static OutputSource OutputModel(IPAddress DevIP)
         {
             if (ParamManagerCollection.DicParamManager.ContainsKey(DevIP))
-                return (OutputSource)ParamManagerCollection.DicParamManager[DevIP].DspParamDic["Output"][0];
+                return (OutputSource)ParamManagerCollection.DicParamManager[DevIP].DspParamDic["Param.OutputChan"][0];
             else
                 return new OutputSource();
         }

@@ -8,7 +8,7 @@ namespace UserRun.ViewModels
         public static SystemSetting Model(IPAddress DevIP)
         {
             // Throws KeyNotFoundException for an address not in DicParamManager.
-            return (SystemSetting)ParamManagerCollection.DicParamManager[DevIP].DspParamDic["SystemSetting"][0];
+            return (SystemSetting)ParamManagerCollection.DicParamManager[DevIP].DspParamDic["Param.SysCfg"][0];
         }
     }
 }

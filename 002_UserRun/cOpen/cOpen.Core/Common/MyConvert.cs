@@ -14,18 +14,19 @@ namespace cOpen.Common
         }
 
         /// <summary>
-        /// Packs the UTF-8 bytes of str into 4 ints, 4 bytes each little-endian (16 bytes in all,
-        /// zero padded, longer text cut at 16 bytes).
+        /// Packs the UTF-8 bytes of str into 4 ints, 2 bytes each little-endian, the 2 bytes
+        /// DataConvert.IntToBytes sends of each (8 bytes in all, zero padded, longer text cut at
+        /// 8 bytes).
         /// </summary>
         public static int[] StrTo4IntArray(string str)
         {
-            byte[] bytes = new byte[16];
+            byte[] bytes = new byte[8];
             byte[] text = Encoding.UTF8.GetBytes(str ?? string.Empty);
             Array.Copy(text, bytes, Math.Min(text.Length, bytes.Length));
             int[] result = new int[4];
             for (int i = 0; i < 4; i++)
             {
-                result[i] = BitConverter.ToInt32(bytes, i * 4);
+                result[i] = BitConverter.ToUInt16(bytes, i * 2);
             }
             return result;
         }

@@ -100,8 +100,8 @@ namespace cOpen.Protocol
         }
 
         /// <summary>
-        /// Sends the main mixer routing for the device to check against its own. Reply:
-        /// MatrixInfoReportted with the device's routing.
+        /// Sends the main mixer routing for the device to check against its own. Only a device whose
+        /// routing differs replies: MatrixInfoReportted with the device's routing.
         /// </summary>
         public static void SetCheckMixerData(IPAddress ip, tag_sMixer mixer)
         {

@@ -173,9 +173,9 @@ namespace cOpen.GFigure.Controls
 
     /// <summary>
     /// A mixer cell's button showing its gain (DataContext: the cell's NotifyValue of the gain).
-    /// IsActive marks the cell being edited.
+    /// IsActive marks the cell being edited. IPAddr is the device whose mixer ModuelID shows.
     /// </summary>
-    public class EditCornerToggleButton : ToggleButton
+    public class EditCornerToggleButton : ToggleButton, IDSPUserBase, IUserBase
     {
         public static readonly DependencyProperty IsActiveProperty = DependencyProperty.Register(
             "IsActive", typeof(bool), typeof(EditCornerToggleButton),
@@ -186,11 +186,19 @@ namespace cOpen.GFigure.Controls
             SetBinding(ContentProperty, new Binding("Value"));
         }
 
+        public string IPAddr { get; set; }
+
         public string ModuelID { get; set; }
 
         public int InIndex { get; set; }
 
         public int OutIndex { get; set; }
+
+        public double Pt_X { get; set; }
+
+        public double Pt_Y { get; set; }
+
+        public int ZIndex { get; set; }
 
         public bool IsActive
         {

@@ -58,6 +58,10 @@ namespace cOpen.Protocol.DataStructs
         public ushort danterx;
         public ushort dantetx;
         public byte dspType;
+        /// <summary>
+        /// The id a tag_ip must carry for this device to take it (Device.Ssid).
+        /// </summary>
+        public int cpuid;
     }
 
     /// <summary>
