@@ -1,6 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using SharpOnvifClient.DeviceMgmt;
+using SharpOnvifCommon;
 
 namespace Example
 {
@@ -17,7 +18,19 @@ namespace Example
                 Console.Error.WriteLine("usage: Example DEVICE_SERVICE_URI USER PASSWORD");
                 return 2;
             }
-            DeviceClient device = new DeviceClient(args[0], args[1], args[2]);
+            try
+            {
+                return await PrintAsync(new DeviceClient(args[0], args[1], args[2]));
+            }
+            catch (OnvifFaultException fault)
+            {
+                Console.Error.WriteLine($"Fault:    {fault.Code} / {fault.Subcode}: {fault.Reason}");
+                return 1;
+            }
+        }
+
+        private static async Task<int> PrintAsync(DeviceClient device)
+        {
 
             GetDeviceInformationResponse info = await device.GetDeviceInformationAsync(new GetDeviceInformationRequest());
             Console.WriteLine($"Device:   {info.Manufacturer} {info.Model}, firmware {info.FirmwareVersion}, serial {info.SerialNumber}");

@@ -1,4 +1,8 @@
 using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Net.Sockets;
+using System.Text;
 using System.Threading.Tasks;
 using SharpOnvifClient.DeviceMgmt;
 using SharpOnvifCommon;
@@ -87,6 +91,34 @@ namespace SharpOnvifClient.Tests
 
             Assert.Equal("NotAuthorized", fault.Subcode.Name);
             Assert.Equal("http://www.onvif.org/ver10/error", fault.Subcode.Namespace);
+        }
+
+        [Fact]
+        public async Task ErrorStatusWithAnHtmlPageEndsInHttpRequestException()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Task server = Task.Run(async () =>
+            {
+                using TcpClient peer = await listener.AcceptTcpClientAsync();
+                NetworkStream stream = peer.GetStream();
+                byte[] buffer = new byte[65536];
+                string request = string.Empty;
+                while (!request.Contains("Envelope>"))
+                {
+                    request += Encoding.UTF8.GetString(buffer, 0, await stream.ReadAsync(buffer));
+                }
+                string page = "<!DOCTYPE html><html><body>Service Unavailable</body></html>";
+                await stream.WriteAsync(Encoding.ASCII.GetBytes("HTTP/1.1 503 Service Unavailable\r\nContent-Type: text/html\r\nContent-Length: " + page.Length + "\r\nConnection: close\r\n\r\n" + page));
+            });
+            string uri = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/onvif/device_service";
+
+            HttpRequestException error = await Assert.ThrowsAsync<HttpRequestException>(
+                () => new DeviceClient(uri, DeviceFixture.User, DeviceFixture.Password).GetDeviceInformationAsync(new GetDeviceInformationRequest()));
+
+            Assert.Equal(HttpStatusCode.ServiceUnavailable, error.StatusCode);
+            await server;
+            listener.Stop();
         }
     }
 }

@@ -69,7 +69,15 @@ namespace SharpOnvifCommon.Soap
         private async Task<XmlElement> PostAsync(string action, string requestNs, string requestName, XmlContract request, CancellationToken cancellationToken)
         {
             var (status, reply) = await SoapHttpTransport.PostAsync(endpoint, action, BuildEnvelope(requestNs, requestName, request), cancellationToken).ConfigureAwait(false);
-            XmlElement body = reply.Length == 0 ? null : ReadBody(reply);
+            XmlElement body = null;
+            try
+            {
+                body = reply.Length == 0 ? null : ReadBody(reply);
+            }
+            catch (XmlException) when ((int)status >= 300)
+            {
+                // An error page that is not a SOAP envelope: the status below tells what failed.
+            }
             if (body != null && body.LocalName == "Fault" && body.NamespaceURI == EnvelopeNamespace)
             {
                 throw ToException(body);
