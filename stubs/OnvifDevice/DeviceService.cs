@@ -25,6 +25,23 @@ namespace OnvifDevice
 
         private string hostname = "standin-device";
 
+        // Relay outputs by token: their settings (mode, delay time, idle state) and logical state.
+        private readonly Dictionary<string, Relay> relays = new Dictionary<string, Relay>
+        {
+            ["relay0"] = new Relay(),
+            ["relay1"] = new Relay(),
+        };
+
+        /// <summary>
+        /// Raised under the device's lock when a relay's logical state is set: relay token, "active" or "inactive".
+        /// </summary>
+        private event Action<string, string> RelayStateSet;
+
+        private sealed class Relay
+        {
+            public string Mode = "Bistable", DelayTime = "PT1S", IdleState = "closed", LogicalState = "inactive";
+        }
+
         public sealed record DeviceUser(string Name, string Password, string Level);
 
         private void AddDeviceService()
@@ -73,6 +90,18 @@ namespace OnvifDevice
                                     new XElement(Tt + "PrefixLength", "8")),
                                 new XElement(Tt + "DHCP", "false"))))),
                 ["GetCapabilities"] = GetCapabilities,
+                ["GetRelayOutputs"] = _ => new XElement(Tds + "GetRelayOutputsResponse",
+                    relays.Select(r => new XElement(Tds + "RelayOutputs", RelayOutputContent(r.Key)))),
+                ["SetRelayOutputSettings"] = request =>
+                {
+                    SetRelaySettings(request.Element(Tds + "RelayOutputToken")?.Value, request.Element(Tds + "Properties"));
+                    return new XElement(Tds + "SetRelayOutputSettingsResponse");
+                },
+                ["SetRelayOutputState"] = request =>
+                {
+                    SetRelayState(request.Element(Tds + "RelayOutputToken")?.Value, request.Element(Tds + "LogicalState")?.Value);
+                    return new XElement(Tds + "SetRelayOutputStateResponse");
+                },
                 ["GetServices"] = _ => new XElement(Tds + "GetServicesResponse",
                     services.Select(s => new XElement(Tds + "Service",
                         new XElement(Tds + "Namespace", s.Value.Ns.NamespaceName),
@@ -133,6 +162,48 @@ namespace OnvifDevice
             }
             users.RemoveAll(u => names.Contains(u.Name));
             return new XElement(Tds + "DeleteUsersResponse");
+        }
+
+        /// <summary>
+        /// The token attribute and tt:Properties of a relay, as tt:RelayOutput holds them.
+        /// </summary>
+        private object[] RelayOutputContent(string token)
+        {
+            Relay relay = FindRelay(token);
+            return new object[]
+            {
+                new XAttribute("token", token),
+                new XElement(Tt + "Properties",
+                    new XElement(Tt + "Mode", relay.Mode),
+                    new XElement(Tt + "DelayTime", relay.DelayTime),
+                    new XElement(Tt + "IdleState", relay.IdleState)),
+            };
+        }
+
+        private Relay FindRelay(string token)
+        {
+            return token != null && relays.TryGetValue(token, out Relay relay)
+                ? relay
+                : throw new DeviceFault("RelayToken", "Unknown relay token: " + token + ".");
+        }
+
+        private void SetRelaySettings(string token, XElement properties)
+        {
+            Relay relay = FindRelay(token);
+            relay.Mode = properties?.Element(Tt + "Mode")?.Value ?? relay.Mode;
+            relay.DelayTime = properties?.Element(Tt + "DelayTime")?.Value ?? relay.DelayTime;
+            relay.IdleState = properties?.Element(Tt + "IdleState")?.Value ?? relay.IdleState;
+        }
+
+        private void SetRelayState(string token, string state)
+        {
+            Relay relay = FindRelay(token);
+            if (state != "active" && state != "inactive")
+            {
+                throw new DeviceFault("InvalidArgVal", "A relay's logical state is active or inactive.");
+            }
+            relay.LogicalState = state;
+            RelayStateSet?.Invoke(token, state);
         }
 
         private XElement GetCapabilities(XElement request)

@@ -26,7 +26,9 @@ namespace OnvifDevice
         private readonly HttpListener listener = new HttpListener();
         private readonly object gate = new object();
 
-        // Service path → (namespace, handlers by operation name).
+        // Service path → (namespace, handlers by operation name). An operation whose element is in
+        // another namespace than the service's is keyed by its expanded name, "{namespace}Name".
+        // A handler that returns null answers HTTP 202 with no body (a one-way operation).
         private readonly Dictionary<string, (XNamespace Ns, Dictionary<string, Func<XElement, XElement>> Operations)> services = new();
 
         public StandInDevice() : this("admin", "admin")
@@ -78,7 +80,20 @@ namespace OnvifDevice
 
         private void AddService(string path, XNamespace ns, Dictionary<string, Func<XElement, XElement>> operations)
         {
-            services["/onvif/" + path] = (ns, operations);
+            lock (gate)
+            {
+                services["/onvif/" + path] = (ns, operations);
+            }
+        }
+
+        private bool FindOperation(string path, XElement body, out Func<XElement, XElement> operation)
+        {
+            operation = null;
+            lock (gate)
+            {
+                return services.TryGetValue(path, out var service)
+                    && service.Operations.TryGetValue(body.Name.Namespace == service.Ns ? body.Name.LocalName : body.Name.ToString(), out operation);
+            }
         }
 
         private async Task ServeAsync()
@@ -110,7 +125,12 @@ namespace OnvifDevice
             {
                 XDocument request = XDocument.Load(context.Request.InputStream);
                 XElement body = request.Root.Element(Env + "Body")?.Elements().FirstOrDefault();
-                if (!services.TryGetValue(context.Request.Url.AbsolutePath, out var service) || body == null)
+                bool known;
+                lock (gate)
+                {
+                    known = services.ContainsKey(context.Request.Url.AbsolutePath);
+                }
+                if (!known || body == null)
                 {
                     (status, reply) = (500, Fault("Receiver", "ActionNotSupported", "No such service or empty body."));
                 }
@@ -118,7 +138,7 @@ namespace OnvifDevice
                 {
                     (status, reply) = (400, Fault("Sender", "NotAuthorized", "Sender not authorized."));
                 }
-                else if (body.Name.Namespace != service.Ns || !service.Operations.TryGetValue(body.Name.LocalName, out var operation))
+                else if (!FindOperation(context.Request.Url.AbsolutePath, body, out var operation))
                 {
                     (status, reply) = (500, Fault("Receiver", "ActionNotSupported", "Optional action not implemented: " + body.Name.LocalName + "."));
                 }
@@ -137,6 +157,12 @@ namespace OnvifDevice
             catch (Exception ex)
             {
                 (status, reply) = (500, Fault("Receiver", "Action", ex.Message));
+            }
+            if (reply == null)
+            {
+                context.Response.StatusCode = 202;
+                context.Response.Close();
+                return;
             }
             byte[] bytes = Encoding.UTF8.GetBytes(new XDocument(new XElement(Env + "Envelope",
                 new XAttribute(XNamespace.Xmlns + "s", Env.NamespaceName),
