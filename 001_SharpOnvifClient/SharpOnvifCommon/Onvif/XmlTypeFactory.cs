@@ -130,6 +130,8 @@ namespace SharpOnvifCommon.Onvif
                     return new DeviceEntity();
                 case "http://www.onvif.org/ver10/schema|DeviceIOCapabilities":
                     return new DeviceIOCapabilities();
+                case "http://www.onvif.org/ver10/schema|DigitalInput":
+                    return new DigitalInput();
                 case "http://www.onvif.org/ver10/schema|DisplayCapabilities":
                     return new DisplayCapabilities();
                 case "http://www.onvif.org/ver10/schema|Dot11AvailableNetworks":
@@ -316,6 +318,10 @@ namespace SharpOnvifCommon.Onvif
                     return new JpegOptions();
                 case "http://www.onvif.org/ver10/schema|JpegOptions2":
                     return new JpegOptions2();
+                case "http://www.onvif.org/ver10/schema|Layout":
+                    return new Layout();
+                case "http://www.onvif.org/ver10/schema|LayoutExtension":
+                    return new LayoutExtension();
                 case "http://www.onvif.org/ver10/schema|LensDescription":
                     return new LensDescription();
                 case "http://www.onvif.org/ver10/schema|LensOffset":
@@ -528,6 +534,8 @@ namespace SharpOnvifCommon.Onvif
                     return new PTZVector();
                 case "http://www.onvif.org/ver10/schema|PanTiltLimits":
                     return new PanTiltLimits();
+                case "http://www.onvif.org/ver10/schema|PaneLayout":
+                    return new PaneLayout();
                 case "http://www.onvif.org/ver10/schema|PrefixedIPv4Address":
                     return new PrefixedIPv4Address();
                 case "http://www.onvif.org/ver10/schema|PrefixedIPv6Address":
@@ -658,6 +666,14 @@ namespace SharpOnvifCommon.Onvif
                     return new VideoEncoderOptionsExtension();
                 case "http://www.onvif.org/ver10/schema|VideoEncoderOptionsExtension2":
                     return new VideoEncoderOptionsExtension2();
+                case "http://www.onvif.org/ver10/schema|VideoOutput":
+                    return new VideoOutput();
+                case "http://www.onvif.org/ver10/schema|VideoOutputConfiguration":
+                    return new VideoOutputConfiguration();
+                case "http://www.onvif.org/ver10/schema|VideoOutputConfigurationOptions":
+                    return new VideoOutputConfigurationOptions();
+                case "http://www.onvif.org/ver10/schema|VideoOutputExtension":
+                    return new VideoOutputExtension();
                 case "http://www.onvif.org/ver10/schema|VideoRateControl":
                     return new VideoRateControl();
                 case "http://www.onvif.org/ver10/schema|VideoRateControl2":

@@ -45,7 +45,7 @@ public class SetRelayOutputStateRequest : XmlContract
 		writer.WriteElementString("http://www.onvif.org/ver10/device/wsdl", "RelayOutputToken", RelayOutputToken);
 		// The enum goes through EnumXml so the XML text matches what ParseRelayLogicalState reads
 		// back.
-		writer.WriteElementString("http://www.onvif.org/ver10/device/wsdl", "LogicalState", EnumXml.ToXml(LogicalState));
+		writer.WriteElementString("http://www.onvif.org/ver10/device/wsdl", "LogicalState", SharpOnvifCommon.Onvif.EnumXml.ToXml(LogicalState));
 	}
 
 	protected override bool ReadXmlElement(IXmlReader reader)
@@ -63,7 +63,7 @@ public class SetRelayOutputStateRequest : XmlContract
 			case "LogicalState":
 				if (reader.NamespaceUri == "http://www.onvif.org/ver10/device/wsdl")
 				{
-					LogicalState = EnumXml.ParseRelayLogicalState(reader.ReadElementText());
+					LogicalState = SharpOnvifCommon.Onvif.EnumXml.ParseRelayLogicalState(reader.ReadElementText());
 					return true;
 				}
 				break;
