@@ -43,6 +43,10 @@ namespace OnvifDevice
             AddMedia2Service();
             AddPtzService();
             AddImagingService();
+            AddDeviceIOService();
+            AddThermalService();
+            AddProvisioningService();
+            AddAppManagementService();
         }
 
         public string BaseUri { get; private set; }
