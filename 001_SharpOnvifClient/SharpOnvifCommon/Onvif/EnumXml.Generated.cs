@@ -130,6 +130,14 @@ namespace SharpOnvifCommon.Onvif
 
         public static ReceiverMode ParseReceiverMode(string value) => Parse<ReceiverMode>(value);
 
+        public static string ToXml(ReceiverState value) => Text(value);
+
+        public static ReceiverState ParseReceiverState(string value) => Parse<ReceiverState>(value);
+
+        public static string ToXml(RecordingStatus value) => Text(value);
+
+        public static RecordingStatus ParseRecordingStatus(string value) => Parse<RecordingStatus>(value);
+
         public static string ToXml(RelayIdleState value) => Text(value);
 
         public static RelayIdleState ParseRelayIdleState(string value) => Parse<RelayIdleState>(value);
@@ -173,6 +181,10 @@ namespace SharpOnvifCommon.Onvif
         public static string ToXml(SystemLogType value) => Text(value);
 
         public static SystemLogType ParseSystemLogType(string value) => Parse<SystemLogType>(value);
+
+        public static string ToXml(TrackType value) => Text(value);
+
+        public static TrackType ParseTrackType(string value) => Parse<TrackType>(value);
 
         public static string ToXml(TransportProtocol value) => Text(value);
 

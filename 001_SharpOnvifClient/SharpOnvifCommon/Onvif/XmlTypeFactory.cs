@@ -16,6 +16,12 @@ namespace SharpOnvifCommon.Onvif
             {
                 case "http://docs.oasis-open.org/wsn/b-2|FilterType":
                     return new FilterType();
+                case "http://docs.oasis-open.org/wsn/b-2|NotificationMessageHolderType":
+                    return new NotificationMessageHolderType();
+                case "http://docs.oasis-open.org/wsn/b-2|NotificationMessageHolderTypeMessage":
+                    return new NotificationMessageHolderTypeMessage();
+                case "http://docs.oasis-open.org/wsn/b-2|TopicExpressionType":
+                    return new TopicExpressionType();
                 case "http://www.onvif.org/ver10/schema|AACDecOptions":
                     return new AACDecOptions();
                 case "http://www.onvif.org/ver10/schema|AbsoluteFocus":
@@ -32,8 +38,14 @@ namespace SharpOnvifCommon.Onvif
                     return new AnalyticsEngineConfiguration();
                 case "http://www.onvif.org/ver10/schema|AnalyticsEngineConfigurationExtension":
                     return new AnalyticsEngineConfigurationExtension();
+                case "http://www.onvif.org/ver10/schema|ArrayOfFileProgress":
+                    return new ArrayOfFileProgress();
+                case "http://www.onvif.org/ver10/schema|ArrayOfFileProgressExtension":
+                    return new ArrayOfFileProgressExtension();
                 case "http://www.onvif.org/ver10/schema|AttachmentData":
                     return new AttachmentData();
+                case "http://www.onvif.org/ver10/schema|AudioAttributes":
+                    return new AudioAttributes();
                 case "http://www.onvif.org/ver10/schema|AudioDecoderConfiguration":
                     return new AudioDecoderConfiguration();
                 case "http://www.onvif.org/ver10/schema|AudioDecoderConfigurationOptions":
@@ -92,6 +104,8 @@ namespace SharpOnvifCommon.Onvif
                     return new CertificateUsage();
                 case "http://www.onvif.org/ver10/schema|CertificateWithPrivateKey":
                     return new CertificateWithPrivateKey();
+                case "http://www.onvif.org/ver10/schema|CodingCapabilities":
+                    return new CodingCapabilities();
                 case "http://www.onvif.org/ver10/schema|Color":
                     return new Color();
                 case "http://www.onvif.org/ver10/schema|ColorOptions":
@@ -176,6 +190,8 @@ namespace SharpOnvifCommon.Onvif
                     return new EapMethodExtension();
                 case "http://www.onvif.org/ver10/schema|EventCapabilities":
                     return new EventCapabilities();
+                case "http://www.onvif.org/ver10/schema|EventFilter":
+                    return new EventFilter();
                 case "http://www.onvif.org/ver10/schema|EventSubscription":
                     return new EventSubscription();
                 case "http://www.onvif.org/ver10/schema|EventSubscriptionSubscriptionPolicy":
@@ -186,6 +202,26 @@ namespace SharpOnvifCommon.Onvif
                     return new Exposure20();
                 case "http://www.onvif.org/ver10/schema|ExposureOptions20":
                     return new ExposureOptions20();
+                case "http://www.onvif.org/ver10/schema|FileProgress":
+                    return new FileProgress();
+                case "http://www.onvif.org/ver10/schema|FindEventResult":
+                    return new FindEventResult();
+                case "http://www.onvif.org/ver10/schema|FindEventResultList":
+                    return new FindEventResultList();
+                case "http://www.onvif.org/ver10/schema|FindMetadataResult":
+                    return new FindMetadataResult();
+                case "http://www.onvif.org/ver10/schema|FindMetadataResultList":
+                    return new FindMetadataResultList();
+                case "http://www.onvif.org/ver10/schema|FindNLSearchResultList":
+                    return new FindNLSearchResultList();
+                case "http://www.onvif.org/ver10/schema|FindObjectImageResultList":
+                    return new FindObjectImageResultList();
+                case "http://www.onvif.org/ver10/schema|FindPTZPositionResult":
+                    return new FindPTZPositionResult();
+                case "http://www.onvif.org/ver10/schema|FindPTZPositionResultList":
+                    return new FindPTZPositionResultList();
+                case "http://www.onvif.org/ver10/schema|FindRecordingResultList":
+                    return new FindRecordingResultList();
                 case "http://www.onvif.org/ver10/schema|FloatList":
                     return new FloatList();
                 case "http://www.onvif.org/ver10/schema|FloatRange":
@@ -214,8 +250,18 @@ namespace SharpOnvifCommon.Onvif
                     return new GeoLocation();
                 case "http://www.onvif.org/ver10/schema|GeoOrientation":
                     return new GeoOrientation();
+                case "http://www.onvif.org/ver10/schema|GetRecordingJobsResponseItem":
+                    return new GetRecordingJobsResponseItem();
+                case "http://www.onvif.org/ver10/schema|GetRecordingsResponseItem":
+                    return new GetRecordingsResponseItem();
+                case "http://www.onvif.org/ver10/schema|GetTracksResponseItem":
+                    return new GetTracksResponseItem();
+                case "http://www.onvif.org/ver10/schema|GetTracksResponseList":
+                    return new GetTracksResponseList();
                 case "http://www.onvif.org/ver10/schema|H264Configuration":
                     return new H264Configuration();
+                case "http://www.onvif.org/ver10/schema|H264DecOptions":
+                    return new H264DecOptions();
                 case "http://www.onvif.org/ver10/schema|H264Options":
                     return new H264Options();
                 case "http://www.onvif.org/ver10/schema|H264Options2":
@@ -312,10 +358,20 @@ namespace SharpOnvifCommon.Onvif
                     return new ItemListExtension();
                 case "http://www.onvif.org/ver10/schema|ItemListSimpleItem":
                     return new ItemListSimpleItem();
+                case "http://www.onvif.org/ver10/schema|JpegDecOptions":
+                    return new JpegDecOptions();
                 case "http://www.onvif.org/ver10/schema|JpegOptions":
                     return new JpegOptions();
                 case "http://www.onvif.org/ver10/schema|JpegOptions2":
                     return new JpegOptions2();
+                case "http://www.onvif.org/ver10/schema|Layout":
+                    return new Layout();
+                case "http://www.onvif.org/ver10/schema|LayoutExtension":
+                    return new LayoutExtension();
+                case "http://www.onvif.org/ver10/schema|LayoutOptions":
+                    return new LayoutOptions();
+                case "http://www.onvif.org/ver10/schema|LayoutOptionsExtension":
+                    return new LayoutOptionsExtension();
                 case "http://www.onvif.org/ver10/schema|LensDescription":
                     return new LensDescription();
                 case "http://www.onvif.org/ver10/schema|LensOffset":
@@ -330,12 +386,16 @@ namespace SharpOnvifCommon.Onvif
                     return new LocationEntity();
                 case "http://www.onvif.org/ver10/schema|MaximumNumberOfOSDs":
                     return new MaximumNumberOfOSDs();
+                case "http://www.onvif.org/ver10/schema|MediaAttributes":
+                    return new MediaAttributes();
                 case "http://www.onvif.org/ver10/schema|MediaCapabilities":
                     return new MediaCapabilities();
                 case "http://www.onvif.org/ver10/schema|MediaCapabilitiesExtension":
                     return new MediaCapabilitiesExtension();
                 case "http://www.onvif.org/ver10/schema|MediaUri":
                     return new MediaUri();
+                case "http://www.onvif.org/ver10/schema|MetadataAttributes":
+                    return new MetadataAttributes();
                 case "http://www.onvif.org/ver10/schema|MetadataConfiguration":
                     return new MetadataConfiguration();
                 case "http://www.onvif.org/ver10/schema|MetadataConfigurationExtension":
@@ -346,10 +406,14 @@ namespace SharpOnvifCommon.Onvif
                     return new MetadataConfigurationOptionsExtension();
                 case "http://www.onvif.org/ver10/schema|MetadataConfigurationOptionsExtension2":
                     return new MetadataConfigurationOptionsExtension2();
+                case "http://www.onvif.org/ver10/schema|MetadataFilter":
+                    return new MetadataFilter();
                 case "http://www.onvif.org/ver10/schema|MoveOptions20":
                     return new MoveOptions20();
                 case "http://www.onvif.org/ver10/schema|Mpeg4Configuration":
                     return new Mpeg4Configuration();
+                case "http://www.onvif.org/ver10/schema|Mpeg4DecOptions":
+                    return new Mpeg4DecOptions();
                 case "http://www.onvif.org/ver10/schema|Mpeg4Options":
                     return new Mpeg4Options();
                 case "http://www.onvif.org/ver10/schema|Mpeg4Options2":
@@ -476,6 +540,8 @@ namespace SharpOnvifCommon.Onvif
                     return new PTZNodeExtension();
                 case "http://www.onvif.org/ver10/schema|PTZNodeExtension2":
                     return new PTZNodeExtension2();
+                case "http://www.onvif.org/ver10/schema|PTZPositionFilter":
+                    return new PTZPositionFilter();
                 case "http://www.onvif.org/ver10/schema|PTZPreset":
                     return new PTZPreset();
                 case "http://www.onvif.org/ver10/schema|PTZPresetTourExtension":
@@ -528,6 +594,14 @@ namespace SharpOnvifCommon.Onvif
                     return new PTZVector();
                 case "http://www.onvif.org/ver10/schema|PanTiltLimits":
                     return new PanTiltLimits();
+                case "http://www.onvif.org/ver10/schema|PaneConfiguration":
+                    return new PaneConfiguration();
+                case "http://www.onvif.org/ver10/schema|PaneLayout":
+                    return new PaneLayout();
+                case "http://www.onvif.org/ver10/schema|PaneLayoutOptions":
+                    return new PaneLayoutOptions();
+                case "http://www.onvif.org/ver10/schema|PaneOptionExtension":
+                    return new PaneOptionExtension();
                 case "http://www.onvif.org/ver10/schema|PrefixedIPv4Address":
                     return new PrefixedIPv4Address();
                 case "http://www.onvif.org/ver10/schema|PrefixedIPv6Address":
@@ -546,12 +620,52 @@ namespace SharpOnvifCommon.Onvif
                     return new RealTimeStreamingCapabilities();
                 case "http://www.onvif.org/ver10/schema|RealTimeStreamingCapabilitiesExtension":
                     return new RealTimeStreamingCapabilitiesExtension();
+                case "http://www.onvif.org/ver10/schema|Receiver":
+                    return new Receiver();
                 case "http://www.onvif.org/ver10/schema|ReceiverCapabilities":
                     return new ReceiverCapabilities();
                 case "http://www.onvif.org/ver10/schema|ReceiverConfiguration":
                     return new ReceiverConfiguration();
+                case "http://www.onvif.org/ver10/schema|ReceiverStateInformation":
+                    return new ReceiverStateInformation();
                 case "http://www.onvif.org/ver10/schema|RecordingCapabilities":
                     return new RecordingCapabilities();
+                case "http://www.onvif.org/ver10/schema|RecordingConfiguration":
+                    return new RecordingConfiguration();
+                case "http://www.onvif.org/ver10/schema|RecordingEncryption":
+                    return new RecordingEncryption();
+                case "http://www.onvif.org/ver10/schema|RecordingInformation":
+                    return new RecordingInformation();
+                case "http://www.onvif.org/ver10/schema|RecordingJobConfiguration":
+                    return new RecordingJobConfiguration();
+                case "http://www.onvif.org/ver10/schema|RecordingJobConfigurationExtension":
+                    return new RecordingJobConfigurationExtension();
+                case "http://www.onvif.org/ver10/schema|RecordingJobEventFilter":
+                    return new RecordingJobEventFilter();
+                case "http://www.onvif.org/ver10/schema|RecordingJobEventFilterExtension":
+                    return new RecordingJobEventFilterExtension();
+                case "http://www.onvif.org/ver10/schema|RecordingJobSource":
+                    return new RecordingJobSource();
+                case "http://www.onvif.org/ver10/schema|RecordingJobSourceExtension":
+                    return new RecordingJobSourceExtension();
+                case "http://www.onvif.org/ver10/schema|RecordingJobStateInformation":
+                    return new RecordingJobStateInformation();
+                case "http://www.onvif.org/ver10/schema|RecordingJobStateInformationExtension":
+                    return new RecordingJobStateInformationExtension();
+                case "http://www.onvif.org/ver10/schema|RecordingJobStateSource":
+                    return new RecordingJobStateSource();
+                case "http://www.onvif.org/ver10/schema|RecordingJobStateTrack":
+                    return new RecordingJobStateTrack();
+                case "http://www.onvif.org/ver10/schema|RecordingJobStateTracks":
+                    return new RecordingJobStateTracks();
+                case "http://www.onvif.org/ver10/schema|RecordingJobTrack":
+                    return new RecordingJobTrack();
+                case "http://www.onvif.org/ver10/schema|RecordingSourceInformation":
+                    return new RecordingSourceInformation();
+                case "http://www.onvif.org/ver10/schema|RecordingSummary":
+                    return new RecordingSummary();
+                case "http://www.onvif.org/ver10/schema|RecordingTargetConfiguration":
+                    return new RecordingTargetConfiguration();
                 case "http://www.onvif.org/ver10/schema|Rectangle":
                     return new Rectangle();
                 case "http://www.onvif.org/ver10/schema|RelativeFocus":
@@ -566,6 +680,8 @@ namespace SharpOnvifCommon.Onvif
                     return new RemoteUser();
                 case "http://www.onvif.org/ver10/schema|ReplayCapabilities":
                     return new ReplayCapabilities();
+                case "http://www.onvif.org/ver10/schema|ReplayConfiguration":
+                    return new ReplayConfiguration();
                 case "http://www.onvif.org/ver10/schema|Reverse":
                     return new Reverse();
                 case "http://www.onvif.org/ver10/schema|ReverseOptions":
@@ -590,16 +706,24 @@ namespace SharpOnvifCommon.Onvif
                     return new OnvifScope();
                 case "http://www.onvif.org/ver10/schema|SearchCapabilities":
                     return new SearchCapabilities();
+                case "http://www.onvif.org/ver10/schema|SearchScope":
+                    return new SearchScope();
+                case "http://www.onvif.org/ver10/schema|SearchScopeExtension":
+                    return new SearchScopeExtension();
                 case "http://www.onvif.org/ver10/schema|SecurityCapabilities":
                     return new SecurityCapabilities();
                 case "http://www.onvif.org/ver10/schema|SecurityCapabilitiesExtension":
                     return new SecurityCapabilitiesExtension();
                 case "http://www.onvif.org/ver10/schema|SecurityCapabilitiesExtension2":
                     return new SecurityCapabilitiesExtension2();
+                case "http://www.onvif.org/ver10/schema|SourceReference":
+                    return new SourceReference();
                 case "http://www.onvif.org/ver10/schema|Space1DDescription":
                     return new Space1DDescription();
                 case "http://www.onvif.org/ver10/schema|Space2DDescription":
                     return new Space2DDescription();
+                case "http://www.onvif.org/ver10/schema|StorageReferencePath":
+                    return new StorageReferencePath();
                 case "http://www.onvif.org/ver10/schema|StreamSetup":
                     return new StreamSetup();
                 case "http://www.onvif.org/ver10/schema|SupportInformation":
@@ -630,6 +754,14 @@ namespace SharpOnvifCommon.Onvif
                     return new ToneCompensationExtension();
                 case "http://www.onvif.org/ver10/schema|ToneCompensationOptions":
                     return new ToneCompensationOptions();
+                case "http://www.onvif.org/ver10/schema|TrackAttributes":
+                    return new TrackAttributes();
+                case "http://www.onvif.org/ver10/schema|TrackAttributesExtension":
+                    return new TrackAttributesExtension();
+                case "http://www.onvif.org/ver10/schema|TrackConfiguration":
+                    return new TrackConfiguration();
+                case "http://www.onvif.org/ver10/schema|TrackInformation":
+                    return new TrackInformation();
                 case "http://www.onvif.org/ver10/schema|Transport":
                     return new Transport();
                 case "http://www.onvif.org/ver10/schema|User":
@@ -646,6 +778,12 @@ namespace SharpOnvifCommon.Onvif
                     return new Vector2D();
                 case "http://www.onvif.org/ver10/schema|VideoAnalyticsConfiguration":
                     return new VideoAnalyticsConfiguration();
+                case "http://www.onvif.org/ver10/schema|VideoAttributes":
+                    return new VideoAttributes();
+                case "http://www.onvif.org/ver10/schema|VideoDecoderConfigurationOptions":
+                    return new VideoDecoderConfigurationOptions();
+                case "http://www.onvif.org/ver10/schema|VideoDecoderConfigurationOptionsExtension":
+                    return new VideoDecoderConfigurationOptionsExtension();
                 case "http://www.onvif.org/ver10/schema|VideoEncoder2Configuration":
                     return new VideoEncoder2Configuration();
                 case "http://www.onvif.org/ver10/schema|VideoEncoder2ConfigurationOptions":
@@ -704,6 +842,14 @@ namespace SharpOnvifCommon.Onvif
                     return new ZoomLimits();
                 case "http://www.w3.org/2004/08/xop/include|Include":
                     return new Include();
+                case "http://www.w3.org/2005/08/addressing|AttributedURIType":
+                    return new AttributedURIType();
+                case "http://www.w3.org/2005/08/addressing|EndpointReferenceType":
+                    return new EndpointReferenceType();
+                case "http://www.w3.org/2005/08/addressing|MetadataType":
+                    return new MetadataType();
+                case "http://www.w3.org/2005/08/addressing|ReferenceParametersType":
+                    return new ReferenceParametersType();
                 default:
                     return null;
             }

@@ -1,7 +1,5 @@
-using SharpOnvifCommon.Nvt;
 using System.Threading;
 using System.Threading.Tasks;
-using SharpOnvifCommon.Nvt.Interfaces;
 using SharpOnvifCommon.Onvif;
 
 namespace SharpOnvifClient.Replay

@@ -1,5 +1,3 @@
-using SharpOnvifCommon.Nvt;
-using SharpOnvifCommon.Nvt.Interfaces;
 using SharpOnvifCommon.Onvif;
 using System.Xml.Serialization;
 
