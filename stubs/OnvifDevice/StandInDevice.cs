@@ -43,6 +43,11 @@ namespace OnvifDevice
             AddMedia2Service();
             AddPtzService();
             AddImagingService();
+            AddRecordingService();
+            AddSearchService();
+            AddReplayService();
+            AddReceiverService();
+            AddDisplayService();
         }
 
         public string BaseUri { get; private set; }

@@ -1,0 +1,190 @@
+// Stand-in ONVIF device: a plain SOAP-over-HTTP server on 127.0.0.1 for tests and the example; not a real camera.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Linq;
+using System.Xml.XPath;
+
+namespace OnvifDevice
+{
+    /// <summary>
+    /// The search service over the recording service's recordings and their recording state events:
+    /// summary, recording information, and recording and event searches whose results are handed
+    /// out page by page until the search is ended.
+    /// </summary>
+    public sealed partial class StandInDevice
+    {
+        public static readonly XNamespace Tse = "http://www.onvif.org/ver10/search/wsdl";
+        public static readonly XNamespace Wsnt = "http://docs.oasis-open.org/wsn/b-2";
+
+        private sealed class Search
+        {
+            public string Token;
+            public bool Events;
+            public Queue<XElement> Pending;
+            public DateTime Reached;
+        }
+
+        private readonly Dictionary<string, Search> searches = new Dictionary<string, Search>();
+        private int searchCount;
+
+        private void AddSearchService()
+        {
+            AddService("search_service", Tse, new Dictionary<string, Func<XElement, XElement>>
+            {
+                ["GetRecordingSummary"] = _ =>
+                {
+                    DateTime now = DateTime.UtcNow;
+                    var recorded = recordings.Where(r => r.Earliest != null).ToList();
+                    return new XElement(Tse + "GetRecordingSummaryResponse", new XElement(Tse + "Summary",
+                        new XElement(Tt + "DataFrom", recorded.Count == 0 ? now : recorded.Min(r => r.Earliest.Value)),
+                        new XElement(Tt + "DataUntil", recorded.Count == 0 ? now : recorded.Max(r => LatestRecording(r).Value)),
+                        new XElement(Tt + "NumberRecordings", recordings.Count)));
+                },
+                ["GetRecordingInformation"] = request => RecordingInformationXml(Tse + "RecordingInformation",
+                    FindRecording(request.Element(Tse + "RecordingToken")?.Value), Tse + "GetRecordingInformationResponse"),
+                ["FindRecordings"] = request =>
+                {
+                    Func<string, bool> inScope = InScope(request);
+                    string filter = request.Element(Tse + "Scope")?.Element(Tt + "RecordingInformationFilter")?.Value;
+                    IEnumerable<XElement> found = recordings.Where(r => inScope(r.Token))
+                        .Select(r => RecordingInformationXml(Tt + "RecordingInformation", r))
+                        .Where(information => string.IsNullOrWhiteSpace(filter) || Matches(information, filter));
+                    return StartSearch(request, "FindRecordingsResponse", false, found, DateTime.UtcNow);
+                },
+                ["GetRecordingSearchResults"] = request => SearchResults(request, false, "GetRecordingSearchResultsResponse"),
+                ["FindEvents"] = request =>
+                {
+                    Func<string, bool> inScope = InScope(request);
+                    var start = (DateTime)request.Element(Tse + "StartPoint");
+                    var end = (DateTime?)request.Element(Tse + "EndPoint");
+                    bool backward = end < start;
+                    IEnumerable<RecordingEvent> events = recordingEvents.Where(e => inScope(e.RecordingToken)
+                        && (backward ? e.Time <= start && e.Time >= end : e.Time >= start && (end == null || e.Time <= end)));
+                    IEnumerable<XElement> found = (backward ? events.OrderByDescending(e => e.Time) : events.OrderBy(e => e.Time))
+                        .Select(e => EventResult(e, e.Time, false));
+                    if ((bool?)request.Element(Tse + "IncludeStartState") == true)
+                    {
+                        found = recordings.Where(r => inScope(r.Token))
+                            .Select(r => recordingEvents.LastOrDefault(e => e.RecordingToken == r.Token && e.Time < start))
+                            .Where(e => e != null)
+                            .Select(e => EventResult(e, start, true))
+                            .Concat(found);
+                    }
+                    return StartSearch(request, "FindEventsResponse", true, found, start);
+                },
+                ["GetEventSearchResults"] = request => SearchResults(request, true, "GetEventSearchResultsResponse"),
+                ["GetSearchState"] = request => new XElement(Tse + "GetSearchStateResponse",
+                    new XElement(Tse + "State", SearchState(FindSearch(request.Element(Tse + "SearchToken")?.Value, null)))),
+                ["EndSearch"] = request =>
+                {
+                    Search search = FindSearch(request.Element(Tse + "SearchToken")?.Value, null);
+                    searches.Remove(search.Token);
+                    return new XElement(Tse + "EndSearchResponse", new XElement(Tse + "Endpoint", search.Reached));
+                },
+            });
+        }
+
+        private DateTime? LatestRecording(StoredRecording recording) => IsRecording(recording.Token) ? DateTime.UtcNow : recording.Latest;
+
+        private XElement RecordingInformationXml(XName name, StoredRecording recording, XName wrapper = null)
+        {
+            XElement Configured(string element) => recording.Configuration.FirstOrDefault(e => e.Name == Tt + element);
+            DateTime? latest = LatestRecording(recording);
+            var information = new XElement(name,
+                new XElement(Tt + "RecordingToken", recording.Token),
+                new XElement(Tt + "Source", Configured("Source")?.Elements()),
+                recording.Earliest == null ? null : new XElement(Tt + "EarliestRecording", recording.Earliest.Value),
+                latest == null ? null : new XElement(Tt + "LatestRecording", latest.Value),
+                new XElement(Tt + "Content", Configured("Content")?.Value),
+                recording.Tracks.Select(t => new XElement(Tt + "Track",
+                    new XElement(Tt + "TrackToken", t.Token),
+                    t.Configuration.Where(e => e.Name == Tt + "TrackType" || e.Name == Tt + "Description"),
+                    new XElement(Tt + "DataFrom", recording.Earliest ?? recording.Created),
+                    new XElement(Tt + "DataTo", latest ?? recording.Created))),
+                new XElement(Tt + "RecordingStatus", IsRecording(recording.Token) ? "Recording" : recording.Earliest == null ? "Initiated" : "Stopped"));
+            return wrapper == null ? information : new XElement(wrapper, information);
+        }
+
+        /// <summary>
+        /// Whether a recording token lies in the request's search scope: all recordings, or the
+        /// included ones.
+        /// </summary>
+        private static Func<string, bool> InScope(XElement request)
+        {
+            var included = request.Element(Tse + "Scope")?.Elements(Tt + "IncludedRecordings").Select(e => e.Value).ToList();
+            return token => included == null || included.Count == 0 || included.Contains(token);
+        }
+
+        /// <summary>
+        /// Evaluates a recording information filter, an XPath expression whose names are the
+        /// schema's element names without a prefix.
+        /// </summary>
+        private static bool Matches(XElement information, string filter)
+        {
+            var plain = new XElement(information);
+            foreach (XElement element in plain.DescendantsAndSelf())
+            {
+                element.Attributes().Where(a => a.IsNamespaceDeclaration).Remove();
+                element.Name = element.Name.LocalName;
+            }
+            object result;
+            try
+            {
+                result = plain.XPathEvaluate(filter);
+            }
+            catch (XPathException)
+            {
+                throw new DeviceFault("InvalidArgVal", "The recording information filter is no XPath expression.");
+            }
+            return result is bool match ? match : result is double number ? number != 0 : result is string text ? text.Length > 0 : ((IEnumerable<object>)result).Any();
+        }
+
+        private XElement EventResult(RecordingEvent recordingEvent, DateTime time, bool startState)
+        {
+            return new XElement(Tt + "Result",
+                new XElement(Tt + "RecordingToken", recordingEvent.RecordingToken),
+                new XElement(Tt + "TrackToken", recordings.FirstOrDefault(r => r.Token == recordingEvent.RecordingToken)?.Tracks.FirstOrDefault()?.Token ?? string.Empty),
+                new XElement(Tt + "Time", time),
+                new XElement(Tt + "Event",
+                    new XElement(Wsnt + "Topic", new XAttribute("Dialect", "http://www.onvif.org/ver10/tev/topicExpression/ConcreteSet"),
+                        new XAttribute(XNamespace.Xmlns + "tns1", "http://www.onvif.org/ver10/topics"), "tns1:RecordingHistory/Recording/State"),
+                    new XElement(Wsnt + "Message", new XElement(Tt + "Message", new XAttribute("UtcTime", recordingEvent.Time),
+                        new XElement(Tt + "Source", new XElement(Tt + "SimpleItem", new XAttribute("Name", "RecordingToken"), new XAttribute("Value", recordingEvent.RecordingToken))),
+                        new XElement(Tt + "Data", new XElement(Tt + "SimpleItem", new XAttribute("Name", "IsRecording"), new XAttribute("Value", recordingEvent.IsRecording)))))),
+                new XElement(Tt + "StartStateEvent", startState));
+        }
+
+        private XElement StartSearch(XElement request, string response, bool events, IEnumerable<XElement> found, DateTime start)
+        {
+            int maxMatches = (int?)request.Element(Tse + "MaxMatches") ?? int.MaxValue;
+            var search = new Search { Token = "Search_" + ++searchCount, Events = events, Pending = new Queue<XElement>(found.Take(maxMatches)), Reached = start };
+            searches.Add(search.Token, search);
+            return new XElement(Tse + response, new XElement(Tse + "SearchToken", search.Token));
+        }
+
+        /// <summary>
+        /// The next page of a search's results, at most MaxResults of them.
+        /// </summary>
+        private XElement SearchResults(XElement request, bool events, string response)
+        {
+            Search search = FindSearch(request.Element(Tse + "SearchToken")?.Value, events);
+            int maxResults = (int?)request.Element(Tse + "MaxResults") ?? int.MaxValue;
+            var page = new List<XElement>();
+            while (page.Count < maxResults && search.Pending.Count > 0)
+            {
+                page.Add(search.Pending.Dequeue());
+            }
+            search.Reached = (DateTime?)page.LastOrDefault()?.Element(Tt + "Time") ?? search.Reached;
+            return new XElement(Tse + response, new XElement(Tse + "ResultList", new XElement(Tt + "SearchState", SearchState(search)), page));
+        }
+
+        private static string SearchState(Search search) => search.Pending.Count > 0 ? "Searching" : "Completed";
+
+        private Search FindSearch(string token, bool? events)
+        {
+            return token != null && searches.TryGetValue(token, out Search search) && (events == null || search.Events == events)
+                ? search : throw new DeviceFault("InvalidToken", "The requested search token does not exist.");
+        }
+    }
+}
