@@ -47,6 +47,11 @@ namespace OnvifDevice
             AddThermalService();
             AddProvisioningService();
             AddAppManagementService();
+            AddRecordingService();
+            AddSearchService();
+            AddReplayService();
+            AddReceiverService();
+            AddDisplayService();
         }
 
         public string BaseUri { get; private set; }
