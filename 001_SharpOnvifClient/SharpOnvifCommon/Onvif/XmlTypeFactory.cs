@@ -16,6 +16,10 @@ namespace SharpOnvifCommon.Onvif
             {
                 case "http://docs.oasis-open.org/wsn/b-2|FilterType":
                     return new FilterType();
+                case "http://www.onvif.org/ver10/pacs|Attribute":
+                    return new OnvifAttribute();
+                case "http://www.onvif.org/ver10/pacs|DataEntity":
+                    return new DataEntity();
                 case "http://www.onvif.org/ver10/schema|AACDecOptions":
                     return new AACDecOptions();
                 case "http://www.onvif.org/ver10/schema|AbsoluteFocus":

@@ -1,6 +1,5 @@
 using System.Threading;
 using System.Threading.Tasks;
-using SharpOnvifCommon.Advanced;
 using SharpOnvifCommon.Serialization;
 
 namespace SharpOnvifClient.AccessControl

@@ -2,11 +2,8 @@ using System.Xml;
 using System.Xml.Serialization;
 using SharpOnvifCommon;
 using SharpOnvifCommon.Xml;
-using SharpOnvifCommon.Advanced;
 using SharpOnvifCommon.Transport;
 using SharpOnvifCommon.Serialization;
-using Tx_Advanced = SharpOnvifCommon.Internal.Advanced;
-using Tx_Transport = SharpOnvifCommon.Internal.Transport;
 using Tx_Serialization = SharpOnvifCommon.Internal.Serialization;
 
 namespace SharpOnvifClient.AccessControl
