@@ -43,6 +43,12 @@ namespace OnvifDevice
             AddMedia2Service();
             AddPtzService();
             AddImagingService();
+            AddAccessControlService();
+            AddDoorControlService();
+            AddCredentialService();
+            AddAccessRulesService();
+            AddScheduleService();
+            AddAuthenticationBehaviorService();
         }
 
         public string BaseUri { get; private set; }
@@ -152,7 +158,7 @@ namespace OnvifDevice
             }
             catch (DeviceFault fault)
             {
-                (status, reply) = (400, Fault("Sender", fault.Subcode, fault.Message));
+                (status, reply) = (400, Fault("Sender", fault.Subcode, fault.Message, fault.InnerSubcode));
             }
             catch (Exception ex)
             {
@@ -205,26 +211,31 @@ namespace OnvifDevice
             return Convert.ToBase64String(SHA1.HashData(nonceBytes.Concat(rest).ToArray())) == digest.Trim();
         }
 
-        private static XElement Fault(string code, string subcode, string reason)
+        private static XElement Fault(string code, string subcode, string reason, string innerSubcode = null)
         {
             return new XElement(Env + "Fault",
                 new XElement(Env + "Code",
                     new XElement(Env + "Value", "s:" + code),
-                    new XElement(Env + "Subcode", new XElement(Env + "Value", "ter:" + subcode))),
+                    new XElement(Env + "Subcode", new XElement(Env + "Value", "ter:" + subcode),
+                        innerSubcode == null ? null : new XElement(Env + "Subcode", new XElement(Env + "Value", "ter:" + innerSubcode)))),
                 new XElement(Env + "Reason", new XElement(Env + "Text", new XAttribute(XNamespace.Xml + "lang", "en"), reason)));
         }
 
         /// <summary>
-        /// A sender fault with a ter: subcode, such as InvalidArgVal or NoProfile.
+        /// A sender fault with a ter: subcode, such as InvalidArgVal or NoProfile, and optionally a
+        /// second ter: subcode within it, such as NotFound.
         /// </summary>
         private sealed class DeviceFault : Exception
         {
-            public DeviceFault(string subcode, string message) : base(message)
+            public DeviceFault(string subcode, string message, string innerSubcode = null) : base(message)
             {
                 Subcode = subcode;
+                InnerSubcode = innerSubcode;
             }
 
             public string Subcode { get; }
+
+            public string InnerSubcode { get; }
         }
     }
 }
