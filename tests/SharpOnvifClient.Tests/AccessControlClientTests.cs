@@ -1,0 +1,161 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Xml;
+using SharpOnvifClient.AccessControl;
+using SharpOnvifClient.AccessRules;
+using SharpOnvifClient.AuthenticationBehavior;
+using SharpOnvifClient.Credential;
+using SharpOnvifClient.DoorControl;
+using SharpOnvifClient.Schedule;
+using SharpOnvifCommon;
+using Xunit;
+
+namespace SharpOnvifClient.Tests
+{
+    /// <summary>
+    /// The access control jobs (access points, doors, credentials, access rules, schedules and
+    /// authentication behaviour) through their clients against the stand-in device.
+    /// </summary>
+    public class AccessControlClientTests : IClassFixture<DeviceFixture>
+    {
+        private readonly DeviceFixture fixture;
+
+        public AccessControlClientTests(DeviceFixture fixture) => this.fixture = fixture;
+
+        private string Uri(string service) => fixture.Device.BaseUri + "onvif/" + service;
+
+        private static string Calendar(params string[] eventLines) =>
+            string.Join("\r\n", new[] { "BEGIN:VCALENDAR", "BEGIN:VEVENT" }.Concat(eventLines).Concat(new[] { "END:VEVENT", "END:VCALENDAR" }));
+
+        [Fact]
+        public async Task AccessPointIsCreatedDisabledAndItsStateRead()
+        {
+            var pacs = new PACSPortClient(Uri("accesscontrol_service"), DeviceFixture.User, DeviceFixture.Password);
+            var door = new XmlQualifiedName("Door", "http://www.onvif.org/ver10/doorcontrol/wsdl");
+            string token = (await pacs.CreateAccessPointAsync(new AccessPoint
+            {
+                Name = "Main entrance",
+                EntityType = door,
+                Entity = "Door_1",
+                Capabilities = new AccessPointCapabilities { DisableAccessPoint = true },
+            })).Token;
+
+            AccessPointInfo info = Assert.Single((await pacs.GetAccessPointInfoAsync(new[] { token })).AccessPointInfo);
+            Assert.Equal("Main entrance", info.Name);
+            Assert.Equal(door, info.EntityType);
+
+            await pacs.DisableAccessPointAsync(token);
+            Assert.False((await pacs.GetAccessPointStateAsync(token)).AccessPointState.Enabled);
+        }
+
+        [Fact]
+        public async Task DoorIsUnlockedAndLockedAndItsStateRead()
+        {
+            var doors = new DoorControlPortClient(Uri("doorcontrol_service"), DeviceFixture.User, DeviceFixture.Password);
+            string token = (await doors.CreateDoorAsync(new Door { Name = "Front", DoorType = "pt:Door", Timings = new Timings { ReleaseTime = "PT5S", OpenTime = "PT10S" } })).Token;
+            Assert.Equal("Front", Assert.Single((await doors.GetDoorInfoAsync(new[] { token })).DoorInfo).Name);
+
+            await doors.UnlockDoorAsync(token);
+            DoorState state = (await doors.GetDoorStateAsync(token)).DoorState;
+            Assert.Equal(DoorMode.Unlocked, state.DoorMode);
+            Assert.Equal(LockPhysicalState.Unlocked, state.LockPhysicalState);
+
+            await doors.LockDoorAsync(token);
+            Assert.Equal(DoorMode.Locked, (await doors.GetDoorStateAsync(token)).DoorState.DoorMode);
+        }
+
+        [Fact]
+        public async Task UnknownDoorTokenGetsNotFoundFault()
+        {
+            var doors = new DoorControlPortClient(Uri("doorcontrol_service"), DeviceFixture.User, DeviceFixture.Password);
+
+            var fault = await Assert.ThrowsAsync<OnvifFaultException>(() => doors.LockDoorAsync("NoSuchDoor"));
+            Assert.Equal(new XmlQualifiedName("NotFound", "http://www.onvif.org/ver10/error"), fault.Subcode);
+        }
+
+        [Fact]
+        public async Task CredentialWithIdentifierAndAccessProfileIsCreatedReadAndDisabled()
+        {
+            var credentials = new CredentialPortClient(Uri("credential_service"), DeviceFixture.User, DeviceFixture.Password);
+            var card = new CredentialIdentifier { Type = new CredentialIdentifierType { Name = "pt:Card", FormatType = "WIEGAND26" }, Value = new byte[] { 0x12, 0xAB, 0x56 } };
+            string token = (await credentials.CreateCredentialAsync(new OnvifCredential
+            {
+                CredentialHolderReference = "Holder_1",
+                CredentialIdentifier = new[] { card },
+                CredentialAccessProfile = new[] { new CredentialAccessProfile { AccessProfileToken = "AccessProfile_1" } },
+            }, new CredentialState { Enabled = true })).Token;
+
+            OnvifCredential credential = Assert.Single((await credentials.GetCredentialsAsync(new[] { token })).Credential);
+            Assert.Equal(card.Value, Assert.Single(credential.CredentialIdentifier).Value);
+            Assert.Equal("AccessProfile_1", Assert.Single(credential.CredentialAccessProfile).AccessProfileToken);
+
+            await credentials.DisableCredentialAsync(token, "Card lost");
+            CredentialState state = (await credentials.GetCredentialStateAsync(token)).State;
+            Assert.False(state.Enabled);
+            Assert.Equal("Card lost", state.Reason);
+        }
+
+        [Fact]
+        public async Task AccessProfilesArePagedWithNextStartReference()
+        {
+            var rules = new AccessRulesPortClient(Uri("accessrules_service"), DeviceFixture.User, DeviceFixture.Password);
+            foreach (string name in new[] { "Staff", "Visitors", "Cleaning" })
+            {
+                await rules.CreateAccessProfileAsync(new AccessProfile { Name = name });
+            }
+
+            GetAccessProfileListResponse first = await rules.GetAccessProfileListAsync(2, null);
+            GetAccessProfileListResponse last = await rules.GetAccessProfileListAsync(2, first.NextStartReference);
+            Assert.Equal(new[] { "Staff", "Visitors", "Cleaning" }, first.AccessProfile.Concat(last.AccessProfile).Select(p => p.Name));
+            Assert.Null(last.NextStartReference);
+        }
+
+        [Fact]
+        public async Task ScheduleWithSpecialDayGroupIsCreatedAndItsStateRead()
+        {
+            var schedules = new SchedulePortClient(Uri("schedule_service"), DeviceFixture.User, DeviceFixture.Password);
+            string group = (await schedules.CreateSpecialDayGroupAsync(new SpecialDayGroup
+            {
+                Name = "Today",
+                Days = Calendar("DTSTART;VALUE=DATE:" + DateTime.Now.ToString("yyyyMMdd")),
+            })).Token;
+            // All day by the standard calendar, but today is a special day whose one time range is empty.
+            string token = (await schedules.CreateScheduleAsync(new Schedule.Schedule
+            {
+                Name = "Office",
+                Standard = Calendar("DTSTART:20240101T000000", "DTEND:20240102T000000", "RRULE:FREQ=DAILY"),
+                SpecialDays = new[] { new SpecialDaysSchedule { GroupToken = group, TimeRange = new[] { new TimePeriod { Until = DateTime.MinValue, UntilSpecified = true } } } },
+            })).Token;
+
+            Assert.Equal("Today", Assert.Single((await schedules.GetSpecialDayGroupInfoAsync(new[] { group })).SpecialDayGroupInfo).Name);
+            Assert.Equal(group, Assert.Single(Assert.Single((await schedules.GetSchedulesAsync(new[] { token })).Schedule).SpecialDays).GroupToken);
+
+            ScheduleState state = (await schedules.GetScheduleStateAsync(token)).ScheduleState;
+            Assert.True(state.SpecialDay);
+            Assert.False(state.Active);
+        }
+
+        [Fact]
+        public async Task AuthenticationProfileWithSecurityLevelIsCreatedAndRead()
+        {
+            var behavior = new AuthenticationBehaviorPortClient(Uri("authenticationbehavior_service"), DeviceFixture.User, DeviceFixture.Password);
+            string level = (await behavior.CreateSecurityLevelAsync(new SecurityLevel
+            {
+                Name = "Card and PIN",
+                Priority = 2,
+                RecognitionGroup = new[] { new RecognitionGroup { RecognitionMethod = new[]
+                {
+                    new RecognitionMethod { RecognitionType = "pt:Card", Order = 1 },
+                    new RecognitionMethod { RecognitionType = "pt:PIN", Order = 2 },
+                } } },
+            })).Token;
+            string profile = (await behavior.CreateAuthenticationProfileAsync(new AuthenticationProfile { Name = "Office hours", DefaultSecurityLevelToken = level })).Token;
+
+            Assert.Equal(level, Assert.Single((await behavior.GetAuthenticationProfilesAsync(new[] { profile })).AuthenticationProfile).DefaultSecurityLevelToken);
+            Assert.Equal(2, Assert.Single((await behavior.GetSecurityLevelInfoAsync(new[] { level })).SecurityLevelInfo).Priority);
+            SecurityLevel read = Assert.Single((await behavior.GetSecurityLevelsAsync(new[] { level })).SecurityLevel);
+            Assert.Equal(new[] { "pt:Card", "pt:PIN" }, Assert.Single(read.RecognitionGroup).RecognitionMethod.Select(m => m.RecognitionType));
+        }
+    }
+}
