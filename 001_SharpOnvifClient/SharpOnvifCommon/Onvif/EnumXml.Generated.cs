@@ -18,6 +18,10 @@ namespace SharpOnvifCommon.Onvif
 
         public static CapabilityCategory ParseCapabilityCategory(string value) => Parse<CapabilityCategory>(value);
 
+        public static string ToXml(ClassType value) => Text(value);
+
+        public static ClassType ParseClassType(string value) => Parse<ClassType>(value);
+
         public static string ToXml(DigitalIdleState value) => Text(value);
 
         public static DigitalIdleState ParseDigitalIdleState(string value) => Parse<DigitalIdleState>(value);

@@ -16,6 +16,20 @@ namespace SharpOnvifCommon.Onvif
             {
                 case "http://docs.oasis-open.org/wsn/b-2|FilterType":
                     return new FilterType();
+                case "http://docs.oasis-open.org/wsn/b-2|NotificationMessageHolderType":
+                    return new NotificationMessageHolderType();
+                case "http://docs.oasis-open.org/wsn/b-2|NotificationMessageHolderTypeMessage":
+                    return new NotificationMessageHolderTypeMessage();
+                case "http://docs.oasis-open.org/wsn/b-2|QueryExpressionType":
+                    return new QueryExpressionType1();
+                case "http://docs.oasis-open.org/wsn/b-2|TopicExpressionType":
+                    return new TopicExpressionType();
+                case "http://docs.oasis-open.org/wsn/t-1|Documentation":
+                    return new Documentation();
+                case "http://docs.oasis-open.org/wsn/t-1|ExtensibleDocumented":
+                    return new ExtensibleDocumented();
+                case "http://docs.oasis-open.org/wsn/t-1|TopicSetType":
+                    return new TopicSetType();
                 case "http://www.onvif.org/ver10/schema|AACDecOptions":
                     return new AACDecOptions();
                 case "http://www.onvif.org/ver10/schema|AbsoluteFocus":
@@ -32,6 +46,10 @@ namespace SharpOnvifCommon.Onvif
                     return new AnalyticsEngineConfiguration();
                 case "http://www.onvif.org/ver10/schema|AnalyticsEngineConfigurationExtension":
                     return new AnalyticsEngineConfigurationExtension();
+                case "http://www.onvif.org/ver10/schema|Appearance":
+                    return new Appearance();
+                case "http://www.onvif.org/ver10/schema|AppearanceExtension":
+                    return new AppearanceExtension();
                 case "http://www.onvif.org/ver10/schema|AttachmentData":
                     return new AttachmentData();
                 case "http://www.onvif.org/ver10/schema|AudioDecoderConfiguration":
@@ -72,6 +90,14 @@ namespace SharpOnvifCommon.Onvif
                     return new BacklightCompensationOptions20();
                 case "http://www.onvif.org/ver10/schema|BackupFile":
                     return new BackupFile();
+                case "http://www.onvif.org/ver10/schema|Behaviour":
+                    return new Behaviour();
+                case "http://www.onvif.org/ver10/schema|BehaviourExtension":
+                    return new BehaviourExtension();
+                case "http://www.onvif.org/ver10/schema|BehaviourIdle":
+                    return new BehaviourIdle();
+                case "http://www.onvif.org/ver10/schema|BehaviourRemoved":
+                    return new BehaviourRemoved();
                 case "http://www.onvif.org/ver10/schema|BinaryData":
                     return new BinaryData();
                 case "http://www.onvif.org/ver10/schema|Capabilities":
@@ -92,14 +118,36 @@ namespace SharpOnvifCommon.Onvif
                     return new CertificateUsage();
                 case "http://www.onvif.org/ver10/schema|CertificateWithPrivateKey":
                     return new CertificateWithPrivateKey();
+                case "http://www.onvif.org/ver10/schema|ClassDescriptor":
+                    return new ClassDescriptor();
+                case "http://www.onvif.org/ver10/schema|ClassDescriptorClassCandidate":
+                    return new ClassDescriptorClassCandidate();
+                case "http://www.onvif.org/ver10/schema|ClassDescriptorExtension":
+                    return new ClassDescriptorExtension();
+                case "http://www.onvif.org/ver10/schema|ClassDescriptorExtension2":
+                    return new ClassDescriptorExtension2();
                 case "http://www.onvif.org/ver10/schema|Color":
                     return new Color();
+                case "http://www.onvif.org/ver10/schema|ColorCovariance":
+                    return new ColorCovariance();
+                case "http://www.onvif.org/ver10/schema|ColorDescriptor":
+                    return new ColorDescriptor();
+                case "http://www.onvif.org/ver10/schema|ColorDescriptorColorCluster":
+                    return new ColorDescriptorColorCluster();
+                case "http://www.onvif.org/ver10/schema|ColorDescriptorExtension":
+                    return new ColorDescriptorExtension();
                 case "http://www.onvif.org/ver10/schema|ColorOptions":
                     return new ColorOptions();
                 case "http://www.onvif.org/ver10/schema|ColorspaceRange":
                     return new ColorspaceRange();
                 case "http://www.onvif.org/ver10/schema|Config":
                     return new Config();
+                case "http://www.onvif.org/ver10/schema|ConfigDescription":
+                    return new ConfigDescription();
+                case "http://www.onvif.org/ver10/schema|ConfigDescriptionExtension":
+                    return new ConfigDescriptionExtension();
+                case "http://www.onvif.org/ver10/schema|ConfigDescriptionMessages":
+                    return new ConfigDescriptionMessages();
                 case "http://www.onvif.org/ver10/schema|ConfigurationEntity":
                     return new ConfigurationEntity();
                 case "http://www.onvif.org/ver10/schema|ContinuousFocus":
@@ -206,6 +254,12 @@ namespace SharpOnvifCommon.Onvif
                     return new FocusStatus20();
                 case "http://www.onvif.org/ver10/schema|FocusStatus20Extension":
                     return new FocusStatus20Extension();
+                case "http://www.onvif.org/ver10/schema|Frame":
+                    return new Frame();
+                case "http://www.onvif.org/ver10/schema|FrameExtension":
+                    return new FrameExtension();
+                case "http://www.onvif.org/ver10/schema|FrameExtension2":
+                    return new FrameExtension2();
                 case "http://www.onvif.org/ver10/schema|G711DecOptions":
                     return new G711DecOptions();
                 case "http://www.onvif.org/ver10/schema|G726DecOptions":
@@ -306,6 +360,14 @@ namespace SharpOnvifCommon.Onvif
                     return new IrCutFilterAutoAdjustmentOptionsExtension();
                 case "http://www.onvif.org/ver10/schema|ItemList":
                     return new ItemList();
+                case "http://www.onvif.org/ver10/schema|ItemListDescription":
+                    return new ItemListDescription();
+                case "http://www.onvif.org/ver10/schema|ItemListDescriptionElementItemDescription":
+                    return new ItemListDescriptionElementItemDescription();
+                case "http://www.onvif.org/ver10/schema|ItemListDescriptionExtension":
+                    return new ItemListDescriptionExtension();
+                case "http://www.onvif.org/ver10/schema|ItemListDescriptionSimpleItemDescription":
+                    return new ItemListDescriptionSimpleItemDescription();
                 case "http://www.onvif.org/ver10/schema|ItemListElementItem":
                     return new ItemListElementItem();
                 case "http://www.onvif.org/ver10/schema|ItemListExtension":
@@ -336,6 +398,12 @@ namespace SharpOnvifCommon.Onvif
                     return new MediaCapabilitiesExtension();
                 case "http://www.onvif.org/ver10/schema|MediaUri":
                     return new MediaUri();
+                case "http://www.onvif.org/ver10/schema|Merge":
+                    return new Merge();
+                case "http://www.onvif.org/ver10/schema|MessageDescription":
+                    return new MessageDescription();
+                case "http://www.onvif.org/ver10/schema|MessageDescriptionExtension":
+                    return new MessageDescriptionExtension();
                 case "http://www.onvif.org/ver10/schema|MetadataConfiguration":
                     return new MetadataConfiguration();
                 case "http://www.onvif.org/ver10/schema|MetadataConfigurationExtension":
@@ -346,6 +414,8 @@ namespace SharpOnvifCommon.Onvif
                     return new MetadataConfigurationOptionsExtension();
                 case "http://www.onvif.org/ver10/schema|MetadataConfigurationOptionsExtension2":
                     return new MetadataConfigurationOptionsExtension2();
+                case "http://www.onvif.org/ver10/schema|MotionInCells":
+                    return new MotionInCells();
                 case "http://www.onvif.org/ver10/schema|MoveOptions20":
                     return new MoveOptions20();
                 case "http://www.onvif.org/ver10/schema|Mpeg4Configuration":
@@ -444,8 +514,20 @@ namespace SharpOnvifCommon.Onvif
                     return new OSDTextOptions();
                 case "http://www.onvif.org/ver10/schema|OSDTextOptionsExtension":
                     return new OSDTextOptionsExtension();
+                case "http://www.onvif.org/ver10/schema|Object":
+                    return new OnvifObject();
+                case "http://www.onvif.org/ver10/schema|ObjectExtension":
+                    return new ObjectExtension();
+                case "http://www.onvif.org/ver10/schema|ObjectId":
+                    return new OnvifObjectId();
+                case "http://www.onvif.org/ver10/schema|ObjectTree":
+                    return new ObjectTree();
+                case "http://www.onvif.org/ver10/schema|ObjectTreeExtension":
+                    return new ObjectTreeExtension();
                 case "http://www.onvif.org/ver10/schema|OnvifVersion":
                     return new OnvifVersion();
+                case "http://www.onvif.org/ver10/schema|OtherType":
+                    return new OtherType();
                 case "http://www.onvif.org/ver10/schema|PTControlDirection":
                     return new PTControlDirection();
                 case "http://www.onvif.org/ver10/schema|PTControlDirectionExtension":
@@ -528,6 +610,8 @@ namespace SharpOnvifCommon.Onvif
                     return new PTZVector();
                 case "http://www.onvif.org/ver10/schema|PanTiltLimits":
                     return new PanTiltLimits();
+                case "http://www.onvif.org/ver10/schema|Polygon":
+                    return new Polygon();
                 case "http://www.onvif.org/ver10/schema|PrefixedIPv4Address":
                     return new PrefixedIPv4Address();
                 case "http://www.onvif.org/ver10/schema|PrefixedIPv6Address":
@@ -564,6 +648,8 @@ namespace SharpOnvifCommon.Onvif
                     return new RelayOutputSettings();
                 case "http://www.onvif.org/ver10/schema|RemoteUser":
                     return new RemoteUser();
+                case "http://www.onvif.org/ver10/schema|Rename":
+                    return new Rename();
                 case "http://www.onvif.org/ver10/schema|ReplayCapabilities":
                     return new ReplayCapabilities();
                 case "http://www.onvif.org/ver10/schema|Reverse":
@@ -596,14 +682,28 @@ namespace SharpOnvifCommon.Onvif
                     return new SecurityCapabilitiesExtension();
                 case "http://www.onvif.org/ver10/schema|SecurityCapabilitiesExtension2":
                     return new SecurityCapabilitiesExtension2();
+                case "http://www.onvif.org/ver10/schema|ShapeDescriptor":
+                    return new ShapeDescriptor();
+                case "http://www.onvif.org/ver10/schema|ShapeDescriptorExtension":
+                    return new ShapeDescriptorExtension();
                 case "http://www.onvif.org/ver10/schema|Space1DDescription":
                     return new Space1DDescription();
                 case "http://www.onvif.org/ver10/schema|Space2DDescription":
                     return new Space2DDescription();
+                case "http://www.onvif.org/ver10/schema|Split":
+                    return new Split();
                 case "http://www.onvif.org/ver10/schema|StreamSetup":
                     return new StreamSetup();
                 case "http://www.onvif.org/ver10/schema|SupportInformation":
                     return new SupportInformation();
+                case "http://www.onvif.org/ver10/schema|SupportedAnalyticsModules":
+                    return new SupportedAnalyticsModules();
+                case "http://www.onvif.org/ver10/schema|SupportedAnalyticsModulesExtension":
+                    return new SupportedAnalyticsModulesExtension();
+                case "http://www.onvif.org/ver10/schema|SupportedRules":
+                    return new SupportedRules();
+                case "http://www.onvif.org/ver10/schema|SupportedRulesExtension":
+                    return new SupportedRulesExtension();
                 case "http://www.onvif.org/ver10/schema|SystemCapabilities":
                     return new SystemCapabilities();
                 case "http://www.onvif.org/ver10/schema|SystemCapabilitiesExtension":
@@ -630,6 +730,10 @@ namespace SharpOnvifCommon.Onvif
                     return new ToneCompensationExtension();
                 case "http://www.onvif.org/ver10/schema|ToneCompensationOptions":
                     return new ToneCompensationOptions();
+                case "http://www.onvif.org/ver10/schema|Transformation":
+                    return new Transformation();
+                case "http://www.onvif.org/ver10/schema|TransformationExtension":
+                    return new TransformationExtension();
                 case "http://www.onvif.org/ver10/schema|Transport":
                     return new Transport();
                 case "http://www.onvif.org/ver10/schema|User":
@@ -704,6 +808,14 @@ namespace SharpOnvifCommon.Onvif
                     return new ZoomLimits();
                 case "http://www.w3.org/2004/08/xop/include|Include":
                     return new Include();
+                case "http://www.w3.org/2005/08/addressing|AttributedURIType":
+                    return new AttributedURIType();
+                case "http://www.w3.org/2005/08/addressing|EndpointReferenceType":
+                    return new EndpointReferenceType();
+                case "http://www.w3.org/2005/08/addressing|MetadataType":
+                    return new MetadataType();
+                case "http://www.w3.org/2005/08/addressing|ReferenceParametersType":
+                    return new ReferenceParametersType();
                 default:
                     return null;
             }
