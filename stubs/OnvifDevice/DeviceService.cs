@@ -103,7 +103,7 @@ namespace OnvifDevice
                     return new XElement(Tds + "SetRelayOutputStateResponse");
                 },
                 ["GetServices"] = _ => new XElement(Tds + "GetServicesResponse",
-                    services.Select(s => new XElement(Tds + "Service",
+                    services.Where(s => s.Value.Ns != XNamespace.None).Select(s => new XElement(Tds + "Service",
                         new XElement(Tds + "Namespace", s.Value.Ns.NamespaceName),
                         new XElement(Tds + "XAddr", BaseUri.TrimEnd('/') + s.Key),
                         new XElement(Tds + "Version",

@@ -120,6 +120,7 @@ namespace OnvifDevice
                             new XElement(Tt + "AutoStart", "false")),
                         new XElement(Tt + "SessionTimeout", "PT60S")));
                 }
+                xml.Add(VideoAnalyticsConfigurationXml(Tt + "VideoAnalyticsConfiguration"));
                 xml.Add(PtzConfigurationXml(Tt + "PTZConfiguration"));
             }
             return xml;

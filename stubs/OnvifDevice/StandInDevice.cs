@@ -29,6 +29,8 @@ namespace OnvifDevice
         // Service path → (namespace, handlers by operation name). An operation whose element is in
         // another namespace than the service's is keyed by its expanded name, "{namespace}Name".
         // A handler that returns null answers HTTP 202 with no body (a one-way operation).
+        // Endpoints made at run time (subscriptions, pull points) have no namespace, so all their
+        // operations go by expanded name, and GetServices leaves them out.
         private readonly Dictionary<string, (XNamespace Ns, Dictionary<string, Func<XElement, XElement>> Operations)> services = new();
 
         public StandInDevice() : this("admin", "admin")
@@ -43,6 +45,8 @@ namespace OnvifDevice
             AddMedia2Service();
             AddPtzService();
             AddImagingService();
+            AddEventService();
+            AddAnalyticsService();
         }
 
         public string BaseUri { get; private set; }
@@ -83,6 +87,14 @@ namespace OnvifDevice
             lock (gate)
             {
                 services["/onvif/" + path] = (ns, operations);
+            }
+        }
+
+        private void RemoveService(string path)
+        {
+            lock (gate)
+            {
+                services.Remove("/onvif/" + path);
             }
         }
 
