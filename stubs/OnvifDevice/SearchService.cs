@@ -15,7 +15,6 @@ namespace OnvifDevice
     public sealed partial class StandInDevice
     {
         public static readonly XNamespace Tse = "http://www.onvif.org/ver10/search/wsdl";
-        public static readonly XNamespace Wsnt = "http://docs.oasis-open.org/wsn/b-2";
 
         private sealed class Search
         {
