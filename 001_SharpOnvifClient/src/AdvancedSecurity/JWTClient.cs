@@ -1,7 +1,6 @@
 using System.Threading;
 using SharpOnvifCommon.Soap;
 using SharpOnvifCommon.Xml;
-using SharpOnvifCommon.Wsdl;
 using System.Threading.Tasks;
 using SharpOnvifClient.AdvancedSecurity;
 
