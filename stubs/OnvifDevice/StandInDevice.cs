@@ -43,6 +43,7 @@ namespace OnvifDevice
             AddMedia2Service();
             AddPtzService();
             AddImagingService();
+            AddAdvancedSecurityService();
         }
 
         public string BaseUri { get; private set; }
@@ -205,17 +206,26 @@ namespace OnvifDevice
             return Convert.ToBase64String(SHA1.HashData(nonceBytes.Concat(rest).ToArray())) == digest.Trim();
         }
 
+        /// <summary>
+        /// A fault whose subcode path, such as "InvalidArgVal/KeyID", nests one Subcode per step.
+        /// </summary>
         private static XElement Fault(string code, string subcode, string reason)
         {
+            XElement subcodes = null;
+            foreach (string value in subcode.Split('/').Reverse())
+            {
+                subcodes = new XElement(Env + "Subcode", new XElement(Env + "Value", "ter:" + value), subcodes);
+            }
             return new XElement(Env + "Fault",
                 new XElement(Env + "Code",
                     new XElement(Env + "Value", "s:" + code),
-                    new XElement(Env + "Subcode", new XElement(Env + "Value", "ter:" + subcode))),
+                    subcodes),
                 new XElement(Env + "Reason", new XElement(Env + "Text", new XAttribute(XNamespace.Xml + "lang", "en"), reason)));
         }
 
         /// <summary>
-        /// A sender fault with a ter: subcode, such as InvalidArgVal or NoProfile.
+        /// A sender fault with a ter: subcode, such as NoProfile, or a subcode path such as
+        /// InvalidArgVal/KeyID.
         /// </summary>
         private sealed class DeviceFault : Exception
         {
