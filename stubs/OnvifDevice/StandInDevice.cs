@@ -62,6 +62,7 @@ namespace OnvifDevice
             AddAuthenticationBehaviorService();
             AddEventService();
             AddAnalyticsService();
+            AddAdvancedSecurityService();
         }
 
         public string BaseUri { get; private set; }
