@@ -1,17 +1,30 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Net;
+using cOpen.Config;
 using UserRun.Models;
 using Xunit;
 
 namespace UserRun.Tests
 {
     /// <summary>
-    /// UserRun's own rules that need no WPF: NotifyValue and the local device list.
+    /// UserRun's own rules that need no WPF: the DSP blocks, NotifyValue and the local device list.
     /// </summary>
     public class UserRunTests
     {
+        [Fact]
+        public void EveryDspBlockOfTheConfigIsMadeForAFoundDevice()
+        {
+            // All but those whose parts need WPF: the channel sources' channels, the EQs' sections.
+            var needWpf = new[] { "InputSource", "OutputSource", "InEQ", "OutEQ" };
+            var configs = ConfigBase.DspConfigs.Where(c => !needWpf.Contains(c.DspType)).ToList();
+
+            Assert.Equal(11, configs.Count);
+            Assert.All(configs, c => Assert.NotEmpty(ProgramParts.Block(c, IPAddress.Parse("192.0.2.1"), -1).CompileFiledList));
+        }
+
         [Fact]
         public void NotifyValueKeepsToTheLimitsSet()
         {

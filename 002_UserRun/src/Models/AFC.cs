@@ -195,7 +195,7 @@ namespace UserRun.Models
 
 		private void InitChannels()
 		{
-			var defaultFrequencies = new double[] { 50.00, 62.953, 79.261, 99.794, 125.650, 158.2, 199.18, 250.77 };
+			var defaultFrequencies = new double[] { 50.00, 62.953, 79.261, 99.794, 125.650, 158.2, 199.18, 250.77, 315.74, 397.53, 500.52, 630.18, 793.43, 998.97, 1257.8, 1583.6 };
 			// Each channel goes into exactly one split list (the first 4 into ChanAFCList1, the
 			// rest into ChanAFCList2) and also into ChanAFCList. These are the same instances, so
 			// an edit through either list shows in both.
