@@ -2,6 +2,7 @@
 using System;
 using System.Buffers.Binary;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -16,26 +17,40 @@ namespace DspDevice
 {
     /// <summary>
     /// A DSP device on one UDP address and port that answers cOpen.Protocol requests from its
-    /// own state: 64 input and 64 output channels, 16 scenes, a main mixer, camera (ATS)
-    /// settings and every DSP parameter set on it (Params). It keeps no audio; its level report is
-    /// each channel's gain (-120 dB when muted).
+    /// own state: 64 input and 64 output channels, 16 scenes, a main mixer, a video matrix,
+    /// conference microphones, camera (ATS) settings and every DSP parameter set on it (Params).
+    /// It keeps no audio: once asked (StartLevelNotify) it reports levels while logged in, each
+    /// channel's gain over a moving signal (-120 dB when muted).
     /// Its header code is its own, written from the MsgData description.
     /// </summary>
     public class DspStandIn : IDisposable
     {
         private const int HeaderSize = 10;
         private const int ChunkSize = 1008;
+        private const int LevelPeriodMs = 150;
 
-        private readonly Dictionary<int, byte[]> scenes = new Dictionary<int, byte[]>();
+        private readonly object sync = new object();
+        private readonly Dictionary<int, (byte[] Status, byte[] Video, Dictionary<(int Module, int Field, int Item), short[]> Params)> scenes = new Dictionary<int, (byte[] Status, byte[] Video, Dictionary<(int Module, int Field, int Item), short[]> Params)>();
         private readonly List<byte[]> atsParts = new List<byte[]>();
+        private readonly Stopwatch clock = Stopwatch.StartNew();
         private UdpClient udp;
         private CancellationTokenSource stop;
         private Task loop;
+        private Timer levelTimer;
+        private IPEndPoint levelTarget;
         private byte[] atsData;
 
         public devInfo Info;
 
         public sInfo_status Status;
+
+        public tag_videoXixer Video = new tag_videoXixer(0);
+
+        /// <summary>
+        /// The conference microphones that are open (their numbers, 0 for none), as the
+        /// microphones report (MSG_HOST_MIC) gives them.
+        /// </summary>
+        public tag_hostMicInfo Mics;
 
         public bool LoggedIn;
 
@@ -80,6 +95,9 @@ namespace DspDevice
             {
                 Status.sName[i].name = Name("Scene " + (i + 1), Status.sName[i].name.Length);
             }
+            Mics = DataPack.ToStruct<tag_hostMicInfo>(DataPack.ToBytes(new tag_hostMicInfo()));
+            // The chair microphone is open.
+            Mics.chair_vip_mic_no[0] = 1;
 
             var ats = DataPack.ToStruct<tag_AtsModel>(DataPack.ToBytes(new tag_AtsModel()));
             byte[] unsigned = DataPack.ToBytes(ats);
@@ -100,22 +118,46 @@ namespace DspDevice
         public int Cpuid { get; }
 
         /// <summary>
-        /// DSP module index of the input channels in cmd_data (field 1 gain, 2 mute, 8 name), as
-        /// in UserRun's DspConfig.json.
+        /// DSP module index of the input channels in cmd_data (field 1 gain, 2 mute, 8 name,
+        /// 11 link, 13 and 14 min and max gain), as in UserRun's DspConfig.json.
         /// </summary>
         public int InputDspIndex { get; set; } = 100;
 
         /// <summary>
-        /// DSP module index of the output channels in cmd_data (field 1 gain, 2 mute, 3 name), as
-        /// in UserRun's DspConfig.json.
+        /// DSP module index of the output channels in cmd_data (field 1 gain, 2 mute, 3 name,
+        /// 7 link, 9 and 10 min and max gain), as in UserRun's DspConfig.json.
         /// </summary>
         public int OutputDspIndex { get; set; } = 101;
 
         /// <summary>
-        /// DSP module index of the main mixer in cmd_data (field 1: a cross-point on or off, the
-        /// cell sent as input | output &lt;&lt; 8), as in UserRun's DspConfig.json.
+        /// DSP module index of the main mixer in cmd_data (field 1: a cross-point on or off,
+        /// field 2: its gain; the cell sent as input | output &lt;&lt; 8), as in UserRun's
+        /// DspConfig.json.
         /// </summary>
         public int MixerDspIndex { get; set; } = 102;
+
+        /// <summary>
+        /// DSP module index of the video matrix (field 1 as the main mixer's), as in UserRun's
+        /// DspConfig.json.
+        /// </summary>
+        public int VideoDspIndex { get; set; } = 103;
+
+        /// <summary>
+        /// DSP module index of the system settings (field 1 gain, 2 mute), as in UserRun's
+        /// DspConfig.json.
+        /// </summary>
+        public int SystemDspIndex { get; set; } = 105;
+
+        /// <summary>
+        /// First module index of each per-channel DSP block of the inputs (module + channel), as
+        /// in UserRun's DspConfig.json.
+        /// </summary>
+        public int[] InputBlocks { get; set; } = { 128, 192, 256, 320, 384 };
+
+        /// <summary>
+        /// First module index of each per-channel DSP block of the outputs.
+        /// </summary>
+        public int[] OutputBlocks { get; set; } = { 448, 512, 576, 640 };
 
         public void Start()
         {
@@ -123,6 +165,7 @@ namespace DspDevice
             Port = ((IPEndPoint)udp.Client.LocalEndPoint).Port;
             stop = new CancellationTokenSource();
             loop = Task.Run(() => Run(stop.Token));
+            levelTimer = new Timer(_ => SendLevels(), null, LevelPeriodMs, LevelPeriodMs);
         }
 
         public void Stop()
@@ -131,8 +174,12 @@ namespace DspDevice
             {
                 return;
             }
-            stop.Cancel();
-            udp.Close();
+            lock (sync)
+            {
+                stop.Cancel();
+                levelTimer.Dispose();
+                udp.Close();
+            }
             loop.Wait();
             udp = null;
         }
@@ -176,7 +223,10 @@ namespace DspDevice
                 {
                     return;
                 }
-                Handle(received.RemoteEndPoint, received.Buffer);
+                lock (sync)
+                {
+                    Handle(received.RemoteEndPoint, received.Buffer);
+                }
             }
         }
 
@@ -219,6 +269,7 @@ namespace DspDevice
                     break;
                 case MsgType.MSG_DISCONNECT:
                     LoggedIn = false;
+                    levelTarget = null;
                     Reply(from, type, null);
                     break;
                 case MsgType.MSG_PULS:
@@ -227,17 +278,21 @@ namespace DspDevice
                 case MsgType.MSG_GET_ALLINFO:
                 case MsgType.MSG_GET_PARAM:
                     ReplyChunks(from, MsgType.ReplyMulti, DataPack.ToBytes(Status));
+                    // The reports it sends by itself with its status.
+                    Reply(from, MsgType.MSG_VIDEO_MIXER, DataPack.ToBytes(Video));
+                    Reply(from, MsgType.MSG_HOST_MIC, DataPack.ToBytes(Mics));
                     break;
                 case MsgType.MSG_SET_DEVPARAM:
                     ApplyParam(data);
                     Reply(from, type, data);
                     break;
                 case MsgType.MSG_CHECK_MIXER:
-                    // A check: the device reports its own routing only when the program's differs.
-                    byte[] own = DataPack.ToBytes(new tag_sMixer { mixer_mask = Status.mixer_mask });
-                    if (!own.AsSpan().SequenceEqual(data))
+                    // A check: the device reports its own routing (with its gains) only when the
+                    // program's routing differs.
+                    object mixer = DataPack.ToStruct(data, typeof(tag_sMixer));
+                    if (mixer == null || Status.mixer_mask.Where((own, output) => !own.input_mask.SequenceEqual(((tag_sMixer)mixer).mixer_mask[output].input_mask)).Any())
                     {
-                        Reply(from, type, own);
+                        Reply(from, type, DataPack.ToBytes(new tag_sMixer { mixer_mask = Status.mixer_mask }));
                     }
                     break;
                 case MsgType.MSG_PASTE_CHANNEL:
@@ -258,17 +313,24 @@ namespace DspDevice
                     if (type == MsgType.MSG_SAVE_SCENE)
                     {
                         Status.current_scene = scene;
-                        scenes[scene] = DataPack.ToBytes(Status);
+                        scenes[scene] = (DataPack.ToBytes(Status), DataPack.ToBytes(Video), new Dictionary<(int Module, int Field, int Item), short[]>(Params));
                     }
-                    else if (scenes.TryGetValue(scene, out byte[] saved))
+                    else if (scenes.TryGetValue(scene, out var saved))
                     {
-                        Status = DataPack.ToStruct<sInfo_status>(saved);
+                        Status = DataPack.ToStruct<sInfo_status>(saved.Status);
+                        Video = DataPack.ToStruct<tag_videoXixer>(saved.Video);
+                        Params.Clear();
+                        foreach (var param in saved.Params)
+                        {
+                            Params.Add(param.Key, param.Value);
+                        }
                     }
                     Status.current_scene = scene;
                     Reply(from, type, data);
                     break;
                 case MsgType.MSG_LEVEL_NOTIFY:
-                    ReplyChunks(from, type, Levels());
+                    // Level reports go to whoever asked last, every LevelPeriodMs, while logged in.
+                    levelTarget = from;
                     break;
                 case MsgType.MSG_GET_ATS:
                     Reply(from, type, atsData);
@@ -293,8 +355,10 @@ namespace DspDevice
         }
 
         /// <summary>
-        /// Keeps a cmd_data (2-byte fields: module, field, item, values) in Params and applies the
-        /// gain, mute and name of an input or output channel (item = channel).
+        /// Keeps a cmd_data (2-byte fields: module, field, item, values) in Params and applies
+        /// what the status reports: a channel's gain, mute, name, link and gain limits (item =
+        /// channel), a main mixer or video matrix cross-point (item = cell), the system gain and
+        /// mute.
         /// </summary>
         private void ApplyParam(byte[] data)
         {
@@ -312,14 +376,36 @@ namespace DspDevice
                 values[i] = BinaryPrimitives.ReadInt16LittleEndian(data.AsSpan(first + i * 2));
             }
             Params[(module, field, channel)] = values;
-            if (module == MixerDspIndex && field == 1 && channel >= 0 && values.Length > 0)
+            bool cellInRange = channel >= 0 && (channel >> 8) < Status.mixer_mask.Length && (channel & 0xFF) < Status.mixer_mask.Length;
+            if ((module == MixerDspIndex || module == VideoDspIndex) && cellInRange && values.Length > 0)
             {
-                ushort[] words = Status.mixer_mask[channel >> 8].input_mask;
+                mixer_intput_mask cell = (module == MixerDspIndex ? Status.mixer_mask : Video.input_mask)[channel >> 8];
                 int input = channel & 0xFF;
-                words[input / 16] = (ushort)(values[0] != 0 ? words[input / 16] | (1 << input % 16) : words[input / 16] & ~(1 << input % 16));
+                if (field == 1)
+                {
+                    ushort[] words = cell.input_mask;
+                    words[input / 16] = (ushort)(values[0] != 0 ? words[input / 16] | (1 << input % 16) : words[input / 16] & ~(1 << input % 16));
+                }
+                else if (field == 2)
+                {
+                    cell.input_gain[input] = values[0];
+                }
                 return;
             }
-            channel_status[] channels = module == InputDspIndex ? Status.input_channel_status
+            if (module == SystemDspIndex && values.Length > 0)
+            {
+                if (field == 1)
+                {
+                    Status.system_gain = values[0];
+                }
+                else if (field == 2)
+                {
+                    Status.system_mute = values[0];
+                }
+                return;
+            }
+            bool inputs = module == InputDspIndex;
+            channel_status[] channels = inputs ? Status.input_channel_status
                 : module == OutputDspIndex ? Status.output_channel_status : null;
             if (channels == null || channel < 0 || channel >= channels.Length)
             {
@@ -333,11 +419,23 @@ namespace DspDevice
             {
                 channels[channel].mute = values[0];
             }
-            else if (field == (module == InputDspIndex ? 8 : 3))
+            else if (field == (inputs ? 8 : 3))
             {
                 // The name's UTF-8 bytes, 2 in each value (MyConvert.StrTo4IntArray).
                 channels[channel].name = new byte[channels[channel].name.Length];
                 Array.Copy(data, 6, channels[channel].name, 0, Math.Min(data.Length - 6, channels[channel].name.Length));
+            }
+            else if (field == (inputs ? 11 : 7))
+            {
+                channels[channel].link = values[0];
+            }
+            else if (field == (inputs ? 13 : 9))
+            {
+                channels[channel].mingain = values[0];
+            }
+            else if (field == (inputs ? 14 : 10))
+            {
+                channels[channel].maxgain = values[0];
             }
         }
 
@@ -355,6 +453,10 @@ namespace DspDevice
             return CRC.ssh_crc32(unsigned, unsigned.Length) == crc;
         }
 
+        /// <summary>
+        /// Copies all of channel src's parameters but its name onto channel dst, among the inputs
+        /// (inOut 0) or the outputs: its status, its channel fields and its per-channel DSP blocks.
+        /// </summary>
         private void Paste(int inOut, int src, int dst)
         {
             channel_status[] channels = inOut == 0 ? Status.input_channel_status : Status.output_channel_status;
@@ -362,23 +464,62 @@ namespace DspDevice
             {
                 return;
             }
-            channels[dst].gain = channels[src].gain;
-            channels[dst].maxgain = channels[src].maxgain;
-            channels[dst].mingain = channels[src].mingain;
-            channels[dst].mute = channels[src].mute;
-            channels[dst].link = channels[src].link;
+            byte[] name = channels[dst].name;
+            channels[dst] = channels[src];
+            channels[dst].name = name;
+            int module = inOut == 0 ? InputDspIndex : OutputDspIndex;
+            foreach (var key in Params.Keys.Where(k => OfChannel(k, inOut, dst)).ToList())
+            {
+                Params.Remove(key);
+            }
+            foreach (var param in Params.Where(p => OfChannel(p.Key, inOut, src)).ToList())
+            {
+                var key = param.Key;
+                Params[key.Module == module ? (module, key.Field, dst) : (key.Module - src + dst, key.Field, key.Item)] = param.Value;
+            }
         }
 
         /// <summary>
-        /// Input levels, then output levels, Int16 hundredths of a dB each.
+        /// Whether a kept parameter is the channel's own: one of its channel fields but the name,
+        /// or a value of one of its per-channel DSP blocks.
+        /// </summary>
+        private bool OfChannel((int Module, int Field, int Item) key, int inOut, int channel)
+        {
+            if (key.Module == (inOut == 0 ? InputDspIndex : OutputDspIndex))
+            {
+                return key.Item == channel && key.Field != (inOut == 0 ? 8 : 3);
+            }
+            return (inOut == 0 ? InputBlocks : OutputBlocks).Contains(key.Module - channel);
+        }
+
+        /// <summary>
+        /// Sends a level report to whoever asked for them, while logged in.
+        /// </summary>
+        private void SendLevels()
+        {
+            lock (sync)
+            {
+                if (LoggedIn && levelTarget != null && !stop.IsCancellationRequested)
+                {
+                    ReplyChunks(levelTarget, MsgType.MSG_LEVEL_NOTIFY, Levels());
+                }
+            }
+        }
+
+        /// <summary>
+        /// Input levels, then output levels, Int16 hundredths of a dB each: the channel's gain over
+        /// a signal moving between -30 and -10 dB (a 3 s sine, each channel in its own phase), at
+        /// least -120 dB, which is also the level of a muted channel.
         /// </summary>
         private byte[] Levels()
         {
             var all = Status.input_channel_status.Concat(Status.output_channel_status).ToArray();
+            double seconds = clock.Elapsed.TotalSeconds;
             byte[] levels = new byte[all.Length * 2];
             for (int i = 0; i < all.Length; i++)
             {
-                BinaryPrimitives.WriteInt16LittleEndian(levels.AsSpan(i * 2), all[i].mute == 1 ? (short)-12000 : all[i].gain);
+                int signal = (int)(-2000 + 1000 * Math.Sin(2 * Math.PI * seconds / 3 + i));
+                BinaryPrimitives.WriteInt16LittleEndian(levels.AsSpan(i * 2), all[i].mute == 1 ? (short)-12000 : (short)Math.Max(-12000, all[i].gain + signal));
             }
             return levels;
         }

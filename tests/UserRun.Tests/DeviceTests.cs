@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Linq;
 using System.Net;
 using System.Threading.Tasks;
@@ -126,51 +127,102 @@ namespace UserRun.Tests
         }
 
         [Fact]
-        public void DspParamSetChangesTheDeviceState()
+        public void OneStartLevelNotifyGivesLevelsUntilLogout()
         {
-            // Input channel 3 gain (field 1) to -6 dB, as ParamManager builds it: channel as item index.
-            SetDspParam(new cmd_data(device.InputDspIndex, 1, -1, new[] { 3, -600 }));
-            // Input channel 5's name (field 8) as ParamManager sends a string: the channel, then
-            // MyConvert.StrTo4IntArray's 4 values of 2 bytes; a name's first 8 UTF-8 bytes go through.
-            SetDspParam(new cmd_data(device.InputDspIndex, 8, -1, new[] { 5 }.Concat(MyConvert.StrTo4IntArray("Podium left")).ToArray()));
-            sInfo_status status = AllInfo();
+            Reply(h => manager.DevLoginRes += h, h => manager.DevLoginRes -= h, () => CmdManager.LoginDev(Ip));
+            // Input 2 muted, as the input channels send a mute (field 2, the channel as item).
+            SetDspParam(new cmd_data(device.InputDspIndex, 2, -1, new[] { 2, 1 }));
+            var reports = new BlockingCollection<byte[]>();
+            EventHandler<NetEventArgs> handler = (s, e) => reports.Add((byte[])e.obj);
+            manager.LevelReported += handler;
+            try
+            {
+                CmdManager.StartLevelNotify(Ip, string.Empty);
+                // As MainViewModels.SetMeters reads them: Int16 hundredths of a dB, inputs first.
+                var levels = Enumerable.Range(0, 3).Select(_ =>
+                {
+                    Assert.True(reports.TryTake(out byte[] report, 2000), "no level report");
+                    return Enumerable.Range(0, 3).Select(i => (short)DataConvert.BytesToInt(report, i * 2, 2)).ToArray();
+                }).ToList();
 
-            Assert.Equal(-600, status.input_channel_status[3].gain);
-            Assert.Equal("Podium l", DataConvert.BytesToUTF8(status.input_channel_status[5].name));
+                Assert.NotEqual(levels[0][0], levels[2][0]);
+                Assert.All(levels, l => Assert.InRange(l[0], -3000, -1000));
+                Assert.All(levels, l => Assert.Equal(-12000, l[2]));
+
+                // Logged out, the device reports no more (the heartbeat's answer follows the logout's).
+                Reply(h => manager.DevPulsed += h, h => manager.DevPulsed -= h, () =>
+                {
+                    CmdManager.DisConnect(Ip, string.Empty);
+                    CmdManager.Puls(Ip, string.Empty);
+                });
+                while (reports.TryTake(out _))
+                {
+                }
+                Assert.False(reports.TryTake(out _, 500));
+            }
+            finally
+            {
+                manager.LevelReported -= handler;
+            }
         }
 
         [Fact]
-        public void ADspBlockValueReachesTheDevice()
+        public void AChannelNameOfFifteenBytesComesBackWhole()
         {
-            // The compressor of input channel 3, made as ParamManager.InitParam makes it from
-            // DspConfig.json (ParamManager itself needs WPF: ChanInput/ChanOutput and its command text).
-            DSPConfig config = ConfigBase.DspConfigs.Single(c => c.DspName == "InComp");
-            var compressor = (BaseParam)typeof(BaseParam).Assembly.CreateInstance("UserRun.Models." + config.DspType);
-            compressor.InitParam();
-            compressor.SetCompileFiledList();
-            compressor.DspIndex = config.DspIndex + 3;
+            // Input channel 5's name (ChanInput.N_Name: field 8, the channel as item), as
+            // ParamManager sends a string field of the input channels.
+            var name = new NotifyValueInfo(new NotifyValue<string>())
+            {
+                FieldInfo = new StructFieldInfo { Type = CompileFiledType.Collection, FieldIndex = 8, ItemIndexs = new[] { 5 } },
+                Param = new BaseParam { DspIndex = ProgramParts.Config("Param.InputChan").DspIndex },
+            };
+            name.Value.Value = "Lobby-Left-2-AB";
+            SetDspParam(ProgramParts.Command(name));
+
+            Assert.Equal("Lobby-Left-2-AB", DataConvert.BytesToUTF8(AllInfo().input_channel_status[5].name));
+        }
+
+        [Fact]
+        public void WhatWasSetComesBackFromTheDevice()
+        {
+            // A mixer cross-point gain and a video matrix cross-point, set as the program sets them.
+            var mixer = (MainMixer)ProgramParts.Block(ProgramParts.Config("Param.mixerCfg"), Ip, -1);
+            var video = (VideoMixer)ProgramParts.Block(ProgramParts.Config("Param.VideoMixer"), Ip, -1);
+            mixer.InputGain[2, 5].Value = -600;
+            video.MixMatrix[1, 4].Value = true;
+            SetDspParam(ProgramParts.Command(mixer.CompileFiledList.Single(f => f.Value == mixer.InputGain[2, 5])));
+            SetDspParam(ProgramParts.Command(video.CompileFiledList.Single(f => f.Value == video.MixMatrix[1, 4])));
+            mixer.InputGain[2, 5].Value = 0;
+            video.MixMatrix[1, 4].Value = false;
+
+            // Read back as the program reads them: the status's mixer through AnalysisTop into
+            // MainMixer.FillParams, the video matrix report into VideoMixer.FillParams.
+            var setup = new tag_setup(0);
+            setup.mainmixer.input_mask = AllInfo().mixer_mask;
+            mixer.FillParams(setup.mainmixer);
+            video.FillParams(Reply(h => manager.VideoMixerGetted += h, h => manager.VideoMixerGetted -= h, () => CmdManager.GetAllInfoV2(Ip)).obj);
+
+            Assert.Equal(-600, mixer.InputGain[2, 5].Value);
+            Assert.True(video.MixMatrix[1, 4].Value);
+        }
+
+        [Fact]
+        public void ADspBlockValueIsRestoredByItsScene()
+        {
+            // Input channel 3's compressor, made and sent as ParamManager makes and sends it.
+            BaseParam compressor = ProgramParts.Block(ProgramParts.Config("InComp"), Ip, 3);
             NotifyValueInfo threshold = compressor.CompileFiledList.Single(f => f.FieldInfo.FieldName == "N_Threshold");
-            threshold.Value.Value = -9000;
-
-            // A simple field goes out as (module, field, value), as ParamManager.FillCommandData makes it.
-            SetDspParam(new cmd_data(compressor.DspIndex, (int)threshold.FieldInfo.FieldIndex, -1, new[] { Convert.ToInt32(threshold.Value.Value) }));
-
-            // InitParam's limit (-48 dB) held.
-            Assert.Equal(new short[] { -4800 }, device.Params[(config.DspIndex + 3, (int)threshold.FieldInfo.FieldIndex, -1)]);
-        }
-
-        [Fact]
-        public void LoadingASavedSceneRestoresIt()
-        {
+            threshold.Value.Value = -2000;
+            SetDspParam(ProgramParts.Command(threshold));
             NetEventArgs saved = Reply(h => manager.NotifyGetSence += h, h => manager.NotifyGetSence -= h, () => CmdManager.SaveSence(Ip, 2, string.Empty));
-            SetDspParam(new cmd_data(device.OutputDspIndex, 1, -1, new[] { 0, -1500 }));
+            threshold.Value.Value = -4000;
+            SetDspParam(ProgramParts.Command(threshold));
             NetEventArgs loaded = Reply(h => manager.NotifyGetSence += h, h => manager.NotifyGetSence -= h, () => CmdManager.LoadSence(Ip, 2, string.Empty));
-            sInfo_status status = AllInfo();
 
             Assert.Equal(2, (int)saved.tag);
             Assert.Equal(2, (int)loaded.tag);
-            Assert.Equal(2, status.current_scene);
-            Assert.Equal(0, status.output_channel_status[0].gain);
+            Assert.Equal(2, AllInfo().current_scene);
+            Assert.Equal(new short[] { -2000 }, device.Params[(compressor.DspIndex, (int)threshold.FieldInfo.FieldIndex, -1)]);
         }
 
         [Fact]

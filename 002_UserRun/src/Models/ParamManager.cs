@@ -776,8 +776,8 @@ namespace UserRun.Models
 			int[] array = null;
 			int[] array2 = null;
 			// Simple fields send one int, which is the value. Collection fields send their item
-			// indexes followed by the value. A string value is expanded into 4 ints by
-			// MyConvert.StrTo4IntArray, and these are appended after the indexes.
+			// indexes followed by the value. A string value is expanded into ints, 2 bytes
+			// each, by MyConvert.StrTo4IntArray, and these are appended after the indexes.
 			if (info.FieldInfo.Type == CompileFiledType.Simple)
 			{
 				array = new int[1];

@@ -14,17 +14,18 @@ namespace cOpen.Common
         }
 
         /// <summary>
-        /// Packs the UTF-8 bytes of str into 4 ints, 2 bytes each little-endian, the 2 bytes
-        /// DataConvert.IntToBytes sends of each (8 bytes in all, zero padded, longer text cut at
-        /// 8 bytes).
+        /// Packs the UTF-8 bytes of str into ints of 2 bytes each, little-endian, the 2 bytes
+        /// DataConvert.IntToBytes sends of each: a whole name field (Constant.NAME_LEN, 16 bytes,
+        /// the 15 bytes a channel name may have and its NUL) in 8 ints, zero padded, longer text
+        /// cut at 16 bytes.
         /// </summary>
         public static int[] StrTo4IntArray(string str)
         {
-            byte[] bytes = new byte[8];
+            byte[] bytes = new byte[Protocol.DataStructs.Constant.NAME_LEN];
             byte[] text = Encoding.UTF8.GetBytes(str ?? string.Empty);
             Array.Copy(text, bytes, Math.Min(text.Length, bytes.Length));
-            int[] result = new int[4];
-            for (int i = 0; i < 4; i++)
+            int[] result = new int[bytes.Length / 2];
+            for (int i = 0; i < result.Length; i++)
             {
                 result[i] = BitConverter.ToUInt16(bytes, i * 2);
             }

@@ -51,7 +51,9 @@ namespace cOpen.Protocol
         }
 
         /// <summary>
-        /// Asks for the device's full status. Reply: ReplyMulti packets, then AllInfoGetted.
+        /// Asks for the device's full status. Reply: ReplyMulti packets, then AllInfoGetted; with
+        /// the status the device sends its video matrix (VideoMixerGetted) and microphones
+        /// (HostMicInfoGetted).
         /// </summary>
         public static void GetAllInfoV2(IPAddress ip)
         {
@@ -134,7 +136,9 @@ namespace cOpen.Protocol
         }
 
         /// <summary>
-        /// Asks for the channel levels. Reply: one LevelReported per 1008-byte packet.
+        /// Starts the device's level reports: from now on, for as long as the session is logged
+        /// in, the device keeps sending its channel levels to the address that asked, a report
+        /// every few hundred milliseconds. Each report: one LevelReported per 1008-byte packet.
         /// </summary>
         public static void StartLevelNotify(IPAddress ip, string tag)
         {

@@ -88,17 +88,22 @@ namespace cOpen.Protocol.DataStructs
     }
 
     /// <summary>
-    /// Mixer inputs routed to one output: bit i of word i / 16 is input i.
+    /// Mixer inputs routed to one output: bit i of word i / 16 is input i; and the cross-point
+    /// gain of each input into that output (hundredths of a dB). The status carries the mixer as
+    /// these, one per output, and the program hands them on whole as tag_mixer.input_mask.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public struct mixer_intput_mask
     {
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4)]
         public ushort[] input_mask;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = Constant.CHANNEL_NUM)]
+        public short[] input_gain;
 
         public mixer_intput_mask(int n)
         {
             input_mask = new ushort[4];
+            input_gain = new short[Constant.CHANNEL_NUM];
         }
 
         internal static mixer_intput_mask[] NewArray()
@@ -156,6 +161,10 @@ namespace cOpen.Protocol.DataStructs
         public ushort ntxchannels;
         public ushort nrxchannels;
         public short system_mute;
+        /// <summary>
+        /// System gain, hundredths of a dB.
+        /// </summary>
+        public short system_gain;
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = Constant.CHANNEL_NUM)]
         public mixer_intput_mask[] mixer_mask;
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = Constant.CHANNEL_NUM)]

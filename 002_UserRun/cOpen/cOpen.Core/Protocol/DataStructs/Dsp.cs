@@ -88,17 +88,7 @@ namespace cOpen.Protocol.DataStructs
     }
 
     /// <summary>
-    /// Cross-point gains of one mixer output, one per input.
-    /// </summary>
-    [StructLayout(LayoutKind.Sequential, Pack = 1)]
-    public struct mixer_input_gain
-    {
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = Constant.CHANNEL_NUM)]
-        public short[] input_gain;
-    }
-
-    /// <summary>
-    /// Mixer routing (input_mask) and cross-point gains (input_gain), indexed by output.
+    /// Mixer routing and cross-point gains, indexed by output.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public struct tag_mixer
@@ -107,20 +97,19 @@ namespace cOpen.Protocol.DataStructs
         public short output_num;
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = Constant.CHANNEL_NUM)]
         public mixer_intput_mask[] input_mask;
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = Constant.CHANNEL_NUM)]
-        public mixer_input_gain[] input_gain;
 
         public tag_mixer(int n)
         {
             input_num = 0;
             output_num = 0;
             input_mask = mixer_intput_mask.NewArray();
-            input_gain = new mixer_input_gain[Constant.CHANNEL_NUM];
-            for (int i = 0; i < input_gain.Length; i++)
-            {
-                input_gain[i].input_gain = new short[Constant.CHANNEL_NUM];
-            }
         }
+
+        /// <summary>
+        /// The gains travel with the routing: input_gain[o].input_gain[i] is
+        /// input_mask[o].input_gain[i].
+        /// </summary>
+        public mixer_intput_mask[] input_gain => input_mask;
     }
 
     /// <summary>
