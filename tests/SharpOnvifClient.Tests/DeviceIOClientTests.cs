@@ -2,6 +2,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using SharpOnvifClient.DeviceIO;
 using SharpOnvifClient.DeviceMgmt;
+using SharpOnvifClient.Events;
 using SharpOnvifCommon;
 using SharpOnvifCommon.Onvif;
 using Xunit;
@@ -27,7 +28,12 @@ namespace SharpOnvifClient.Tests
         {
             var settings = new RelayOutputSettings { Mode = RelayMode.Monostable, DelayTime = "PT5S", IdleState = RelayIdleState.open };
             await io.SetRelayOutputSettingsAsync(new RelayOutput { token = "relay1", Properties = settings });
+            // The state is read back through the event service, the only place that reports it.
+            var events = new EventPortTypeClient(fixture.Device.BaseUri + "onvif/event_service", DeviceFixture.User, DeviceFixture.Password);
+            string address = (await events.CreatePullPointSubscriptionAsync(null, "PT60S", null, null)).SubscriptionReference.Address.Value;
             await io.SetRelayOutputStateAsync("relay1", RelayLogicalState.active);
+            NotificationMessageHolderType message = Assert.Single((await new PullPointSubscriptionClient(address, DeviceFixture.User, DeviceFixture.Password).PullMessagesAsync("PT5S", 10, null)).NotificationMessage);
+            Assert.Contains("Name=\"LogicalState\" Value=\"active\"", message.Message.Any.Single().OuterXml);
 
             Assert.Equal("PT5S", (await io.GetRelayOutputsAsync()).RelayOutputs.Single(r => r.token == "relay1").Properties.DelayTime);
             var device = new DeviceClient(fixture.Device.DeviceServiceUri, DeviceFixture.User, DeviceFixture.Password);
