@@ -15,9 +15,6 @@ namespace OnvifDevice
     {
         public static readonly XNamespace Tam = "http://www.onvif.org/ver10/appmgmt/wsdl";
 
-        // The identifier licences would be bound to: the device's serial number.
-        private const string DeviceId = "SI-0001";
-
         private sealed class InstalledApp
         {
             public string AppId, Name, Version, State;
@@ -67,7 +64,7 @@ namespace OnvifDevice
                     return new XElement(Tam + "UninstallResponse");
                 },
                 ["InstallLicense"] = _ => throw new DeviceFault("InvalidArgVal", "The device accepts no licence."),
-                ["GetDeviceId"] = _ => new XElement(Tam + "GetDeviceIdResponse", new XElement("DeviceId", DeviceId)),
+                ["GetDeviceId"] = _ => new XElement(Tam + "GetDeviceIdResponse", new XElement("DeviceId", SerialNumber)),
             });
         }
 

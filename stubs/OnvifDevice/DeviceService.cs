@@ -23,6 +23,9 @@ namespace OnvifDevice
             ("Configurable", "onvif://www.onvif.org/name/StandIn"),
         };
 
+        // The serial number; app management gives it as the device id that licences are bound to.
+        private const string SerialNumber = "SI-0001";
+
         private string hostname = "standin-device";
 
         // Relay outputs by token: their settings (mode, delay time, idle state) and logical state.
@@ -52,7 +55,7 @@ namespace OnvifDevice
                     new XElement(Tds + "Manufacturer", "StandIn"),
                     new XElement(Tds + "Model", "OnvifDevice"),
                     new XElement(Tds + "FirmwareVersion", "1.0"),
-                    new XElement(Tds + "SerialNumber", "SI-0001"),
+                    new XElement(Tds + "SerialNumber", SerialNumber),
                     new XElement(Tds + "HardwareId", "stand-in")),
                 ["GetSystemDateAndTime"] = _ => GetSystemDateAndTime(DateTime.UtcNow),
                 ["GetHostname"] = _ => new XElement(Tds + "GetHostnameResponse",
