@@ -7,6 +7,7 @@ using System.Net;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading.Tasks;
+using System.Xml;
 using System.Xml.Linq;
 
 namespace OnvifDevice
@@ -192,11 +193,16 @@ namespace OnvifDevice
                 context.Response.Close();
                 return;
             }
-            byte[] bytes = Encoding.UTF8.GetBytes(new XDocument(new XElement(Env + "Envelope",
-                new XAttribute(XNamespace.Xmlns + "s", Env.NamespaceName),
-                new XAttribute(XNamespace.Xmlns + "tt", Tt.NamespaceName),
-                new XAttribute(XNamespace.Xmlns + "ter", Ter.NamespaceName),
-                new XElement(Env + "Body", reply))).ToString(SaveOptions.DisableFormatting));
+            var stream = new MemoryStream();
+            using (XmlWriter writer = XmlWriter.Create(stream, new XmlWriterSettings { Encoding = new UTF8Encoding(false), NewLineHandling = NewLineHandling.Entitize }))
+            {
+                new XElement(Env + "Envelope",
+                    new XAttribute(XNamespace.Xmlns + "s", Env.NamespaceName),
+                    new XAttribute(XNamespace.Xmlns + "tt", Tt.NamespaceName),
+                    new XAttribute(XNamespace.Xmlns + "ter", Ter.NamespaceName),
+                    new XElement(Env + "Body", reply)).Save(writer);
+            }
+            byte[] bytes = stream.ToArray();
             context.Response.StatusCode = status;
             context.Response.ContentType = "application/soap+xml; charset=utf-8";
             context.Response.ContentLength64 = bytes.Length;

@@ -120,16 +120,19 @@ namespace SharpOnvifClient.Tests
                 Name = "Today",
                 Days = Calendar("DTSTART;VALUE=DATE:" + DateTime.Now.ToString("yyyyMMdd")),
             })).Token;
-            // All day by the standard calendar, but today is a special day whose one time range is empty.
+            // All day by the standard calendar, but today is a special day whose one time range lasts a quarter second.
+            DateTime from = DateTime.MinValue.AddHours(7), until = from.AddMilliseconds(250);
             string token = (await schedules.CreateScheduleAsync(new Schedule.Schedule
             {
                 Name = "Office",
                 Standard = Calendar("DTSTART:20240101T000000", "DTEND:20240102T000000", "RRULE:FREQ=DAILY"),
-                SpecialDays = new[] { new SpecialDaysSchedule { GroupToken = group, TimeRange = new[] { new TimePeriod { Until = DateTime.MinValue, UntilSpecified = true } } } },
+                SpecialDays = new[] { new SpecialDaysSchedule { GroupToken = group, TimeRange = new[] { new TimePeriod { From = from, Until = until, UntilSpecified = true } } } },
             })).Token;
 
             Assert.Equal("Today", Assert.Single((await schedules.GetSpecialDayGroupInfoAsync(new[] { group })).SpecialDayGroupInfo).Name);
-            Assert.Equal(group, Assert.Single(Assert.Single((await schedules.GetSchedulesAsync(new[] { token })).Schedule).SpecialDays).GroupToken);
+            SpecialDaysSchedule special = Assert.Single(Assert.Single((await schedules.GetSchedulesAsync(new[] { token })).Schedule).SpecialDays);
+            Assert.Equal(group, special.GroupToken);
+            Assert.Equal(until, Assert.Single(special.TimeRange).Until);
 
             ScheduleState state = (await schedules.GetScheduleStateAsync(token)).ScheduleState;
             Assert.True(state.SpecialDay);

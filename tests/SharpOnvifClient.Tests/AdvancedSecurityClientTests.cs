@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading.Tasks;
@@ -136,11 +137,13 @@ namespace SharpOnvifClient.Tests
         {
             var jwt = new JWTClient(uri, DeviceFixture.User, DeviceFixture.Password);
 
-            await jwt.SetJWTConfigurationAsync(new JWTConfiguration { Audiences = new[] { "camera" }, TrustedIssuers = new[] { "https://auth.example" } });
+            var claim = new CustomClaim { Name = "role", SupportedValues = new[] { "door operator", "guard" } };
+            await jwt.SetJWTConfigurationAsync(new JWTConfiguration { Audiences = new[] { "Front Desk Console", "camera" }, TrustedIssuers = new[] { "https://auth.example" }, CustomClaims = new[] { claim } });
 
             JWTConfiguration read = (await jwt.GetJWTConfigurationAsync()).Configuration;
-            Assert.Equal(new[] { "camera" }, read.Audiences);
+            Assert.Equal(new[] { "Front Desk Console", "camera" }, read.Audiences);
             Assert.Equal(new[] { "https://auth.example" }, read.TrustedIssuers);
+            Assert.Equal(new[] { "door operator", "guard" }, read.CustomClaims.Single().SupportedValues);
         }
 
         [Fact]

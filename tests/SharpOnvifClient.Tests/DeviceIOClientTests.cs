@@ -63,6 +63,7 @@ namespace SharpOnvifClient.Tests
             byte[] command = { 0x01, 0x03, 0x00, 0x10 };
             SerialData reply = (await io.SendReceiveSerialCommandAsync(port, new SerialData { Item = command }, "PT1S", null, null)).SerialData;
             Assert.Equal(command, reply.Item);
+            Assert.Equal("ATZ\r", (await io.SendReceiveSerialCommandAsync(port, new SerialData { Item = "ATZ\r" }, "PT1S", null, null)).SerialData.Item);
         }
 
         [Fact]

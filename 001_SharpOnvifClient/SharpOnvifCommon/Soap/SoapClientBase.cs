@@ -92,7 +92,7 @@ namespace SharpOnvifCommon.Soap
         private byte[] BuildEnvelope(string requestNs, string requestName, XmlContract request)
         {
             MemoryStream stream = new MemoryStream();
-            using (XmlWriter writer = XmlWriter.Create(stream, new XmlWriterSettings { Encoding = new UTF8Encoding(false) }))
+            using (XmlWriter writer = XmlWriter.Create(stream, new XmlWriterSettings { Encoding = new UTF8Encoding(false), NewLineHandling = NewLineHandling.Entitize }))
             {
                 writer.WriteStartElement("s", "Envelope", EnvelopeNamespace);
                 writer.WriteStartElement("s", "Header", EnvelopeNamespace);

@@ -94,9 +94,14 @@ namespace SharpOnvifClient.AdvancedSecurity
         protected override void WriteXmlContent(IXmlWriter writer)
         {
             writer.WriteElementString(AdvancedSecurityNamespace, "Name", nameField);
-            // All supported values are joined into the text of one SupportedValues element, not
-            // written as repeated elements. SplitList reverses this when reading.
-            writer.WriteElementString(AdvancedSecurityNamespace, "SupportedValues", writer.JoinList((System.Collections.Generic.IEnumerable<string>)supportedValuesField));
+            // Each supported value is written as its own SupportedValues element.
+            if (supportedValuesField != null)
+            {
+                foreach (string supportedValue in supportedValuesField)
+                {
+                    writer.WriteElementString(AdvancedSecurityNamespace, "SupportedValues", supportedValue);
+                }
+            }
             // Extension elements are written last, after the known elements, which matches Order
             // 2.
             writer.WriteAny(anyField);
@@ -127,7 +132,7 @@ namespace SharpOnvifClient.AdvancedSecurity
                 case "SupportedValues":
                     if (reader.NamespaceUri == AdvancedSecurityNamespace)
                     {
-                        supportedValuesField = reader.SplitList(reader.ReadElementText());
+                        reader.Append(ref supportedValuesField, reader.ReadElementText());
                         return true;
                     }
                     break;
@@ -145,6 +150,7 @@ namespace SharpOnvifClient.AdvancedSecurity
         protected override void EndXmlRead(IXmlReader reader)
         {
             // Tidies the arrays that Append built up one item at a time while reading.
+            reader.Trim(ref supportedValuesField);
             reader.Trim(ref anyField);
             reader.Trim(ref anyAttrField);
         }

@@ -112,11 +112,14 @@ public class JWTConfiguration : XmlContract {
     }
 
     protected override void WriteXmlContent(IXmlWriter writer) {
-        // Audiences is written as one element whose text is the joined list, not one element per
-        // entry, and it is written even when the field is null.
-        writer.WriteElementString(XmlTypeNamespace, "Audiences", writer.JoinList(this.audiencesField));
         // Repeated elements get one element per array entry; a null array writes nothing, and an
         // empty array also writes nothing.
+        if ((this.audiencesField != null)) {
+            int i = 0;
+            for (; (i < this.audiencesField.Length); i = (i + 1)) {
+                writer.WriteElementString(XmlTypeNamespace, "Audiences", this.audiencesField[i]);
+            }
+        }
         if ((this.trustedIssuersField != null)) {
             int i = 0;
             for (; (i < this.trustedIssuersField.Length); i = (i + 1)) {
@@ -153,9 +156,7 @@ public class JWTConfiguration : XmlContract {
                 // A matching local name in another namespace falls through to the Any bucket
                 // instead of filling this field.
                 if (reader.NamespaceUri != XmlTypeNamespace) break;
-                // A repeated Audiences element replaces the earlier list rather than adding to it,
-                // since the text is split as one list.
-                this.audiencesField = reader.SplitList(reader.ReadElementText());
+                reader.Append(ref this.audiencesField, reader.ReadElementText());
                 return true;
             case "TrustedIssuers":
                 if (reader.NamespaceUri != XmlTypeNamespace) break;
@@ -183,10 +184,10 @@ public class JWTConfiguration : XmlContract {
     }
 
     /// <summary>
-    /// Runs after all elements are read; the arrays filled through Append are trimmed here, while
-    /// Audiences is set in one go and is left as it is.
+    /// Runs after all elements are read; the arrays filled through Append are trimmed here.
     /// </summary>
     protected override void EndXmlRead(IXmlReader reader) {
+        reader.Trim(ref this.audiencesField);
         reader.Trim(ref this.trustedIssuersField);
         reader.Trim(ref this.keyIDField);
         reader.Trim(ref this.customClaimsField);

@@ -141,7 +141,7 @@ namespace SharpOnvifCommon.Internal.Serialization
 
         public string ToHexString(byte[] value) => value == null ? null : Convert.ToHexString(value);
 
-        public string ToTimeString(DateTime value) => value.ToString("HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
+        public string ToTimeString(DateTime value) => value.ToString("HH:mm:ss.FFFFFFF", System.Globalization.CultureInfo.InvariantCulture);
 
         public string ToXml(bool value) => XmlConvert.ToString(value);
 
