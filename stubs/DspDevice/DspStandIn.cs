@@ -17,7 +17,7 @@ namespace DspDevice
 {
     /// <summary>
     /// A DSP device on one UDP address and port that answers cOpen.Protocol requests from its
-    /// own state: 64 input and 64 output channels, 16 scenes, a main mixer, a video matrix,
+    /// own state: its type's input and output channels (64 each by default), 16 scenes, a main mixer, a video matrix,
     /// conference microphones, camera (ATS) settings and every DSP parameter set on it (Params).
     /// It keeps no audio: once asked (StartLevelNotify) it reports levels while logged in, each
     /// channel's gain over a moving signal (-120 dB when muted).
@@ -74,7 +74,6 @@ namespace DspDevice
 
             Info = DataPack.ToStruct<devInfo>(DataPack.ToBytes(new devInfo()));
             Info.no = 1;
-            Info.device_type = (int)Enum_ProductType.pro_uma64d;
             Info.ipaddr = address.GetAddressBytes();
             Info.netmask = new byte[] { 255, 255, 255, 0 };
             Info.gateway = new byte[] { 0, 0, 0, 0 };
@@ -83,12 +82,10 @@ namespace DspDevice
             Info.dm_ipaddr = address.GetAddressBytes();
             Info.name = name;
             Info.version = "1.2.0";
-            Info.localrx = Info.localtx = Info.danterx = Info.dantetx = 32;
             Info.cpuid = cpuid;
 
             Status = DataPack.ToStruct<sInfo_status>(DataPack.ToBytes(new sInfo_status()));
-            Status.nrxchannels = (ushort)Status.input_channel_status.Length;
-            Status.ntxchannels = (ushort)Status.output_channel_status.Length;
+            DeviceType = Enum_ProductType.pro_uma64d;
             InitChannels(Status.input_channel_status, "In ");
             InitChannels(Status.output_channel_status, "Out ");
             for (int i = 0; i < Status.sName.Length; i++)
@@ -106,6 +103,38 @@ namespace DspDevice
         }
 
         public IPAddress Address { get; }
+
+        /// <summary>
+        /// The device type; it sets the channels the device reports (half local, half Dante) and
+        /// the size of its mixer and video matrix: a type with extra mixer inputs and outputs
+        /// (USB, Bluetooth, playback) has fewer channels, so that they fit with them in the 64
+        /// the mixer holds.
+        /// </summary>
+        public Enum_ProductType DeviceType
+        {
+            get => (Enum_ProductType)Info.device_type;
+            set
+            {
+                Info.device_type = (int)value;
+                (int channels, int extraInputs, int extraOutputs) = value switch
+                {
+                    Enum_ProductType.pro_uma44d => (4, 6, 2),
+                    Enum_ProductType.pro_uma or Enum_ProductType.pro_uma32d or Enum_ProductType.pro_ben => (32, 4, 1),
+                    _ => (64, 0, 0),
+                };
+                Info.localrx = Info.localtx = Info.danterx = Info.dantetx = (ushort)(channels / 2);
+                Status.nrxchannels = Status.ntxchannels = (ushort)channels;
+                MixerInputs = channels + extraInputs;
+                MixerOutputs = channels + extraOutputs;
+            }
+        }
+
+        /// <summary>
+        /// Inputs and outputs of the mixer and the video matrix: the channels and the type's extra ones.
+        /// </summary>
+        public int MixerInputs { get; private set; }
+
+        public int MixerOutputs { get; private set; }
 
         /// <summary>
         /// The UDP port; when 0 was asked for, the one the system gave once started.
@@ -376,7 +405,7 @@ namespace DspDevice
                 values[i] = BinaryPrimitives.ReadInt16LittleEndian(data.AsSpan(first + i * 2));
             }
             Params[(module, field, channel)] = values;
-            bool cellInRange = channel >= 0 && (channel >> 8) < Status.mixer_mask.Length && (channel & 0xFF) < Status.mixer_mask.Length;
+            bool cellInRange = channel >= 0 && (channel >> 8) < MixerOutputs && (channel & 0xFF) < MixerInputs;
             if ((module == MixerDspIndex || module == VideoDspIndex) && cellInRange && values.Length > 0)
             {
                 mixer_intput_mask cell = (module == MixerDspIndex ? Status.mixer_mask : Video.input_mask)[channel >> 8];
@@ -507,13 +536,13 @@ namespace DspDevice
         }
 
         /// <summary>
-        /// Input levels, then output levels, Int16 hundredths of a dB each: the channel's gain over
+        /// Levels of the channels it reports, inputs then outputs, Int16 hundredths of a dB each: the channel's gain over
         /// a signal moving between -30 and -10 dB (a 3 s sine, each channel in its own phase), at
         /// least -120 dB, which is also the level of a muted channel.
         /// </summary>
         private byte[] Levels()
         {
-            var all = Status.input_channel_status.Concat(Status.output_channel_status).ToArray();
+            var all = Status.input_channel_status.Take(Status.nrxchannels).Concat(Status.output_channel_status.Take(Status.ntxchannels)).ToArray();
             double seconds = clock.Elapsed.TotalSeconds;
             byte[] levels = new byte[all.Length * 2];
             for (int i = 0; i < all.Length; i++)

@@ -29,7 +29,7 @@ namespace DspDevice
             {
                 if (args.Length > 4)
                 {
-                    device.Info.device_type = (int)Enum.Parse<Enum_ProductType>(args[4]);
+                    device.DeviceType = Enum.Parse<Enum_ProductType>(args[4]);
                 }
                 device.Start();
                 Console.CancelKeyPress += (s, e) => { e.Cancel = true; done.Set(); };

@@ -185,15 +185,28 @@ namespace UserRun.Tests
         [Fact]
         public void WhatWasSetComesBackFromTheDevice()
         {
-            // A mixer cross-point gain and a video matrix cross-point, set as the program sets them.
+            // A pro_uma: its mixers are made when it is found, 64 inputs wide; then its status gives
+            // its channel counts (MainWindowViewModel) and its type 4 extra mixer inputs and 1 output
+            // (ParamManager.AnalysisVertex).
+            device.DeviceType = Enum_ProductType.pro_uma;
+            var config = DSPParamConfigCollection.DicDSPParamConfig[Ip] = new DSPParamConfig();
             var mixer = (MainMixer)ProgramParts.Block(ProgramParts.Config("Param.mixerCfg"), Ip, -1);
             var video = (VideoMixer)ProgramParts.Block(ProgramParts.Config("Param.VideoMixer"), Ip, -1);
-            mixer.InputGain[2, 5].Value = -600;
-            video.MixMatrix[1, 4].Value = true;
-            SetDspParam(ProgramParts.Command(mixer.CompileFiledList.Single(f => f.Value == mixer.InputGain[2, 5])));
-            SetDspParam(ProgramParts.Command(video.CompileFiledList.Single(f => f.Value == video.MixMatrix[1, 4])));
-            mixer.InputGain[2, 5].Value = 0;
-            video.MixMatrix[1, 4].Value = false;
+            sInfo_status status = AllInfo();
+            config.LOCALINPUTNUM = config.DANTEINPUTNUM = status.nrxchannels / 2;
+            config.LOCALOUTPUTNUM = config.DANTEOUTPUTNUM = status.ntxchannels / 2;
+            config.SetMixerDiscount(4, 1);
+
+            // A mixer cross-point with its gain and a video matrix cross-point, set as the program sets them.
+            mixer.MixMatrix[5, 3].Value = true;
+            mixer.InputGain[5, 3].Value = -600;
+            video.MixMatrix[2, 9].Value = true;
+            SetDspParam(ProgramParts.Command(mixer.CompileFiledList.Single(f => f.Value == mixer.MixMatrix[5, 3])));
+            SetDspParam(ProgramParts.Command(mixer.CompileFiledList.Single(f => f.Value == mixer.InputGain[5, 3])));
+            SetDspParam(ProgramParts.Command(video.CompileFiledList.Single(f => f.Value == video.MixMatrix[2, 9])));
+            mixer.MixMatrix[5, 3].Value = false;
+            mixer.InputGain[5, 3].Value = 0;
+            video.MixMatrix[2, 9].Value = false;
 
             // Read back as the program reads them: the status's mixer through AnalysisTop into
             // MainMixer.FillParams, the video matrix report into VideoMixer.FillParams.
@@ -202,8 +215,10 @@ namespace UserRun.Tests
             mixer.FillParams(setup.mainmixer);
             video.FillParams(Reply(h => manager.VideoMixerGetted += h, h => manager.VideoMixerGetted -= h, () => CmdManager.GetAllInfoV2(Ip)).obj);
 
-            Assert.Equal(-600, mixer.InputGain[2, 5].Value);
-            Assert.True(video.MixMatrix[1, 4].Value);
+            Assert.Equal(32, status.nrxchannels);
+            Assert.True(mixer.MixMatrix[5, 3].Value);
+            Assert.Equal(-600, mixer.InputGain[5, 3].Value);
+            Assert.True(video.MixMatrix[2, 9].Value);
         }
 
         [Fact]

@@ -49,9 +49,10 @@ namespace cOpen.Config
         public int TOTALOUTPUTNUM_MIXER => TOTALOUTPUTNUM + outputDiscount;
 
         /// <summary>
-        /// Mixer inputs at the starting counts: the row length of flat mixer cell numbers.
+        /// Mixer inputs the mixers are made with (the starting counts, before the device's extra
+        /// inputs are known): the row length of flat mixer cell numbers.
         /// </summary>
-        public int INITTOTALINPUTNUM_MIXER => INITLOCALINPUTNUM + INITDANTEINPUTNUM + inputDiscount;
+        public int INITTOTALINPUTNUM_MIXER => INITLOCALINPUTNUM + INITDANTEINPUTNUM;
 
         /// <summary>
         /// Sets how many mixer inputs and outputs the device has beyond its channels.
