@@ -12,7 +12,8 @@ namespace OnvifDevice
     /// <summary>
     /// The advanced security service, one address for its keystore, TLS server, 802.1X,
     /// authorization server, media signing and JWT interfaces. Keys are real RSA and ECDSA key
-    /// pairs; certificates and PKCS#10 requests are really signed with them.
+    /// pairs, made here or uploaded in PKCS#8 or PKCS#12; certificates and PKCS#10 requests are
+    /// really signed with them.
     /// </summary>
     public sealed partial class StandInDevice
     {
@@ -48,6 +49,9 @@ namespace OnvifDevice
         private readonly Dictionary<string, (string Alias, string Passphrase)> passphrases = new Dictionary<string, (string, string)>();
         private readonly Dictionary<string, (string Alias, byte[] Content)> crls = new Dictionary<string, (string, byte[])>();
 
+        // The IDs of key pairs uploaded with their private key, which were generated elsewhere.
+        private readonly HashSet<string> uploadedKeyPairs = new HashSet<string>();
+
         // Stored content, without the ID, of each policy, 802.1X configuration and authorization server (its Data).
         private readonly Dictionary<string, XElement> validationPolicies = new Dictionary<string, XElement>();
         private readonly Dictionary<string, XElement> dot1XConfigurations = new Dictionary<string, XElement>();
@@ -68,7 +72,9 @@ namespace OnvifDevice
             {
                 ["GetServiceCapabilities"] = _ => new XElement(Tas + "GetServiceCapabilitiesResponse", new XElement(Tas + "Capabilities",
                     new XElement(Tas + "KeystoreCapabilities", new XAttribute("RSAKeyPairGeneration", true), new XAttribute("ECCKeyPairGeneration", true),
-                        new XAttribute("PKCS10", true), new XAttribute("SelfSignedCertificateCreation", true), new XAttribute("X509Versions", 3)),
+                        new XAttribute("PKCS10", true), new XAttribute("SelfSignedCertificateCreation", true), new XAttribute("X509Versions", 3),
+                        new XAttribute("SetCertPath", true), new XAttribute("PKCS8RSAKeyPairUpload", true), new XAttribute("PKCS8", true),
+                        new XAttribute("PKCS12CertificateWithRSAPrivateKeyUpload", true), new XAttribute("PKCS12", true)),
                     new XElement(Tas + "TLSServerCapabilities", new XAttribute("TLSServerSupported", "1.2 1.3"), new XAttribute("EnabledVersionsSupported", true),
                         new XAttribute("TLSClientAuthSupported", true), new XAttribute("CnMapsToUserSupported", true)),
                     new XElement(Tas + "MediaSigning", new XAttribute("MediaSigningSupported", true)))),
@@ -89,7 +95,16 @@ namespace OnvifDevice
                     k.Value.Alias == null ? null : new XElement(Tas + "Alias", k.Value.Alias),
                     new XElement(Tas + "hasPrivateKey", k.Value.PrivateKey != null),
                     new XElement(Tas + "KeyStatus", "ok"),
-                    new XElement(Tas + "externallyGenerated", k.Value.PrivateKey == null)))),
+                    new XElement(Tas + "externallyGenerated", k.Value.PrivateKey == null || uploadedKeyPairs.Contains(k.Key))))),
+                ["UploadKeyPairInPKCS8"] = request =>
+                {
+                    XElement reply = AddKey(Tas + "UploadKeyPairInPKCS8Response", Pkcs8KeyPair(Convert.FromBase64String((string)request.Element(Tas + "KeyPair")),
+                        (string)request.Element(Tas + "EncryptionPassphrase") ?? Passphrase(request, "EncryptionPassphraseID")), request);
+                    reply.Element(Tas + "EstimatedCreationTime").Remove();
+                    uploadedKeyPairs.Add((string)reply.Element(Tas + "KeyID"));
+                    return reply;
+                },
+                ["UploadCertificateWithPrivateKeyInPKCS12"] = UploadPkcs12,
                 ["DeleteKey"] = request =>
                 {
                     keys.Remove(Known(keys, request, "KeyID"));
@@ -136,6 +151,13 @@ namespace OnvifDevice
                 },
                 ["GetAllCertificationPaths"] = _ => new XElement(Tas + "GetAllCertificationPathsResponse",
                     certificationPaths.Keys.Select(id => new XElement(Tas + "CertificationPathID", id))),
+                ["SetCertificationPath"] = request =>
+                {
+                    XElement path = request.Element(Tas + "CertificationPath");
+                    string[] ids = path?.Elements(Tas + "CertificateID").Select(id => Known(certificates, id.Value, "CertificateID")).ToArray();
+                    certificationPaths[Known(certificationPaths, request, "CertificationPathID")] = new StoredPath(ids ?? new string[0], (string)path?.Element(Tas + "Alias"));
+                    return new XElement(Tas + "SetCertificationPathResponse");
+                },
                 ["DeleteCertificationPath"] = request =>
                 {
                     certificationPaths.Remove(Known(certificationPaths, request, "CertificationPathID"));
@@ -391,6 +413,78 @@ namespace OnvifDevice
             string id = NewSecurityId("Certificate");
             certificates[id] = new StoredCertificate((string)request.Element(Tas + "Alias"), keyId, certificate.RawData);
             return new XElement(Tas + "UploadCertificateResponse", new XElement(Tas + "CertificateID", id), new XElement(Tas + "KeyID", keyId));
+        }
+
+        /// <summary>
+        /// The passphrase uploaded under the ID in the request's element, or null when it has none.
+        /// </summary>
+        private string Passphrase(XElement request, string idElement) =>
+            request.Element(Tas + idElement) == null ? null : passphrases[Known(passphrases, request, idElement)].Passphrase;
+
+        /// <summary>
+        /// The RSA or EC key pair of a PKCS#8 PrivateKeyInfo, or of an EncryptedPrivateKeyInfo
+        /// opened with the passphrase.
+        /// </summary>
+        private static AsymmetricAlgorithm Pkcs8KeyPair(byte[] pkcs8, string passphrase)
+        {
+            foreach (AsymmetricAlgorithm key in new AsymmetricAlgorithm[] { RSA.Create(), ECDsa.Create() })
+            {
+                try
+                {
+                    if (passphrase == null)
+                    {
+                        key.ImportPkcs8PrivateKey(pkcs8, out _);
+                    }
+                    else
+                    {
+                        key.ImportEncryptedPkcs8PrivateKey(passphrase, pkcs8, out _);
+                    }
+                    return key;
+                }
+                catch (CryptographicException)
+                {
+                    key.Dispose();
+                }
+            }
+            throw new DeviceFault("InvalidArgVal", "The key pair is no RSA or EC key in PKCS#8, or the passphrase does not open it.", "BadPKCS8File");
+        }
+
+        /// <summary>
+        /// Stores the PKCS#12 file's certificate that has a private key as UploadCertificate does,
+        /// gives its key that private key (unless the key has one), and makes a certification path
+        /// of it followed, unless IgnoreAdditionalCertificates, by the file's other certificates
+        /// (stored likewise).
+        /// </summary>
+        private XElement UploadPkcs12(XElement request)
+        {
+            string passphrase = (string)request.Element(Tas + "Passphrase")
+                ?? Passphrase(request, "EncryptionPassphraseID") ?? Passphrase(request, "IntegrityPassphraseID");
+            X509Certificate2Collection contents;
+            try
+            {
+                contents = X509CertificateLoader.LoadPkcs12Collection(Convert.FromBase64String((string)request.Element(Tas + "CertWithPrivateKey")), passphrase);
+            }
+            catch (CryptographicException)
+            {
+                contents = new X509Certificate2Collection();
+            }
+            X509Certificate2 owner = contents.FirstOrDefault(c => c.HasPrivateKey)
+                ?? throw new DeviceFault("InvalidArgVal", "The file is no PKCS#12 certificate with a private key, or the passphrase does not open it.", "BadPKCS12File");
+            IEnumerable<X509Certificate2> path = (bool?)request.Element(Tas + "IgnoreAdditionalCertificates") == true
+                ? new[] { owner } : contents.Where(c => c != owner).Prepend(owner);
+            string[] ids = path.Select(c => (string)UploadCertificate(new XElement(Tas + "UploadCertificate",
+                new XElement(Tas + "Certificate", Convert.ToBase64String(c.RawData)), c == owner ? request.Element(Tas + "KeyAlias") : null))
+                .Element(Tas + "CertificateID")).ToArray();
+            string keyId = certificates[ids[0]].KeyId;
+            if (keys[keyId].PrivateKey == null)
+            {
+                keys[keyId] = keys[keyId] with { PrivateKey = (AsymmetricAlgorithm)owner.GetRSAPrivateKey() ?? owner.GetECDsaPrivateKey() };
+                uploadedKeyPairs.Add(keyId);
+            }
+            string pathId = NewSecurityId("CertificationPath");
+            certificationPaths[pathId] = new StoredPath(ids, (string)request.Element(Tas + "CertificationPathAlias"));
+            return new XElement(Tas + "UploadCertificateWithPrivateKeyInPKCS12Response",
+                new XElement(Tas + "CertificationPathID", pathId), new XElement(Tas + "KeyID", keyId));
         }
 
         private XElement CertificateXml(XName name, string id)

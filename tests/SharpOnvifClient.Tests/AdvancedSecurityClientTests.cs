@@ -67,6 +67,33 @@ namespace SharpOnvifClient.Tests
         }
 
         [Fact]
+        public async Task KeysUploadedInPkcs8AndPkcs12AreListedAndSign()
+        {
+            using RSA rsa = RSA.Create(2048);
+            string passphraseId = (await keystore.UploadPassphraseAsync("pkcs8 secret", "upload")).PassphraseID;
+            byte[] pkcs8 = rsa.ExportEncryptedPkcs8PrivateKey("pkcs8 secret", new PbeParameters(PbeEncryptionAlgorithm.Aes256Cbc, HashAlgorithmName.SHA256, 1000));
+            string keyId = (await keystore.UploadKeyPairInPKCS8Async(pkcs8, "uploaded", passphraseId, null)).KeyID;
+            KeyAttribute key = Assert.Single((await keystore.GetAllKeysAsync()).KeyAttribute, k => k.KeyID == keyId);
+            Assert.True(key.hasPrivateKey && key.externallyGenerated);
+            byte[] request = (await keystore.CreatePKCS10CSRAsync(Subject("uploaded"), keyId, null, Algorithm(Sha256WithRsa))).PKCS10CSR;
+            Assert.Equal(rsa.ExportSubjectPublicKeyInfo(), CertificateRequest.LoadSigningRequest(request, HashAlgorithmName.SHA256).PublicKey.ExportSubjectPublicKeyInfo());
+
+            using ECDsa ecc = ECDsa.Create(ECCurve.NamedCurves.nistP256);
+            using X509Certificate2 own = new CertificateRequest("CN=uploaded.local", ecc, HashAlgorithmName.SHA256).CreateSelfSigned(DateTimeOffset.UtcNow, DateTimeOffset.UtcNow.AddYears(1));
+            UploadCertificateWithPrivateKeyInPKCS12Response upload = await keystore.UploadCertificateWithPrivateKeyInPKCS12Async(
+                own.Export(X509ContentType.Pfx, "pkcs12 secret"), "web", "web key", false, null, null, "pkcs12 secret");
+            string certificateId = Assert.Single((await keystore.GetCertificationPathAsync(upload.CertificationPathID)).CertificationPath.CertificateID);
+            AdvancedSecurity.X509Certificate certificate = (await keystore.GetCertificateAsync(certificateId)).Certificate;
+            Assert.Equal(own.RawData, certificate.CertificateContent);
+            Assert.Equal(upload.KeyID, certificate.KeyID);
+            request = (await keystore.CreatePKCS10CSRAsync(Subject("web"), upload.KeyID, null, Algorithm("1.2.840.10045.4.3.2"))).PKCS10CSR;
+            Assert.Equal(ecc.ExportSubjectPublicKeyInfo(), CertificateRequest.LoadSigningRequest(request, HashAlgorithmName.SHA256).PublicKey.ExportSubjectPublicKeyInfo());
+
+            await keystore.SetCertificationPathAsync(upload.CertificationPathID, new CertificationPath { CertificateID = new[] { certificateId }, Alias = "web v2" });
+            Assert.Equal("web v2", (await keystore.GetCertificationPathAsync(upload.CertificationPathID)).CertificationPath.Alias);
+        }
+
+        [Fact]
         public async Task EccKeySignsARealPkcs10Request()
         {
             string keyId = (await keystore.CreateECCKeyPairAsync("secp256r1", null)).KeyID;
