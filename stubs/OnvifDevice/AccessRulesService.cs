@@ -16,7 +16,12 @@ namespace OnvifDevice
 
         private void AddAccessRulesService()
         {
-            var operations = new Dictionary<string, Func<XElement, XElement>>();
+            var operations = new Dictionary<string, Func<XElement, XElement>>
+            {
+                ["GetServiceCapabilities"] = _ => new XElement(Tar + "GetServiceCapabilitiesResponse", new XElement(Tar + "Capabilities",
+                    new XAttribute("MaxLimit", MaxLimit), new XAttribute("MaxAccessProfiles", MaxItems), new XAttribute("MaxAccessPoliciesPerAccessProfile", MaxItems),
+                    new XAttribute("MultipleSchedulesPerAccessPointSupported", true), new XAttribute("ClientSuppliedTokenSupported", true))),
+            };
             AddEntityOperations(operations, accessProfiles);
             AddService("accessrules_service", Tar, operations);
         }

@@ -64,6 +64,9 @@ namespace OnvifDevice
                     return new XElement(Tam + "UninstallResponse");
                 },
                 ["InstallLicense"] = _ => throw new DeviceFault("InvalidArgVal", "The device accepts no licence."),
+                // It installs no app and accepts no licence, so it takes no format and has no upload path.
+                ["GetServiceCapabilities"] = _ => new XElement(Tam + "GetServiceCapabilitiesResponse", new XElement("Capabilities",
+                    new XAttribute("FormatsSupported", ""), new XAttribute("Licensing", false), new XAttribute("UploadPath", ""))),
                 ["GetDeviceId"] = _ => new XElement(Tam + "GetDeviceIdResponse", new XElement("DeviceId", SerialNumber)),
             });
         }

@@ -18,7 +18,13 @@ namespace OnvifDevice
 
         private void AddAuthenticationBehaviorService()
         {
-            var operations = new Dictionary<string, Func<XElement, XElement>>();
+            var operations = new Dictionary<string, Func<XElement, XElement>>
+            {
+                ["GetServiceCapabilities"] = _ => new XElement(Tab + "GetServiceCapabilitiesResponse", new XElement(Tab + "Capabilities",
+                    new XAttribute("MaxLimit", MaxLimit), new XAttribute("MaxAuthenticationProfiles", MaxItems), new XAttribute("MaxPoliciesPerAuthenticationProfile", MaxItems),
+                    new XAttribute("MaxSecurityLevels", MaxItems), new XAttribute("MaxRecognitionGroupsPerSecurityLevel", MaxItems),
+                    new XAttribute("MaxRecognitionMethodsPerRecognitionGroup", MaxItems), new XAttribute("ClientSuppliedTokenSupported", true))),
+            };
             AddEntityOperations(operations, authenticationProfiles);
             AddEntityOperations(operations, securityLevels);
             AddService("authenticationbehavior_service", Tab, operations);

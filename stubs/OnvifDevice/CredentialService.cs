@@ -7,8 +7,8 @@ using System.Xml.Linq;
 namespace OnvifDevice
 {
     /// <summary>
-    /// The credential service: credentials with their state, identifiers and access profiles, and
-    /// the identifier formats the device reads.
+    /// The credential service: credentials with their state, identifiers and access profiles, the
+    /// identifier formats the device reads, and a whitelist and a blacklist of identifiers.
     /// </summary>
     public sealed partial class StandInDevice
     {
@@ -30,6 +30,10 @@ namespace OnvifDevice
 
         private readonly EntityStore credentials = new EntityStore(Tcr, "Credential", () => new XElement(Tcr + "State", new XElement(Tcr + "Enabled", true)),
             "Description", "CredentialHolderReference", "ValidFrom", "ValidTo");
+
+        // The Identifier elements of each list, in the order they were added.
+        private readonly List<XElement> whitelist = new List<XElement>();
+        private readonly List<XElement> blacklist = new List<XElement>();
 
         private void AddCredentialService()
         {
@@ -69,7 +73,42 @@ namespace OnvifDevice
                             new XElement(Tcr + "Description", f.Description))))
                         : throw new DeviceFault("InvalidArgVal", "The device reads no identifier of the type " + type + ".");
                 },
+                ["ResetAntipassbackViolation"] = request =>
+                {
+                    credentials.Find(request.Element(Tcr + "CredentialToken")?.Value).State
+                        .Element(Tcr + "AntipassbackState")?.SetElementValue(Tcr + "AntipassbackViolated", false);
+                    return new XElement(Tcr + "ResetAntipassbackViolationResponse");
+                },
+                ["GetServiceCapabilities"] = _ => new XElement(Tcr + "GetServiceCapabilitiesResponse", new XElement(Tcr + "Capabilities",
+                    new XAttribute("MaxLimit", MaxLimit), new XAttribute("CredentialValiditySupported", true),
+                    new XAttribute("CredentialAccessProfileValiditySupported", true), new XAttribute("ValiditySupportsTimeValue", true),
+                    new XAttribute("MaxCredentials", MaxItems), new XAttribute("MaxAccessProfilesPerCredential", MaxItems),
+                    new XAttribute("ResetAntipassbackSupported", true), new XAttribute("ClientSuppliedTokenSupported", true),
+                    SupportedFormatTypes.Keys.Select(type => new XElement(Tcr + "SupportedIdentifierType", type)))),
             };
+            foreach (var (name, list) in new[] { ("Whitelist", whitelist), ("Blacklist", blacklist) })
+            {
+                operations["Get" + name] = request => IdentifierPage(list.Where(i => Matches(i, request)).ToList(), request, "Get" + name + "Response");
+                operations["AddTo" + name] = request =>
+                {
+                    foreach (XElement identifier in request.Elements(Tcr + "Identifier").Where(i => !list.Any(listed => IdentifierKey(listed) == IdentifierKey(i))))
+                    {
+                        list.Add(new XElement(identifier));
+                    }
+                    return new XElement(Tcr + ("AddTo" + name + "Response"));
+                };
+                operations["RemoveFrom" + name] = request =>
+                {
+                    var removed = request.Elements(Tcr + "Identifier").Select(IdentifierKey).ToList();
+                    list.RemoveAll(i => removed.Contains(IdentifierKey(i)));
+                    return new XElement(Tcr + ("RemoveFrom" + name + "Response"));
+                };
+                operations["Delete" + name] = _ =>
+                {
+                    list.Clear();
+                    return new XElement(Tcr + ("Delete" + name + "Response"));
+                };
+            }
             AddEntityOperations(operations, credentials, request =>
             {
                 XElement state = request.Element(Tcr + "State") ?? request.Element(Tcr + "CredentialData")?.Element(Tcr + "CredentialState");
@@ -86,6 +125,47 @@ namespace OnvifDevice
         private static string IdentifierTypeName(XElement identifier)
         {
             return identifier?.Element(Tcr + "Type")?.Element(Tcr + "Name")?.Value;
+        }
+
+        /// <summary>
+        /// An identifier's type name, format type and value (hexBinary, in either case), which
+        /// tell list entries apart.
+        /// </summary>
+        private static (string, string, string) IdentifierKey(XElement identifier)
+        {
+            return (IdentifierTypeName(identifier), identifier.Element(Tcr + "Type")?.Element(Tcr + "FormatType")?.Value,
+                identifier.Element(Tcr + "Value")?.Value.ToUpperInvariant());
+        }
+
+        /// <summary>
+        /// True when the identifier has the IdentifierType, FormatType and Value the request names,
+        /// each where it names one.
+        /// </summary>
+        private static bool Matches(XElement identifier, XElement request)
+        {
+            var (type, format, value) = IdentifierKey(identifier);
+            string Wanted(string name) => request.Element(Tcr + name)?.Value;
+            return (Wanted("IdentifierType") ?? type) == type && (Wanted("FormatType") ?? format) == format
+                && (Wanted("Value")?.ToUpperInvariant() ?? value) == value;
+        }
+
+        /// <summary>
+        /// One page of the identifiers from the request's StartReference (the position of the
+        /// page's first identifier), at most Limit long, with NextStartReference while more follow.
+        /// </summary>
+        private static XElement IdentifierPage(List<XElement> identifiers, XElement request, string reply)
+        {
+            int limit = (int?)request.Element(Tcr + "Limit") ?? 0;
+            limit = limit < 1 || limit > MaxLimit ? MaxLimit : limit;
+            string start = request.Element(Tcr + "StartReference")?.Value;
+            int first = 0;
+            if (!string.IsNullOrEmpty(start) && (!int.TryParse(start, out first) || first < 0 || first >= identifiers.Count))
+            {
+                throw new DeviceFault("InvalidArgVal", "The start reference names no identifier.", "InvalidStartReference");
+            }
+            return new XElement(Tcr + reply,
+                first + limit < identifiers.Count ? new XElement(Tcr + "NextStartReference", first + limit) : null,
+                identifiers.Skip(first).Take(limit));
         }
 
         private XElement EnableCredential(XElement request, bool enabled)

@@ -39,6 +39,9 @@ namespace OnvifDevice
                 ["LockOpenDoor"] = request => SetDoorMode(request, "LockedOpen"),
                 ["LockDownReleaseDoor"] = request => ReleaseDoor(request, "LockedDown"),
                 ["LockOpenReleaseDoor"] = request => ReleaseDoor(request, "LockedOpen"),
+                ["GetServiceCapabilities"] = _ => new XElement(Tdc + "GetServiceCapabilitiesResponse", new XElement(Tdc + "Capabilities",
+                    new XAttribute("MaxLimit", MaxLimit), new XAttribute("MaxDoors", MaxItems),
+                    new XAttribute("ClientSuppliedTokenSupported", true), new XAttribute("DoorManagementSupported", true))),
             };
             AddEntityOperations(operations, doors);
             AddService("doorcontrol_service", Tdc, operations);

@@ -19,6 +19,12 @@ namespace OnvifDevice
         /// </summary>
         private const int MaxLimit = 10;
 
+        /// <summary>
+        /// The most entities of a kind, and parts of one entity, that the services' capabilities
+        /// give; the stand-in keeps all it is sent.
+        /// </summary>
+        private const int MaxItems = 1000;
+
         private sealed class StoredEntity
         {
             public string Token;

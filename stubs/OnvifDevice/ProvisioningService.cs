@@ -44,6 +44,10 @@ namespace OnvifDevice
                 ProvisioningSource(request);
                 return new XElement(Tpv + "StopResponse");
             };
+            // No lifetime limit on moves; roll and focus have an automatic direction.
+            operations["GetServiceCapabilities"] = _ => new XElement(Tpv + "GetServiceCapabilitiesResponse", new XElement(Tpv + "Capabilities",
+                new XElement(Tpv + "DefaultTimeout", "PT1S"),
+                new XElement(Tpv + "Source", new XAttribute("VideoSourceToken", VideoSourceToken), new XAttribute("AutoLevel", true), new XAttribute("AutoFocus", true))));
             operations["GetUsage"] = request =>
             {
                 ProvisioningSource(request);

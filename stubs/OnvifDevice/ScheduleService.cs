@@ -25,6 +25,12 @@ namespace OnvifDevice
             var operations = new Dictionary<string, Func<XElement, XElement>>
             {
                 ["GetScheduleState"] = request => ScheduleState(schedules.Find(request.Element(Tsc + "Token")?.Value).Entity, DateTime.Now),
+                // Not every iCalendar recurrence: only FREQ, INTERVAL, UNTIL, COUNT and BYDAY count.
+                ["GetServiceCapabilities"] = _ => new XElement(Tsc + "GetServiceCapabilitiesResponse", new XElement(Tsc + "Capabilities",
+                    new XAttribute("MaxLimit", MaxLimit), new XAttribute("MaxSchedules", MaxItems), new XAttribute("MaxTimePeriodsPerDay", MaxItems),
+                    new XAttribute("MaxSpecialDayGroups", MaxItems), new XAttribute("MaxDaysInSpecialDayGroup", MaxItems),
+                    new XAttribute("MaxSpecialDaysSchedules", MaxItems), new XAttribute("ExtendedRecurrenceSupported", false),
+                    new XAttribute("SpecialDaysSupported", true), new XAttribute("StateReportingSupported", true), new XAttribute("ClientSuppliedTokenSupported", true))),
             };
             AddEntityOperations(operations, schedules);
             AddEntityOperations(operations, specialDayGroups);
@@ -56,7 +62,8 @@ namespace OnvifDevice
 
         /// <summary>
         /// True when now falls in one of the calendar's events: from DTSTART to DTEND (a date alone
-        /// lasts the day), and with an RRULE again each day, or each day its BYDAY names.
+        /// lasts the day), and with an RRULE again from each day the rule gives (DTSTART's the
+        /// first), as many times as its COUNT and none starting after its UNTIL.
         /// </summary>
         private static bool InCalendar(string calendar, DateTime now)
         {
@@ -64,30 +71,66 @@ namespace OnvifDevice
             {
                 string startText = CalendarProperty(calendarEvent, "DTSTART");
                 string endText = CalendarProperty(calendarEvent, "DTEND");
-                string rule = CalendarProperty(calendarEvent, "RRULE");
                 DateTime start = CalendarTime(startText);
                 TimeSpan length = endText != null ? CalendarTime(endText) - start : startText.Length == 8 ? TimeSpan.FromDays(1) : TimeSpan.Zero;
-                if (rule == null)
+                // Without an RRULE the event happens once.
+                var rule = (CalendarProperty(calendarEvent, "RRULE") ?? "COUNT=1").Split(';').Select(part => part.Split('=', 2)).Where(part => part.Length == 2)
+                    .ToDictionary(part => part[0].ToUpperInvariant(), part => part[1].ToUpperInvariant());
+                int? count = rule.TryGetValue("COUNT", out string countText) ? int.Parse(countText, CultureInfo.InvariantCulture) : null;
+                // A date alone as UNTIL takes in that whole day.
+                DateTime until = !rule.TryGetValue("UNTIL", out string untilText) ? DateTime.MaxValue
+                    : untilText.Length == 8 ? CalendarTime(untilText).AddDays(1).AddTicks(-1) : CalendarTime(untilText);
+                int occurrences = 0;
+                for (DateTime day = start.Date; day <= now.Date && day + start.TimeOfDay <= until && occurrences != count; day = day.AddDays(1))
                 {
-                    if (start <= now && now < start + length)
+                    if (day == start.Date || RecursOn(rule, start, day))
                     {
-                        return true;
-                    }
-                    continue;
-                }
-                string days = Regex.Match(rule, "BYDAY=([A-Z,]+)").Groups[1].Value;
-                for (DateTime day = now.Date.AddDays(-1); day <= now.Date; day = day.AddDays(1))
-                {
-                    DateTime from = day + start.TimeOfDay;
-                    bool onDay = days.Length == 0 || days.Contains(day.DayOfWeek.ToString().Substring(0, 2).ToUpperInvariant());
-                    if (day >= start.Date && onDay && from <= now && now < from + length)
-                    {
-                        return true;
+                        occurrences++;
+                        if (day + start.TimeOfDay <= now && now < day + start.TimeOfDay + length)
+                        {
+                            return true;
+                        }
                     }
                 }
             }
             return false;
         }
+
+        /// <summary>
+        /// True when a rule from the start recurs on the day: each INTERVAL'th day, week (from
+        /// Monday), month or year by its FREQ, on the days its BYDAY names (a weekday, or with a
+        /// number its nth, or from the end nth, in the month or year), or without BYDAY on the
+        /// start's weekday, day of the month or date.
+        /// </summary>
+        private static bool RecursOn(Dictionary<string, string> rule, DateTime start, DateTime day)
+        {
+            int interval = rule.TryGetValue("INTERVAL", out string intervalText) ? int.Parse(intervalText, CultureInfo.InvariantCulture) : 1;
+            string[] byDay = rule.TryGetValue("BYDAY", out string byDayText) ? byDayText.Split(',') : new string[0];
+            string frequency = rule.GetValueOrDefault("FREQ");
+            bool yearly = frequency == "YEARLY";
+            int position = yearly ? day.DayOfYear : day.Day;
+            int periodLength = yearly ? (DateTime.IsLeapYear(day.Year) ? 366 : 365) : DateTime.DaysInMonth(day.Year, day.Month);
+            bool onByDay = byDay.Any(item =>
+            {
+                if (!item.EndsWith(WeekdayCode(day), StringComparison.Ordinal))
+                {
+                    return false;
+                }
+                int n = item.Length == 2 ? 0 : int.Parse(item[..^2], CultureInfo.InvariantCulture);
+                return n == 0 || (n > 0 ? (position - 1) / 7 + 1 == n : (periodLength - position) / 7 + 1 == -n);
+            });
+            DateTime Monday(DateTime date) => date.AddDays(-(((int)date.DayOfWeek + 6) % 7));
+            return frequency switch
+            {
+                "DAILY" => (day - start.Date).Days % interval == 0 && (byDay.Length == 0 || onByDay),
+                "WEEKLY" => (Monday(day) - Monday(start.Date)).Days / 7 % interval == 0 && (byDay.Length == 0 ? day.DayOfWeek == start.DayOfWeek : onByDay),
+                "MONTHLY" => ((day.Year - start.Year) * 12 + day.Month - start.Month) % interval == 0 && (byDay.Length == 0 ? day.Day == start.Day : onByDay),
+                "YEARLY" => (day.Year - start.Year) % interval == 0 && (byDay.Length == 0 ? day.Month == start.Month && day.Day == start.Day : onByDay),
+                _ => false,
+            };
+        }
+
+        private static string WeekdayCode(DateTime day) => day.DayOfWeek.ToString().Substring(0, 2).ToUpperInvariant();
 
         private static string CalendarProperty(string calendarEvent, string name)
         {

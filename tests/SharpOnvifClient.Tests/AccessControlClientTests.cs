@@ -4,9 +4,11 @@ using System.Threading.Tasks;
 using System.Xml;
 using SharpOnvifClient.AccessControl;
 using SharpOnvifClient.AccessRules;
+using SharpOnvifClient.AppMgmt;
 using SharpOnvifClient.AuthenticationBehavior;
 using SharpOnvifClient.Credential;
 using SharpOnvifClient.DoorControl;
+using SharpOnvifClient.Provisioning;
 using SharpOnvifClient.Schedule;
 using SharpOnvifCommon;
 using Xunit;
@@ -15,7 +17,8 @@ namespace SharpOnvifClient.Tests
 {
     /// <summary>
     /// The access control jobs (access points, doors, credentials, access rules, schedules and
-    /// authentication behaviour) through their clients against the stand-in device.
+    /// authentication behaviour) through their clients against the stand-in device; also the
+    /// service capabilities, with those of provisioning and app management.
     /// </summary>
     public class AccessControlClientTests : IClassFixture<DeviceFixture>
     {
@@ -47,6 +50,30 @@ namespace SharpOnvifClient.Tests
 
             await pacs.DisableAccessPointAsync(token);
             Assert.False((await pacs.GetAccessPointStateAsync(token)).AccessPointState.Enabled);
+        }
+
+        [Fact]
+        public async Task AccessPointTakesAnAuthenticationProfileAndExternalDecisions()
+        {
+            var pacs = new PACSPortClient(Uri("accesscontrol_service"), DeviceFixture.User, DeviceFixture.Password);
+            var behavior = new AuthenticationBehaviorPortClient(Uri("authenticationbehavior_service"), DeviceFixture.User, DeviceFixture.Password);
+            string profile = (await behavior.CreateAuthenticationProfileAsync(new AuthenticationProfile { Name = "Visitors" })).Token;
+            string token = (await pacs.CreateAccessPointAsync(new AccessPoint
+            {
+                Name = "Side door",
+                Capabilities = new AccessPointCapabilities { ExternalAuthorization = true },
+            })).Token;
+
+            await pacs.SetAccessPointAuthenticationProfileAsync(token, profile);
+            Assert.Equal(profile, Assert.Single((await pacs.GetAccessPointsAsync(new[] { token })).AccessPoint).AuthenticationProfileToken);
+            await pacs.DeleteAccessPointAuthenticationProfileAsync(token);
+            Assert.Null(Assert.Single((await pacs.GetAccessPointsAsync(new[] { token })).AccessPoint).AuthenticationProfileToken);
+
+            await pacs.ExternalAuthorizationAsync(token, "Credential_1", "Known visitor", Decision.Granted);
+            await pacs.FeedbackAsync(token, "Granted", null, "Welcome", null);
+            var fault = await Assert.ThrowsAsync<OnvifFaultException>(() => pacs.ExternalAuthorizationAsync("NoSuchAccessPoint", "Credential_1", null, Decision.Denied));
+            Assert.Equal("NotFound", fault.Subcode.Name);
+            Assert.True((await pacs.GetServiceCapabilitiesAsync()).Capabilities.AccessPointManagementSupported);
         }
 
         [Fact]
@@ -97,6 +124,29 @@ namespace SharpOnvifClient.Tests
         }
 
         [Fact]
+        public async Task AntipassbackViolationIsResetAndListedIdentifiersStayUntilRemoved()
+        {
+            var credentials = new CredentialPortClient(Uri("credential_service"), DeviceFixture.User, DeviceFixture.Password);
+            string token = (await credentials.CreateCredentialAsync(new OnvifCredential { CredentialHolderReference = "Holder_2" },
+                new CredentialState { Enabled = true, AntipassbackState = new AntipassbackState { AntipassbackViolated = true } })).Token;
+            Assert.True((await credentials.GetServiceCapabilitiesAsync()).Capabilities.ResetAntipassbackSupported);
+
+            await credentials.ResetAntipassbackViolationAsync(token);
+            Assert.False((await credentials.GetCredentialStateAsync(token)).State.AntipassbackState.AntipassbackViolated);
+
+            CredentialIdentifierItem Card(byte number) =>
+                new CredentialIdentifierItem { Type = new CredentialIdentifierType { Name = "pt:Card", FormatType = "WIEGAND26" }, Value = new byte[] { 0x12, 0xAB, number } };
+            await credentials.AddToWhitelistAsync(new[] { Card(1), Card(2) }, null);
+            await credentials.AddToBlacklistAsync(new[] { Card(3) }, null);
+            await credentials.RemoveFromWhitelistAsync(new[] { Card(2) }, null);
+            Assert.Equal(Card(1).Value, Assert.Single((await credentials.GetWhitelistAsync(0, null, "pt:Card", null, null, null)).Identifier).Value);
+            Assert.Equal(Card(3).Value, Assert.Single((await credentials.GetBlacklistAsync(0, null, null, null, null, null)).Identifier).Value);
+
+            await credentials.DeleteBlacklistAsync();
+            Assert.Null((await credentials.GetBlacklistAsync(0, null, null, null, null, null)).Identifier);
+        }
+
+        [Fact]
         public async Task AccessProfilesArePagedWithNextStartReference()
         {
             var rules = new AccessRulesPortClient(Uri("accessrules_service"), DeviceFixture.User, DeviceFixture.Password);
@@ -137,6 +187,56 @@ namespace SharpOnvifClient.Tests
             ScheduleState state = (await schedules.GetScheduleStateAsync(token)).ScheduleState;
             Assert.True(state.SpecialDay);
             Assert.False(state.Active);
+        }
+
+        [Fact]
+        public async Task ScheduleStateFollowsTheWholeRepeatRule()
+        {
+            var schedules = new SchedulePortClient(Uri("schedule_service"), DeviceFixture.User, DeviceFixture.Password);
+            async Task<bool> Active(DateTime start, string rule)
+            {
+                string token = (await schedules.CreateScheduleAsync(new Schedule.Schedule
+                {
+                    Name = rule,
+                    Standard = Calendar("DTSTART;VALUE=DATE:" + start.ToString("yyyyMMdd"), "RRULE:" + rule),
+                })).Token;
+                return (await schedules.GetScheduleStateAsync(token)).ScheduleState.Active;
+            }
+            DateTime today = DateTime.Today;
+            string weekday = today.DayOfWeek.ToString().Substring(0, 2).ToUpperInvariant();
+            int nth = (today.Day - 1) / 7 + 1;
+
+            Assert.True(await Active(today.AddYears(-4), "FREQ=YEARLY;INTERVAL=2"));
+            Assert.False(await Active(today.AddMonths(1).AddYears(-4), "FREQ=YEARLY"));
+            Assert.True(await Active(today.AddDays(-14), "FREQ=WEEKLY"));
+            Assert.False(await Active(today.AddDays(-13), "FREQ=WEEKLY"));
+            Assert.False(await Active(today.AddDays(-14), "FREQ=WEEKLY;COUNT=2"));
+            Assert.False(await Active(today.AddDays(-14), "FREQ=DAILY;UNTIL=" + today.AddDays(-1).ToString("yyyyMMdd")));
+            Assert.True(await Active(new DateTime(today.Year - 1, today.Month, 1), "FREQ=MONTHLY;BYDAY=" + nth + weekday));
+            Assert.False(await Active(new DateTime(today.Year - 1, today.Month, 1), "FREQ=MONTHLY;BYDAY=" + (nth % 4 + 1) + weekday));
+        }
+
+        [Fact]
+        public async Task ServiceCapabilitiesDescribeWhatTheServicesServe()
+        {
+            var doors = new DoorControlPortClient(Uri("doorcontrol_service"), DeviceFixture.User, DeviceFixture.Password);
+            Assert.True((await doors.GetServiceCapabilitiesAsync()).Capabilities.ClientSuppliedTokenSupported);
+            await doors.SetDoorAsync(new Door { token = "Door_Back", Name = "Back", DoorType = "pt:Door" });
+            Assert.Equal("Back", Assert.Single((await doors.GetDoorInfoAsync(new[] { "Door_Back" })).DoorInfo).Name);
+
+            var rules = new AccessRulesPortClient(Uri("accessrules_service"), DeviceFixture.User, DeviceFixture.Password);
+            Assert.Equal(10u, (await rules.GetServiceCapabilitiesAsync()).Capabilities.MaxLimit);
+            var behavior = new AuthenticationBehaviorPortClient(Uri("authenticationbehavior_service"), DeviceFixture.User, DeviceFixture.Password);
+            Assert.True((await behavior.GetServiceCapabilitiesAsync()).Capabilities.ClientSuppliedTokenSupported);
+            var schedules = new SchedulePortClient(Uri("schedule_service"), DeviceFixture.User, DeviceFixture.Password);
+            Assert.True((await schedules.GetServiceCapabilitiesAsync()).Capabilities.StateReportingSupported);
+
+            var provisioning = new ProvisioningServiceClient(Uri("provisioning_service"), DeviceFixture.User, DeviceFixture.Password);
+            string source = Assert.Single((await provisioning.GetServiceCapabilitiesAsync()).Capabilities.Source).VideoSourceToken;
+            await provisioning.TiltMoveAsync(source, TiltDirection.Up, null);
+            Assert.Equal("1", (await provisioning.GetUsageAsync(source)).Usage.Tilt);
+            var apps = new AppManagementClient(Uri("appmgmt_service"), DeviceFixture.User, DeviceFixture.Password);
+            Assert.False((await apps.GetServiceCapabilitiesAsync()).Capabilities.Licensing);
         }
 
         [Fact]
