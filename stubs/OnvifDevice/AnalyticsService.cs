@@ -66,6 +66,10 @@ namespace OnvifDevice
                     AnalyticsItems(request)[Modules].Select(m => new XElement(Tan + "AnalyticsModule", m.Attributes(), m.Elements()))),
                 ["GetRules"] = request => new XElement(Tan + "GetRulesResponse",
                     AnalyticsItems(request)[Rules].Select(r => new XElement(Tan + "Rule", r.Attributes(), r.Elements()))),
+                ["GetSupportedMetadata"] = GetSupportedMetadata,
+                ["GetServiceCapabilities"] = _ => new XElement(Tan + "GetServiceCapabilitiesResponse", new XElement(Tan + "Capabilities",
+                    new XAttribute("RuleSupport", true), new XAttribute("AnalyticsModuleSupport", true), new XAttribute("CellBasedSceneDescriptionSupported", false),
+                    new XAttribute("RuleOptionsSupported", true), new XAttribute("AnalyticsModuleOptionsSupported", true), new XAttribute("SupportedMetadata", true))),
             });
         }
 
@@ -97,6 +101,19 @@ namespace OnvifDevice
                     kind.Types.Select(t => new XElement(Tt + description, new XAttribute("Name", "tt:" + t.Key),
                         new XElement(Tt + "Parameters", t.Value.Select(p =>
                             new XElement(Tt + "SimpleItemDescription", new XAttribute("Name", p.Name), new XAttribute("Type", "xs:int"))))))));
+        }
+
+        /// <summary>
+        /// A sample frame of the metadata each supported module type (or the requested one) gives:
+        /// a frame with its time and no objects, as the stand-in analyses no video.
+        /// </summary>
+        private static XElement GetSupportedMetadata(XElement request)
+        {
+            XElement type = request.Element(Tan + "Type");
+            string wanted = type == null ? null : SupportedType(type, type.Value, Modules);
+            return new XElement(Tan + "GetSupportedMetadataResponse", Modules.Types.Keys.Where(t => wanted == null || t == wanted).Select(t =>
+                new XElement(Tan + "AnalyticsModule", new XAttribute("Type", "tt:" + t),
+                    new XElement(Tan + "SampleFrame", new XAttribute("UtcTime", Time(DateTime.UtcNow))))));
         }
 
         /// <summary>

@@ -93,6 +93,7 @@ namespace OnvifDevice
                     display.Layout = display.Layout.Where(e => e.Element(Tt + "Pane")?.Value != token).ToArray();
                     return new XElement(Tls + "DeletePaneConfigurationResponse");
                 },
+                ["GetServiceCapabilities"] = _ => new XElement(Tls + "GetServiceCapabilitiesResponse", new XElement(Tls + "Capabilities", new XAttribute("FixedLayout", false))),
             });
         }
 

@@ -11,7 +11,8 @@ namespace OnvifDevice
     /// <summary>
     /// The event service: pull-point subscriptions, WS-Notification pull points and the
     /// subscriptions that deliver into them, each on an address of its own, and the event brokers.
-    /// A relay output's state raises tns1:Device/Trigger/Relay.
+    /// A relay output's state raises tns1:Device/Trigger/Relay; the last message of each topic is
+    /// kept for GetCurrentMessage.
     /// </summary>
     public sealed partial class StandInDevice
     {
@@ -22,6 +23,7 @@ namespace OnvifDevice
         public static readonly XNamespace Tns1 = "http://www.onvif.org/ver10/topics";
 
         private const string ConcreteSet = "http://www.onvif.org/ver10/tev/topicExpression/ConcreteSet";
+        private const string RelayTopic = "tns1:Device/Trigger/Relay";
 
         private static readonly TimeSpan DefaultTermination = TimeSpan.FromMinutes(1);
 
@@ -35,12 +37,18 @@ namespace OnvifDevice
             public List<XElement> Target;
             public DateTime Termination;
             public bool Paused;
+
+            // The messages PullMessages has handed out, for Seek to queue again.
+            public readonly List<XElement> Delivered = new List<XElement>();
         }
 
         private readonly List<Subscription> subscriptions = new List<Subscription>();
 
         // The message queues of the WS-Notification pull points, by address.
         private readonly Dictionary<string, List<XElement>> pullPoints = new Dictionary<string, List<XElement>>();
+
+        // The last message raised on each topic, by the topic's text.
+        private readonly Dictionary<string, XElement> currentMessages = new Dictionary<string, XElement>();
 
         // Event broker configurations (tev:EventBroker) by address.
         private readonly Dictionary<string, XElement> brokers = new Dictionary<string, XElement>();
@@ -61,6 +69,7 @@ namespace OnvifDevice
                 ["CreatePullPointSubscription"] = CreatePullPointSubscription,
                 [(Wsnt + "Subscribe").ToString()] = Subscribe,
                 [(Wsnt + "CreatePullPoint").ToString()] = _ => CreatePullPoint(),
+                [(Wsnt + "GetCurrentMessage").ToString()] = GetCurrentMessage,
                 ["AddEventBroker"] = AddEventBroker,
                 ["GetEventBrokers"] = request =>
                 {
@@ -106,7 +115,7 @@ namespace OnvifDevice
         {
             return new XElement(Wsnt + "NotificationMessage",
                 new XElement(Wsnt + "Topic", new XAttribute("Dialect", ConcreteSet), new XAttribute(XNamespace.Xmlns + "tns1", Tns1.NamespaceName),
-                    "tns1:Device/Trigger/Relay"),
+                    RelayTopic),
                 new XElement(Wsnt + "Message",
                     new XElement(Tt + "Message", new XAttribute("UtcTime", Time(DateTime.UtcNow)), new XAttribute("PropertyOperation", operation),
                         new XElement(Tt + "Source", new XElement(Tt + "SimpleItem", new XAttribute("Name", "RelayToken"), new XAttribute("Value", token))),
@@ -135,6 +144,7 @@ namespace OnvifDevice
         /// </summary>
         private void Raise(XElement message)
         {
+            currentMessages[message.Element(Wsnt + "Topic").Value] = message;
             EndExpiredSubscriptions();
             foreach (Subscription subscription in subscriptions.Where(s => !s.Paused))
             {
@@ -220,6 +230,7 @@ namespace OnvifDevice
                 new Dictionary<string, Func<XElement, XElement>>
                 {
                     [(Tev + "PullMessages").ToString()] = pull => PullMessages(pull, subscription),
+                    [(Tev + "Seek").ToString()] = seek => Seek(seek, subscription),
                     [(Tev + "SetSynchronizationPoint").ToString()] = _ =>
                     {
                         subscription.Target.AddRange(relays.Select(r => RelayMessage(r.Key, r.Value.LogicalState, "Initialized")));
@@ -244,10 +255,50 @@ namespace OnvifDevice
             }
             List<XElement> pulled = queue.Take(limit).ToList();
             queue.RemoveRange(0, pulled.Count);
+            subscription.Delivered.AddRange(pulled);
             return new XElement(Tev + "PullMessagesResponse",
                 new XElement(Tev + "CurrentTime", Time(DateTime.UtcNow)),
                 new XElement(Tev + "TerminationTime", Time(subscription.Termination)),
                 pulled);
+        }
+
+        /// <summary>
+        /// Queues again, ahead of the messages not yet pulled, the delivered messages from the time
+        /// sought on (oldest first), or with Reverse those up to it (newest first).
+        /// </summary>
+        private XElement Seek(XElement request, Subscription subscription)
+        {
+            DateTime time = XmlConvert.ToDateTime(request.Element(Tev + "UtcTime")?.Value ?? throw new DeviceFault("InvalidArgVal", "Seek names no time."),
+                XmlDateTimeSerializationMode.Utc);
+            bool reverse = XmlConvert.ToBoolean(request.Element(Tev + "Reverse")?.Value ?? "false");
+            List<XElement> again = subscription.Delivered.Where(m => reverse ? MessageTime(m) <= time : MessageTime(m) >= time).ToList();
+            subscription.Delivered.RemoveAll(again.Contains);
+            subscription.Target.InsertRange(0, reverse ? again.OrderByDescending(MessageTime) : again.OrderBy(MessageTime));
+            Monitor.PulseAll(gate);
+            return new XElement(Tev + "SeekResponse");
+        }
+
+        private static DateTime MessageTime(XElement message) =>
+            XmlConvert.ToDateTime(message.Element(Wsnt + "Message").Element(Tt + "Message").Attribute("UtcTime").Value, XmlDateTimeSerializationMode.Utc);
+
+        /// <summary>
+        /// The last message raised on the requested topic. The topic's prefix is resolved where it
+        /// is declared; the client sends tns1: undeclared, so that prefix stands for the ONVIF
+        /// topic namespace.
+        /// </summary>
+        private XElement GetCurrentMessage(XElement request)
+        {
+            XElement topic = request.Element(Wsnt + "Topic") ?? throw new DeviceFault("InvalidArgVal", "GetCurrentMessage names no topic.");
+            string[] parts = topic.Value.Trim().Split(':', 2);
+            XNamespace ns = parts.Length == 2 ? topic.GetNamespaceOfPrefix(parts[0]) ?? (parts[0] == "tns1" ? Tns1 : null) : null;
+            string path = ns == Tns1 ? "tns1:" + parts[1] : topic.Value.Trim();
+            if (path != RelayTopic)
+            {
+                throw new DeviceFault("InvalidArgVal", "The device raises no topic " + topic.Value + ".", "TopicNotSupported");
+            }
+            return currentMessages.TryGetValue(path, out XElement message)
+                ? new XElement(Wsnt + "GetCurrentMessageResponse", message.Element(Wsnt + "Message").Elements())
+                : throw new DeviceFault("InvalidArgVal", "No message has been raised on " + path + " yet.", "NoCurrentMessageOnTopic");
         }
 
         /// <summary>

@@ -14,6 +14,8 @@ namespace OnvifDevice
     {
         public static readonly XNamespace Trv = "http://www.onvif.org/ver10/receiver/wsdl";
 
+        private const int MaxReceivers = 4;
+
         // Receiver token → its configuration (Mode, MediaUri, StreamSetup).
         private readonly Dictionary<string, XElement[]> receivers = new Dictionary<string, XElement[]>();
         private int receiverCount;
@@ -27,6 +29,10 @@ namespace OnvifDevice
                 ["CreateReceiver"] = request =>
                 {
                     XElement[] configuration = ReceiverConfiguration(request);
+                    if (receivers.Count == MaxReceivers)
+                    {
+                        throw new DeviceFault("CapabilityViolated", "No more receivers can be created.");
+                    }
                     string token = "Receiver_" + ++receiverCount;
                     receivers.Add(token, configuration);
                     return new XElement(Trv + "CreateReceiverResponse", ReceiverXml(Trv + "Receiver", token));
@@ -58,6 +64,8 @@ namespace OnvifDevice
                         new XElement(Tt + "State", mode == "AlwaysConnect" || (mode == "AutoConnect" && recorded) ? "Connected" : "NotConnected"),
                         new XElement(Tt + "AutoCreated", false)));
                 },
+                ["GetServiceCapabilities"] = _ => new XElement(Trv + "GetServiceCapabilitiesResponse", new XElement(Trv + "Capabilities",
+                    new XAttribute("RTP_Multicast", false), new XAttribute("RTP_TCP", true), new XAttribute("RTP_RTSP_TCP", true), new XAttribute("SupportedReceivers", MaxReceivers))),
             });
         }
 

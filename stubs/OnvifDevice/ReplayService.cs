@@ -1,7 +1,6 @@
 // Stand-in ONVIF device: a plain SOAP-over-HTTP server on 127.0.0.1 for tests and the example; not a real camera.
 using System;
 using System.Collections.Generic;
-using System.Xml;
 using System.Xml.Linq;
 
 namespace OnvifDevice
@@ -32,17 +31,12 @@ namespace OnvifDevice
                 ["SetReplayConfiguration"] = request =>
                 {
                     string timeout = request.Element(Trp + "Configuration")?.Element(Tt + "SessionTimeout")?.Value;
-                    try
-                    {
-                        XmlConvert.ToTimeSpan(timeout);
-                    }
-                    catch (Exception ex) when (ex is FormatException or ArgumentNullException)
-                    {
-                        throw new DeviceFault("InvalidArgVal", "The session timeout is no duration.");
-                    }
+                    CheckDuration(timeout, "The session timeout");
                     replaySessionTimeout = timeout;
                     return new XElement(Trp + "SetReplayConfigurationResponse");
                 },
+                ["GetServiceCapabilities"] = _ => new XElement(Trp + "GetServiceCapabilitiesResponse", new XElement(Trp + "Capabilities",
+                    new XAttribute("ReversePlayback", false), new XAttribute("RTP_RTSP_TCP", true))),
             });
         }
     }

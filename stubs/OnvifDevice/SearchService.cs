@@ -9,8 +9,9 @@ namespace OnvifDevice
 {
     /// <summary>
     /// The search service over the recording service's recordings and their recording state events:
-    /// summary, recording information, and recording and event searches whose results are handed
-    /// out page by page until the search is ended.
+    /// summary, recording information and media attributes, and recording and event searches whose
+    /// results are handed out page by page until the search is ended. PTZ position, metadata and
+    /// image searches find nothing, as the stand-in records no such data.
     /// </summary>
     public sealed partial class StandInDevice
     {
@@ -19,7 +20,7 @@ namespace OnvifDevice
         private sealed class Search
         {
             public string Token;
-            public bool Events;
+            public string Results; // the operation that hands out its results
             public Queue<XElement> Pending;
             public DateTime Reached;
         }
@@ -44,17 +45,17 @@ namespace OnvifDevice
                     FindRecording(request.Element(Tse + "RecordingToken")?.Value), Tse + "GetRecordingInformationResponse"),
                 ["FindRecordings"] = request =>
                 {
-                    Func<string, bool> inScope = InScope(request);
+                    Func<string, bool> inScope = InScope(request.Element(Tse + "Scope"));
                     string filter = request.Element(Tse + "Scope")?.Element(Tt + "RecordingInformationFilter")?.Value;
                     IEnumerable<XElement> found = recordings.Where(r => inScope(r.Token))
                         .Select(r => RecordingInformationXml(Tt + "RecordingInformation", r))
                         .Where(information => string.IsNullOrWhiteSpace(filter) || Matches(information, filter));
-                    return StartSearch(request, "FindRecordingsResponse", false, found, DateTime.UtcNow);
+                    return StartSearch(request, "FindRecordingsResponse", "GetRecordingSearchResults", found, DateTime.UtcNow);
                 },
-                ["GetRecordingSearchResults"] = request => SearchResults(request, false, "GetRecordingSearchResultsResponse"),
+                ["GetRecordingSearchResults"] = request => SearchResults(request, "GetRecordingSearchResults"),
                 ["FindEvents"] = request =>
                 {
-                    Func<string, bool> inScope = InScope(request);
+                    Func<string, bool> inScope = InScope(request.Element(Tse + "Scope"));
                     var start = (DateTime)request.Element(Tse + "StartPoint");
                     var end = (DateTime?)request.Element(Tse + "EndPoint");
                     bool backward = end < start;
@@ -70,9 +71,25 @@ namespace OnvifDevice
                             .Select(e => EventResult(e, start, true))
                             .Concat(found);
                     }
-                    return StartSearch(request, "FindEventsResponse", true, found, start);
+                    return StartSearch(request, "FindEventsResponse", "GetEventSearchResults", found, start);
                 },
-                ["GetEventSearchResults"] = request => SearchResults(request, true, "GetEventSearchResultsResponse"),
+                ["GetEventSearchResults"] = request => SearchResults(request, "GetEventSearchResults"),
+                ["FindPTZPosition"] = request => StartEmptySearch(request, "FindPTZPositionResponse", "GetPTZPositionSearchResults"),
+                ["GetPTZPositionSearchResults"] = request => SearchResults(request, "GetPTZPositionSearchResults"),
+                ["FindMetadata"] = request => StartEmptySearch(request, "FindMetadataResponse", "GetMetadataSearchResults"),
+                ["GetMetadataSearchResults"] = request => SearchResults(request, "GetMetadataSearchResults"),
+                // The client names these four request elements with a Request suffix.
+                ["SearchImageByNLRequest"] = request => StartEmptySearch(request, "SearchImageByNLResponse", "GetNLSearchResults"),
+                ["GetNLSearchResultsRequest"] = request => SearchResults(request, "GetNLSearchResults"),
+                ["SearchImageByImageRequest"] = request => StartEmptySearch(request, "SearchImageByImageResponse", "GetImageSearchResults"),
+                ["GetImageSearchResultsRequest"] = request => SearchResults(request, "GetImageSearchResults"),
+                ["GetMediaAttributes"] = request => new XElement(Tse + "GetMediaAttributesResponse",
+                    request.Elements(Tse + "RecordingTokens").Select(t => FindRecording(t.Value)).Select(r => new XElement(Tse + "MediaAttributes",
+                        new XElement(Tt + "RecordingToken", r.Token),
+                        r.Tracks.Select(t => new XElement(Tt + "TrackAttributes", TrackInformationXml(Tt + "TrackInformation", r, t))),
+                        new XElement(Tt + "From", r.Earliest ?? r.Created), new XElement(Tt + "Until", LatestRecording(r) ?? r.Created)))),
+                ["GetServiceCapabilities"] = _ => new XElement(Tse + "GetServiceCapabilitiesResponse", new XElement(Tse + "Capabilities",
+                    new XAttribute("MetadataSearch", true), new XAttribute("GeneralStartEvents", true), new XAttribute("NLSearch", true), new XAttribute("ImageSearch", true))),
                 ["GetSearchState"] = request => new XElement(Tse + "GetSearchStateResponse",
                     new XElement(Tse + "State", SearchState(FindSearch(request.Element(Tse + "SearchToken")?.Value, null)))),
                 ["EndSearch"] = request =>
@@ -96,22 +113,27 @@ namespace OnvifDevice
                 recording.Earliest == null ? null : new XElement(Tt + "EarliestRecording", recording.Earliest.Value),
                 latest == null ? null : new XElement(Tt + "LatestRecording", latest.Value),
                 new XElement(Tt + "Content", Configured("Content")?.Value),
-                recording.Tracks.Select(t => new XElement(Tt + "Track",
-                    new XElement(Tt + "TrackToken", t.Token),
-                    t.Configuration.Where(e => e.Name == Tt + "TrackType" || e.Name == Tt + "Description"),
-                    new XElement(Tt + "DataFrom", recording.Earliest ?? recording.Created),
-                    new XElement(Tt + "DataTo", latest ?? recording.Created))),
+                recording.Tracks.Select(t => TrackInformationXml(Tt + "Track", recording, t)),
                 new XElement(Tt + "RecordingStatus", IsRecording(recording.Token) ? "Recording" : recording.Earliest == null ? "Initiated" : "Stopped"));
             return wrapper == null ? information : new XElement(wrapper, information);
         }
 
+        private XElement TrackInformationXml(XName name, StoredRecording recording, StoredTrack track)
+        {
+            return new XElement(name,
+                new XElement(Tt + "TrackToken", track.Token),
+                track.Configuration.Where(e => e.Name == Tt + "TrackType" || e.Name == Tt + "Description"),
+                new XElement(Tt + "DataFrom", recording.Earliest ?? recording.Created),
+                new XElement(Tt + "DataTo", LatestRecording(recording) ?? recording.Created));
+        }
+
         /// <summary>
-        /// Whether a recording token lies in the request's search scope: all recordings, or the
+        /// Whether a recording token lies in a search scope (tt:SearchScope): all recordings, or the
         /// included ones.
         /// </summary>
-        private static Func<string, bool> InScope(XElement request)
+        private static Func<string, bool> InScope(XElement scope)
         {
-            var included = request.Element(Tse + "Scope")?.Elements(Tt + "IncludedRecordings").Select(e => e.Value).ToList();
+            var included = scope?.Elements(Tt + "IncludedRecordings").Select(e => e.Value).ToList();
             return token => included == null || included.Count == 0 || included.Contains(token);
         }
 
@@ -154,20 +176,35 @@ namespace OnvifDevice
                 new XElement(Tt + "StartStateEvent", startState));
         }
 
-        private XElement StartSearch(XElement request, string response, bool events, IEnumerable<XElement> found, DateTime start)
+        private XElement StartSearch(XElement request, string response, string results, IEnumerable<XElement> found, DateTime start)
         {
             int maxMatches = (int?)request.Element(Tse + "MaxMatches") ?? int.MaxValue;
-            var search = new Search { Token = "Search_" + ++searchCount, Events = events, Pending = new Queue<XElement>(found.Take(maxMatches)), Reached = start };
+            var search = new Search { Token = "Search_" + ++searchCount, Results = results, Pending = new Queue<XElement>(found.Take(maxMatches)), Reached = start };
             searches.Add(search.Token, search);
             return new XElement(Tse + response, new XElement(Tse + "SearchToken", search.Token));
         }
 
         /// <summary>
-        /// The next page of a search's results, at most MaxResults of them.
+        /// A search of data the stand-in does not record (PTZ positions, metadata, images), in the
+        /// recording the request names if it names one: it finds nothing.
         /// </summary>
-        private XElement SearchResults(XElement request, bool events, string response)
+        private XElement StartEmptySearch(XElement request, string response, string results)
         {
-            Search search = FindSearch(request.Element(Tse + "SearchToken")?.Value, events);
+            string recording = request.Element(Tse + "RecordingToken")?.Value;
+            if (!string.IsNullOrEmpty(recording))
+            {
+                FindRecording(recording);
+            }
+            return StartSearch(request, response, results, Enumerable.Empty<XElement>(), (DateTime)request.Element(Tse + "StartPoint"));
+        }
+
+        /// <summary>
+        /// The next page of a search's results, at most MaxResults of them, by the operation that
+        /// hands out results of its kind.
+        /// </summary>
+        private XElement SearchResults(XElement request, string operation)
+        {
+            Search search = FindSearch(request.Element(Tse + "SearchToken")?.Value, operation);
             int maxResults = (int?)request.Element(Tse + "MaxResults") ?? int.MaxValue;
             var page = new List<XElement>();
             while (page.Count < maxResults && search.Pending.Count > 0)
@@ -175,14 +212,14 @@ namespace OnvifDevice
                 page.Add(search.Pending.Dequeue());
             }
             search.Reached = (DateTime?)page.LastOrDefault()?.Element(Tt + "Time") ?? search.Reached;
-            return new XElement(Tse + response, new XElement(Tse + "ResultList", new XElement(Tt + "SearchState", SearchState(search)), page));
+            return new XElement(Tse + (operation + "Response"), new XElement(Tse + "ResultList", new XElement(Tt + "SearchState", SearchState(search)), page));
         }
 
         private static string SearchState(Search search) => search.Pending.Count > 0 ? "Searching" : "Completed";
 
-        private Search FindSearch(string token, bool? events)
+        private Search FindSearch(string token, string results)
         {
-            return token != null && searches.TryGetValue(token, out Search search) && (events == null || search.Events == events)
+            return token != null && searches.TryGetValue(token, out Search search) && (results == null || search.Results == results)
                 ? search : throw new DeviceFault("InvalidToken", "The requested search token does not exist.");
         }
     }
