@@ -86,6 +86,20 @@ namespace SharpOnvifClient.Tests
         }
 
         [Fact]
+        public async Task SupportedMetadataIsGivenForTheSupportedModuleOnly()
+        {
+            Assert.True((await modules.GetServiceCapabilitiesAsync()).Capabilities.SupportedMetadata);
+            ConfigDescription module = Assert.Single((await modules.GetSupportedAnalyticsModulesAsync(await AnalyticsToken())).SupportedAnalyticsModules.AnalyticsModuleDescription);
+
+            MetadataInfo metadata = Assert.Single((await modules.GetSupportedMetadataAsync(module.Name)).AnalyticsModule);
+            Assert.Equal(module.Name, metadata.Type);
+            Assert.NotNull(metadata.SampleFrame);
+
+            OnvifFaultException fault = await Assert.ThrowsAsync<OnvifFaultException>(() => modules.GetSupportedMetadataAsync(new XmlQualifiedName("LineDetector", Tt)));
+            Assert.Equal("InvalidModule", fault.Subcode.Name);
+        }
+
+        [Fact]
         public async Task TakenMissingOrUnsupportedNamesFault()
         {
             string token = await AnalyticsToken();

@@ -62,6 +62,24 @@ namespace SharpOnvifClient.Tests
         }
 
         [Fact]
+        public async Task CurrentMessageIsTheLastRelayStateAndSeekPullsMessagesAgain()
+        {
+            var subscription = new PullPointSubscriptionClient(await NewPullPointSubscription(null), DeviceFixture.User, DeviceFixture.Password);
+            await SetRelay("relay0", RelayLogicalState.active);
+            await SetRelay("relay1", RelayLogicalState.inactive);
+            NotificationMessageHolderType[] pulled = (await subscription.PullMessagesAsync("PT0S", 10, null)).NotificationMessage;
+            Assert.Equal(2, pulled.Length);
+
+            var topic = new TopicExpressionType { Dialect = "http://www.onvif.org/ver10/tev/topicExpression/ConcreteSet", Value = "tns1:Device/Trigger/Relay" };
+            XmlElement current = Assert.Single((await new NotificationProducerClient(EventService, DeviceFixture.User, DeviceFixture.Password).GetCurrentMessageAsync(topic, null)).Any);
+            Assert.Equal(pulled[1].Message.Any.Single().OuterXml, current.OuterXml);
+
+            await subscription.SeekAsync(XmlConvert.ToDateTime(current.GetAttribute("UtcTime"), XmlDateTimeSerializationMode.Utc), false, null);
+            NotificationMessageHolderType again = Assert.Single((await subscription.PullMessagesAsync("PT0S", 10, null)).NotificationMessage);
+            Assert.Equal("relay1", Item(again, "Source", "RelayToken"));
+        }
+
+        [Fact]
         public async Task SubscriptionPastItsTerminationTimeFaults()
         {
             var subscription = new PullPointSubscriptionClient(await NewPullPointSubscription("PT1S"), DeviceFixture.User, DeviceFixture.Password);

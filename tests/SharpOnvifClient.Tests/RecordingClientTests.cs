@@ -1,5 +1,8 @@
 using System;
+using System.Linq;
 using System.Threading.Tasks;
+using SharpOnvifClient.Display;
+using SharpOnvifClient.Receiver;
 using SharpOnvifClient.Recording;
 using SharpOnvifClient.Replay;
 using SharpOnvifClient.Search;
@@ -10,7 +13,8 @@ using Xunit;
 namespace SharpOnvifClient.Tests
 {
     /// <summary>
-    /// The recording, search and replay jobs through their clients against the stand-in device.
+    /// The recording, search and replay jobs through their clients against the stand-in device. The
+    /// device holds four recordings at most, so the tests that make more delete theirs.
     /// </summary>
     public class RecordingClientTests : IClassFixture<DeviceFixture>
     {
@@ -63,6 +67,65 @@ namespace SharpOnvifClient.Tests
             await Recording().DeleteRecordingJobAsync(jobToken);
             await Recording().DeleteRecordingAsync(recording);
             Assert.DoesNotContain((await Recording().GetRecordingsAsync()).RecordingItem ?? new GetRecordingsResponseItem[0], i => i.RecordingToken == recording);
+        }
+
+        [Fact]
+        public async Task TrackAndJobAreReconfiguredAndTheRecordedSegmentsListedAndExported()
+        {
+            (string recording, string track) = await CreateRecordingWithVideoTrack("Export");
+            await Recording().SetTrackConfigurationAsync(recording, track, new TrackConfiguration { TrackType = TrackType.Video, Description = "Side" });
+            Assert.Equal("Side", (await Recording().GetTrackConfigurationAsync(recording, track)).TrackConfiguration.Description);
+
+            var job = new RecordingJobConfiguration { ScheduleToken = "Schedule_1", RecordingToken = recording, Mode = "Idle", Priority = 1 };
+            string jobToken = (await Recording().CreateRecordingJobAsync(job)).JobToken;
+            job.Mode = "Active";
+            job.Priority = 2;
+            await Recording().SetRecordingJobConfigurationAsync(jobToken, job);
+            RecordingJobConfiguration read = (await Recording().GetRecordingJobConfigurationAsync(jobToken)).JobConfiguration;
+            Assert.Equal((2, "Active", "Schedule_1"), (read.Priority, read.Mode, read.ScheduleToken));
+            Assert.Equal("Schedule_1", (await Recording().GetRecordingJobsAsync()).JobItem.Single(j => j.JobToken == jobToken).JobConfiguration.ScheduleToken);
+            await Recording().SetRecordingJobModeAsync(jobToken, "Idle");
+
+            var hour = new DateTimeRange { From = DateTime.UtcNow.AddHours(-1), Until = DateTime.UtcNow.AddHours(1) };
+            SegmentListResult segments = (await Recording().ListRecordedSegmentsAsync(hour, recording, 10)).Results;
+            Assert.True(Assert.Single(segments.Segment).EndTime > segments.Segment[0].StartTime);
+            await Recording().StopExportRecordedSegmentsAsync((await Recording().ExportRecordedSegmentsAsync(hour, recording, null, null, track, null)).OperationToken);
+
+            Assert.True((await Recording().GetServiceCapabilitiesAsync()).Capabilities.OverrideSegmentDuration);
+            await Recording().OverrideSegmentDurationAsync("PT10S", "PT1H", recording);
+
+            var scope = new SearchScope { IncludedRecordings = new[] { recording } };
+            ExportRecordedDataResponse export = await Recording().ExportRecordedDataAsync(hour.From, hour.Until, scope, "MP4", new StorageReferencePath { RelativePath = "exports" });
+            FileProgress file = Assert.Single((await Recording().GetExportRecordedDataStateAsync(export.OperationToken)).FileProgressStatus.FileProgress);
+            Assert.Equal((Assert.Single(export.FileNames), 1f), (file.FileName, file.Progress));
+            await Recording().StopExportRecordedDataAsync(export.OperationToken);
+            await Assert.ThrowsAsync<OnvifFaultException>(() => Recording().GetExportRecordedDataStateAsync(export.OperationToken));
+
+            await Recording().DeleteRecordingAsync(recording);
+        }
+
+        [Fact]
+        public async Task SearchesOfUnrecordedDataFindNothingAndTheServicesDescribeThemselves()
+        {
+            (string recording, string track) = await CreateRecordingWithVideoTrack("Attributes");
+            MediaAttributes attributes = Assert.Single((await Search().GetMediaAttributesAsync(new[] { recording }, DateTime.UtcNow)).MediaAttributes);
+            Assert.Equal((track, TrackType.Video), (Assert.Single(attributes.TrackAttributes).TrackInformation.TrackToken, attributes.TrackAttributes[0].TrackInformation.TrackType));
+
+            string ptz = (await Search().FindPTZPositionAsync(DateTime.UtcNow.AddHours(-1), DateTime.UtcNow, new SearchScope(), new PTZPositionFilter(), 10, "PT10S")).SearchToken;
+            FindPTZPositionResultList positions = (await Search().GetPTZPositionSearchResultsAsync(ptz, 1, 10, "PT1S")).ResultList;
+            Assert.Equal((SearchState.Completed, null), (positions.SearchState, positions.Result));
+            string metadata = (await Search().FindMetadataAsync(DateTime.UtcNow.AddHours(-1), DateTime.UtcNow, new SearchScope(), new MetadataFilter(), 10, "PT10S")).SearchToken;
+            Assert.Null((await Search().GetMetadataSearchResultsAsync(metadata, 1, 10, "PT1S")).ResultList.Result);
+            string text = (await Search().SearchImageByNLAsync(DateTime.UtcNow.AddHours(-1), DateTime.UtcNow, recording, "a red car", 0.5f, 10, "PT10S")).SearchToken;
+            Assert.Equal(SearchState.Completed, (await Search().GetNLSearchResultsAsync(text, 1, 10, "PT1S")).ResultList.SearchState);
+            string image = (await Search().SearchImageByImageAsync(DateTime.UtcNow.AddHours(-1), DateTime.UtcNow, recording, "http://127.0.0.1/car.jpg", null, 10, "PT10S")).SearchToken;
+            Assert.Equal(SearchState.Completed, (await Search().GetImageSearchResultsAsync(image, 1, 10, "PT1S")).ResultList.SearchState);
+
+            Assert.True((await Search().GetServiceCapabilitiesAsync()).Capabilities.ImageSearch);
+            Assert.False((await Replay().GetServiceCapabilitiesAsync()).Capabilities.ReversePlayback);
+            Assert.True((await new ReceiverPortClient(fixture.Device.BaseUri + "onvif/receiver_service", DeviceFixture.User, DeviceFixture.Password).GetServiceCapabilitiesAsync()).Capabilities.SupportedReceivers > 0);
+            Assert.False((await new DisplayPortClient(fixture.Device.BaseUri + "onvif/display_service", DeviceFixture.User, DeviceFixture.Password).GetServiceCapabilitiesAsync()).Capabilities.FixedLayout);
+            await Recording().DeleteRecordingAsync(recording);
         }
 
         [Fact]
