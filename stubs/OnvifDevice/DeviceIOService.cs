@@ -9,6 +9,8 @@ namespace OnvifDevice
     /// <summary>
     /// The device IO service: the device service's relay outputs, two digital inputs, one serial
     /// port that loops back what it is sent, one video output, and the audio source and output.
+    /// The video source, the video output and the audio source and output each have one
+    /// configuration of their own, kept here as the last Set sent it.
     /// </summary>
     public sealed partial class StandInDevice
     {
@@ -35,10 +37,25 @@ namespace OnvifDevice
             ["SerialPort_1"] = new SerialPortSettings(),
         };
 
+        // The configurations by the kind of input or output they are for.
+        private readonly Dictionary<string, XElement> ioConfigurations = new Dictionary<string, XElement>
+        {
+            ["VideoSource"] = IOConfiguration("VideoSource", VideoSourceToken,
+                new XElement(Tt + "Bounds", new XAttribute("x", 0), new XAttribute("y", 0), new XAttribute("width", 1920), new XAttribute("height", 1080))),
+            ["VideoOutput"] = IOConfiguration("VideoOutput", VideoOutputToken),
+            ["AudioSource"] = IOConfiguration("AudioSource", AudioSourceToken),
+            ["AudioOutput"] = IOConfiguration("AudioOutput", AudioOutputToken,
+                new XElement(Tt + "SendPrimacy", "www.onvif.org/ver20/HalfDuplex/Auto"), new XElement(Tt + "OutputLevel", 50)),
+        };
+
         private void AddDeviceIOService()
         {
-            AddService("deviceio_service", Tmd, new Dictionary<string, Func<XElement, XElement>>
+            var operations = new Dictionary<string, Func<XElement, XElement>>
             {
+                ["GetServiceCapabilities"] = _ => new XElement(Tmd + "GetServiceCapabilitiesResponse", new XElement(Tmd + "Capabilities",
+                    new XAttribute("VideoSources", 1), new XAttribute("VideoOutputs", 1), new XAttribute("AudioSources", 1), new XAttribute("AudioOutputs", 1),
+                    new XAttribute("RelayOutputs", relays.Count), new XAttribute("SerialPorts", serialPorts.Count),
+                    new XAttribute("DigitalInputs", digitalInputs.Count), new XAttribute("DigitalInputOptions", "true"))),
                 [(Tds + "GetRelayOutputs").ToString()] = _ => new XElement(Tds + "GetRelayOutputsResponse",
                     relays.Select(r => new XElement(Tds + "RelayOutputs", RelayOutputContent(r.Key)))),
                 ["SetRelayOutputSettings"] = request =>
@@ -70,6 +87,16 @@ namespace OnvifDevice
                 ["GetDigitalInputs"] = _ => new XElement(Tmd + "GetDigitalInputsResponse",
                     digitalInputs.Select(d => new XElement(Tmd + "DigitalInputs", new XAttribute("token", d.Key), new XAttribute("IdleState", d.Value)))),
                 ["SetDigitalInputConfigurations"] = SetDigitalInputConfigurations,
+                ["GetDigitalInputConfigurationOptions"] = request =>
+                {
+                    string token = request.Element(Tmd + "Token")?.Value;
+                    if (token != null && !digitalInputs.ContainsKey(token))
+                    {
+                        throw new DeviceFault("InvalidArgVal", "Unknown digital input token: " + token + ".");
+                    }
+                    return new XElement(Tmd + "GetDigitalInputConfigurationOptionsResponse",
+                        new XElement(Tmd + "DigitalInputOptions", new XElement(Tmd + "IdleState", "closed"), new XElement(Tmd + "IdleState", "open")));
+                },
                 ["GetSerialPorts"] = _ => new XElement(Tmd + "GetSerialPortsResponse",
                     serialPorts.Keys.Select(t => new XElement(Tmd + "SerialPort", new XAttribute("token", t)))),
                 ["GetSerialPortConfiguration"] = request =>
@@ -94,6 +121,17 @@ namespace OnvifDevice
                     port.StopBit = configuration.Element(Tmd + "StopBit")?.Value ?? port.StopBit;
                     return new XElement(Tmd + "SetSerialPortConfigurationResponse");
                 },
+                ["GetSerialPortConfigurationOptions"] = request =>
+                {
+                    string token = request.Element(Tmd + "SerialPortToken")?.Value;
+                    FindSerialPort(token);
+                    XElement List(string name, XNamespace itemNs, params object[] items) => new XElement(Tmd + name, items.Select(i => new XElement(itemNs + "Items", i)));
+                    return new XElement(Tmd + "GetSerialPortConfigurationOptionsResponse", new XElement(Tmd + "SerialPortOptions", new XAttribute("token", token),
+                        List("BaudRateList", Tt, 9600, 19200, 38400, 57600, 115200),
+                        List("ParityBitList", Tmd, "None", "Even", "Odd"),
+                        List("CharacterLengthList", Tt, 7, 8),
+                        List("StopBitList", Tt, 1, 2)));
+                },
                 ["SendReceiveSerialCommand"] = request =>
                 {
                     FindSerialPort(request.Element(Tmd + "Token")?.Value);
@@ -112,7 +150,76 @@ namespace OnvifDevice
                         new XElement(Tt + "AspectRatio", 1.78))),
                 ["GetAudioOutputs"] = _ => new XElement(Tmd + "GetAudioOutputsResponse", new XElement(Tmd + "Token", AudioOutputToken)),
                 ["GetAudioSources"] = _ => new XElement(Tmd + "GetAudioSourcesResponse", new XElement(Tmd + "Token", AudioSourceToken)),
-            });
+                ["GetVideoSources"] = _ => new XElement(Tmd + "GetVideoSourcesResponse", new XElement(Tmd + "Token", VideoSourceToken)),
+            };
+            foreach (var (kind, token, optionsName, options) in new[]
+            {
+                ("VideoSource", VideoSourceToken, "VideoSourceConfigurationOptions", new[]
+                {
+                    new XElement(Tt + "BoundsRange", MinMax(Tt + "XRange", 0, 1920), MinMax(Tt + "YRange", 0, 1080), MinMax(Tt + "WidthRange", 1, 1920), MinMax(Tt + "HeightRange", 1, 1080)),
+                    new XElement(Tt + "VideoSourceTokensAvailable", VideoSourceToken),
+                }),
+                ("VideoOutput", VideoOutputToken, "VideoOutputConfigurationOptions", new XElement[0]),
+                ("AudioSource", AudioSourceToken, "AudioSourceOptions", new[] { new XElement(Tt + "InputTokensAvailable", AudioSourceToken) }),
+                ("AudioOutput", AudioOutputToken, "AudioOutputOptions", new[]
+                {
+                    new XElement(Tt + "OutputTokensAvailable", AudioOutputToken),
+                    new XElement(Tt + "SendPrimacyOptions", "www.onvif.org/ver20/HalfDuplex/Server"),
+                    new XElement(Tt + "SendPrimacyOptions", "www.onvif.org/ver20/HalfDuplex/Client"),
+                    new XElement(Tt + "SendPrimacyOptions", "www.onvif.org/ver20/HalfDuplex/Auto"),
+                    MinMax(Tt + "OutputLevelRange", 0, 100),
+                }),
+            })
+            {
+                operations["Get" + kind + "Configuration"] = request =>
+                {
+                    IOToken(request, kind, token);
+                    return new XElement(Tmd + ("Get" + kind + "ConfigurationResponse"), new XElement(ioConfigurations[kind]) { Name = Tmd + (kind + "Configuration") });
+                };
+                operations["Set" + kind + "Configuration"] = request =>
+                {
+                    XElement configuration = request.Element(Tmd + "Configuration");
+                    if ((string)configuration?.Attribute("token") != (string)ioConfigurations[kind].Attribute("token"))
+                    {
+                        throw new DeviceFault("InvalidArgVal", "The requested configuration does not exist.", "NoConfig");
+                    }
+                    if (configuration.Element(IOTokenName(kind))?.Value != token)
+                    {
+                        throw new DeviceFault("InvalidArgVal", "The configuration is for no " + kind + " of the device.", "ConfigModify");
+                    }
+                    ioConfigurations[kind] = new XElement(configuration) { Name = Tt + (kind + "Configuration") };
+                    return new XElement(Tmd + ("Set" + kind + "ConfigurationResponse"));
+                };
+                operations["Get" + kind + "ConfigurationOptions"] = request =>
+                {
+                    IOToken(request, kind, token);
+                    return new XElement(Tmd + ("Get" + kind + "ConfigurationOptionsResponse"), new XElement(Tmd + optionsName, options));
+                };
+            }
+            AddService("deviceio_service", Tmd, operations);
+        }
+
+        private static XElement IOConfiguration(string kind, string token, params XElement[] rest)
+        {
+            return new XElement(Tt + (kind + "Configuration"), new XAttribute("token", kind + "Config_1"),
+                new XElement(Tt + "Name", kind),
+                new XElement(Tt + "UseCount", 1),
+                new XElement(IOTokenName(kind), token),
+                rest);
+        }
+
+        private static XName IOTokenName(string kind) => Tt + (kind.EndsWith("Source") ? "SourceToken" : "OutputToken");
+
+        /// <summary>
+        /// The request must name the one input or output of its kind by its token element, such as
+        /// VideoSourceToken.
+        /// </summary>
+        private static void IOToken(XElement request, string kind, string token)
+        {
+            if (request.Element(Tmd + (kind + "Token"))?.Value != token)
+            {
+                throw new DeviceFault("InvalidArgVal", "The requested " + kind + " does not exist.", "No" + kind);
+            }
         }
 
         private SerialPortSettings FindSerialPort(string token)

@@ -50,6 +50,8 @@ namespace OnvifDevice
 
             public string Kind { get; }
 
+            public IEnumerable<StoredEntity> All => entities;
+
             public StoredEntity Find(string token)
             {
                 return Lookup(token) ?? throw new DeviceFault("InvalidArgVal", "No " + Kind + " has the token " + token + ".", "NotFound");

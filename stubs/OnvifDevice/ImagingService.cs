@@ -9,7 +9,8 @@ namespace OnvifDevice
     /// <summary>
     /// The imaging service for the one video source: brightness, colour saturation, contrast and
     /// sharpness (0..100), the IR cut filter, the focus mode and a focus lens (0..1) moved
-    /// absolutely or relatively.
+    /// absolutely or relatively, and three presets that each set the brightness and the IR cut
+    /// filter. Settings set by hand leave no preset current.
     /// </summary>
     public sealed partial class StandInDevice
     {
@@ -22,10 +23,23 @@ namespace OnvifDevice
         private string irCutFilter = "AUTO", autoFocusMode = "AUTO";
         private float focusPosition;
 
+        private sealed record ImagingPreset(string Token, string Type, string Name, float Brightness, string IrCutFilter);
+
+        private static readonly ImagingPreset[] ImagingPresets =
+        {
+            new ImagingPreset("ImagingPreset_1", "ClearWeather", "Day", 50, "ON"),
+            new ImagingPreset("ImagingPreset_2", "Night", "Night", 80, "OFF"),
+            new ImagingPreset("ImagingPreset_3", "Indoor", "Indoor", 60, "AUTO"),
+        };
+
+        private ImagingPreset currentImagingPreset;
+
         private void AddImagingService()
         {
             AddService("imaging_service", Timg, new Dictionary<string, Func<XElement, XElement>>
             {
+                ["GetServiceCapabilities"] = _ => new XElement(Timg + "GetServiceCapabilitiesResponse", new XElement(Timg + "Capabilities",
+                    new XAttribute("ImageStabilization", "false"), new XAttribute("Presets", "true"), new XAttribute("AdaptablePreset", "false"))),
                 ["GetImagingSettings"] = request =>
                 {
                     ImagingSource(request);
@@ -39,7 +53,7 @@ namespace OnvifDevice
                 ["GetOptions"] = request =>
                 {
                     ImagingSource(request);
-                    XElement Range(string name) => new XElement(Tt + name, new XElement(Tt + "Min", 0), new XElement(Tt + "Max", 100));
+                    XElement Range(string name) => MinMax(Tt + name, 0, 100);
                     return new XElement(Timg + "GetOptionsResponse", new XElement(Timg + "ImagingOptions",
                         ImagingLevels.Take(3).Select(Range),
                         new XElement(Tt + "Focus", new XElement(Tt + "AutoFocusModes", "AUTO"), new XElement(Tt + "AutoFocusModes", "MANUAL")),
@@ -59,6 +73,38 @@ namespace OnvifDevice
                     focusPosition = Math.Clamp(position ?? focusPosition + distance.Value, 0, 1);
                     return new XElement(Timg + "MoveResponse");
                 },
+                ["GetMoveOptions"] = request =>
+                {
+                    ImagingSource(request);
+                    return new XElement(Timg + "GetMoveOptionsResponse", new XElement(Timg + "MoveOptions",
+                        new XElement(Tt + "Absolute", MinMax(Tt + "Position", 0, 1), MinMax(Tt + "Speed", 0, 1)),
+                        new XElement(Tt + "Relative", MinMax(Tt + "Distance", -1, 1), MinMax(Tt + "Speed", 0, 1))));
+                },
+                ["Stop"] = request =>
+                {
+                    ImagingSource(request);
+                    return new XElement(Timg + "StopResponse");
+                },
+                ["GetPresets"] = request =>
+                {
+                    ImagingSource(request);
+                    return new XElement(Timg + "GetPresetsResponse", ImagingPresets.Select(ImagingPresetXml));
+                },
+                ["GetCurrentPreset"] = request =>
+                {
+                    ImagingSource(request);
+                    return new XElement(Timg + "GetCurrentPresetResponse", currentImagingPreset == null ? null : ImagingPresetXml(currentImagingPreset));
+                },
+                ["SetCurrentPreset"] = request =>
+                {
+                    ImagingSource(request);
+                    string token = request.Element(Timg + "PresetToken")?.Value;
+                    currentImagingPreset = ImagingPresets.FirstOrDefault(p => p.Token == token)
+                        ?? throw new DeviceFault("InvalidArgVal", "The requested preset does not exist.", "NoImagingPreset");
+                    imagingLevels["Brightness"] = currentImagingPreset.Brightness;
+                    irCutFilter = currentImagingPreset.IrCutFilter;
+                    return new XElement(Timg + "SetCurrentPresetResponse");
+                },
                 ["GetStatus"] = request =>
                 {
                     ImagingSource(request);
@@ -77,6 +123,9 @@ namespace OnvifDevice
                 throw new DeviceFault("NoSource", "The requested video source does not exist.");
             }
         }
+
+        private static XElement ImagingPresetXml(ImagingPreset preset) => new XElement(Timg + "Preset",
+            new XAttribute("token", preset.Token), new XAttribute("type", preset.Type), new XElement(Timg + "Name", preset.Name));
 
         /// <summary>
         /// Takes the settings the request holds; any level outside 0..100 or an unknown mode
@@ -98,6 +147,7 @@ namespace OnvifDevice
                 imagingLevels[level.Key] = level.Value;
             }
             (irCutFilter, autoFocusMode) = (filter, focus);
+            currentImagingPreset = null;
             return new XElement(Timg + "SetImagingSettingsResponse");
         }
     }

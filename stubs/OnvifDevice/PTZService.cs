@@ -7,14 +7,17 @@ using System.Xml.Linq;
 namespace OnvifDevice
 {
     /// <summary>
-    /// The PTZ service: one node in the generic spaces (pan and tilt -1..1, zoom 0..1), its
-    /// configuration in the configured profiles, moves, status and presets.
+    /// The PTZ service: one node in the generic spaces (pan and tilt -1..1, zoom 0..1), its one
+    /// configuration (the one the configured profiles hold), moves, status, presets, a home
+    /// position, preset tours and a wiper as its auxiliary commands. A geo move turns the head as
+    /// if pan spanned the longitudes and tilt the latitudes (pan = lon / 180, tilt = lat / 90).
     /// </summary>
     public sealed partial class StandInDevice
     {
         public static readonly XNamespace Tptz = "http://www.onvif.org/ver20/ptz/wsdl";
 
         private const string PtzNodeToken = "PTZNode_1";
+        private const string PtzConfigurationToken = "PTZConfig_1";
         private const string PanTiltPositionSpace = "http://www.onvif.org/ver10/tptz/PanTiltSpaces/PositionGenericSpace";
         private const string ZoomPositionSpace = "http://www.onvif.org/ver10/tptz/ZoomSpaces/PositionGenericSpace";
 
@@ -24,25 +27,60 @@ namespace OnvifDevice
         private string panTiltStatus = "IDLE", zoomStatus = "IDLE";
         private readonly List<PtzPreset> presets = new List<PtzPreset>();
         private int presetCount;
+        private (float Pan, float Tilt, float Zoom) home;
+        private readonly EntityStore presetTours = new EntityStore(Tptz, "PresetTour", null);
+        private static readonly string[] AuxiliaryCommands = { "tt:Wiper|On", "tt:Wiper|Off" };
+
+        // The configuration as the last SetConfiguration sent it; its UseCount follows the profiles.
+        private XElement ptzConfiguration = new XElement(Tt + "PTZConfiguration", new XAttribute("token", PtzConfigurationToken),
+            new XElement(Tt + "Name", "MainPTZ"),
+            new XElement(Tt + "UseCount", 0),
+            new XElement(Tt + "NodeToken", PtzNodeToken),
+            new XElement(Tt + "DefaultAbsolutePantTiltPositionSpace", PanTiltPositionSpace),
+            new XElement(Tt + "DefaultAbsoluteZoomPositionSpace", ZoomPositionSpace),
+            new XElement(Tt + "DefaultPTZTimeout", "PT10S"));
 
         private void AddPtzService()
         {
             AddService("ptz_service", Tptz, new Dictionary<string, Func<XElement, XElement>>
             {
-                ["GetNodes"] = _ => new XElement(Tptz + "GetNodesResponse", new XElement(Tptz + "PTZNode", new XAttribute("token", PtzNodeToken),
-                    new XElement(Tt + "Name", "StandInHead"),
-                    new XElement(Tt + "SupportedPTZSpaces",
-                        Space("AbsolutePanTiltPositionSpace", "PanTiltSpaces/PositionGenericSpace", -1, 1, true),
-                        Space("AbsoluteZoomPositionSpace", "ZoomSpaces/PositionGenericSpace", 0, 1),
-                        Space("RelativePanTiltTranslationSpace", "PanTiltSpaces/TranslationGenericSpace", -1, 1, true),
-                        Space("RelativeZoomTranslationSpace", "ZoomSpaces/TranslationGenericSpace", -1, 1),
-                        Space("ContinuousPanTiltVelocitySpace", "PanTiltSpaces/VelocityGenericSpace", -1, 1, true),
-                        Space("ContinuousZoomVelocitySpace", "ZoomSpaces/VelocityGenericSpace", -1, 1),
-                        Space("PanTiltSpeedSpace", "PanTiltSpaces/GenericSpeedSpace", 0, 1),
-                        Space("ZoomSpeedSpace", "ZoomSpaces/ZoomGenericSpeedSpace", 0, 1)),
-                    new XElement(Tt + "MaximumNumberOfPresets", 16),
-                    new XElement(Tt + "HomeSupported", "false"))),
+                ["GetServiceCapabilities"] = _ => new XElement(Tptz + "GetServiceCapabilitiesResponse", new XElement(Tptz + "Capabilities",
+                    new XAttribute("EFlip", "false"), new XAttribute("Reverse", "false"), new XAttribute("GetCompatibleConfigurations", "true"),
+                    new XAttribute("MoveStatus", "true"), new XAttribute("StatusPosition", "true"),
+                    new XAttribute("MoveAndTrack", "PresetToken GeoLocation PTZVector ObjectID"))),
+                ["GetNodes"] = _ => new XElement(Tptz + "GetNodesResponse", PtzNodeXml()),
+                ["GetNode"] = request => request.Element(Tptz + "NodeToken")?.Value == PtzNodeToken
+                    ? new XElement(Tptz + "GetNodeResponse", PtzNodeXml())
+                    : throw new DeviceFault("InvalidArgVal", "The requested node does not exist.", "NoEntity"),
                 ["GetConfigurations"] = _ => new XElement(Tptz + "GetConfigurationsResponse", PtzConfigurationXml(Tptz + "PTZConfiguration")),
+                ["GetConfiguration"] = request =>
+                {
+                    CheckPtzConfiguration(request.Element(Tptz + "PTZConfigurationToken")?.Value);
+                    return new XElement(Tptz + "GetConfigurationResponse", PtzConfigurationXml(Tptz + "PTZConfiguration"));
+                },
+                ["SetConfiguration"] = request =>
+                {
+                    XElement configuration = request.Element(Tptz + "PTZConfiguration");
+                    CheckPtzConfiguration((string)configuration?.Attribute("token"));
+                    if (configuration.Element(Tt + "NodeToken")?.Value != PtzNodeToken)
+                    {
+                        throw new DeviceFault("InvalidArgVal", "The configuration names no node of the device.", "ConfigModify");
+                    }
+                    ptzConfiguration = new XElement(configuration) { Name = Tt + "PTZConfiguration" };
+                    return new XElement(Tptz + "SetConfigurationResponse");
+                },
+                ["GetConfigurationOptions"] = request =>
+                {
+                    CheckPtzConfiguration(request.Element(Tptz + "ConfigurationToken")?.Value);
+                    return new XElement(Tptz + "GetConfigurationOptionsResponse", new XElement(Tptz + "PTZConfigurationOptions",
+                        PtzSpaces(Tt + "Spaces"),
+                        MinMax(Tt + "PTZTimeout", "PT1S", "PT60S")));
+                },
+                ["GetCompatibleConfigurations"] = request =>
+                {
+                    FindProfile(request.Element(Tptz + "ProfileToken")?.Value);
+                    return new XElement(Tptz + "GetCompatibleConfigurationsResponse", PtzConfigurationXml(Tptz + "PTZConfiguration"));
+                },
                 ["AbsoluteMove"] = request =>
                 {
                     PtzProfile(request);
@@ -89,8 +127,7 @@ namespace OnvifDevice
                 ["GotoPreset"] = request =>
                 {
                     PtzProfile(request);
-                    PtzPreset preset = FindPreset(request.Element(Tptz + "PresetToken")?.Value);
-                    (pan, tilt, zoom) = (preset.Pan, preset.Tilt, preset.Zoom);
+                    GoToPreset(request.Element(Tptz + "PresetToken")?.Value);
                     return new XElement(Tptz + "GotoPresetResponse");
                 },
                 ["RemovePreset"] = request =>
@@ -99,15 +136,129 @@ namespace OnvifDevice
                     presets.Remove(FindPreset(request.Element(Tptz + "PresetToken")?.Value));
                     return new XElement(Tptz + "RemovePresetResponse");
                 },
+                ["SetHomePosition"] = request =>
+                {
+                    PtzProfile(request);
+                    home = (pan, tilt, zoom);
+                    return new XElement(Tptz + "SetHomePositionResponse");
+                },
+                ["GotoHomePosition"] = request =>
+                {
+                    PtzProfile(request);
+                    (pan, tilt, zoom) = home;
+                    return new XElement(Tptz + "GotoHomePositionResponse");
+                },
+                ["GeoMove"] = request =>
+                {
+                    PtzProfile(request);
+                    GeoMoveTo(request.Element(Tptz + "Target"));
+                    return new XElement(Tptz + "GeoMoveResponse");
+                },
+                ["MoveAndStartTracking"] = request =>
+                {
+                    PtzProfile(request);
+                    if (request.Element(Tptz + "PresetToken") is XElement preset)
+                    {
+                        GoToPreset(preset.Value);
+                    }
+                    else if (request.Element(Tptz + "GeoLocation") is XElement location)
+                    {
+                        GeoMoveTo(location);
+                    }
+                    else
+                    {
+                        MoveTo(request.Element(Tptz + "TargetPosition"), false);
+                    }
+                    return new XElement(Tptz + "MoveAndStartTrackingResponse");
+                },
+                ["SendAuxiliaryCommand"] = request =>
+                {
+                    PtzProfile(request);
+                    string command = request.Element(Tptz + "AuxiliaryData")?.Value;
+                    return AuxiliaryCommands.Contains(command)
+                        ? new XElement(Tptz + "SendAuxiliaryCommandResponse", new XElement(Tptz + "AuxiliaryResponse", command))
+                        : throw new DeviceFault("InvalidArgVal", "The node has no such auxiliary command.", "AuxiliaryDataNotSupported");
+                },
+                ["GetPresetTours"] = request =>
+                {
+                    PtzProfile(request);
+                    return new XElement(Tptz + "GetPresetToursResponse", presetTours.All.Select(t => t.Entity));
+                },
+                ["GetPresetTour"] = request =>
+                {
+                    PtzProfile(request);
+                    return new XElement(Tptz + "GetPresetTourResponse", FindPresetTour(request.Element(Tptz + "PresetTourToken")?.Value).Entity);
+                },
+                ["GetPresetTourOptions"] = GetPresetTourOptions,
+                ["CreatePresetTour"] = request =>
+                {
+                    PtzProfile(request);
+                    XElement tour = new XElement(Tptz + "PresetTour",
+                        new XElement(Tt + "Status", new XElement(Tt + "State", "Idle")),
+                        new XElement(Tt + "AutoStart", "false"),
+                        new XElement(Tt + "StartingCondition"));
+                    return new XElement(Tptz + "CreatePresetTourResponse", new XElement(Tptz + "PresetTourToken", presetTours.Put(null, new XElement(Tptz + "CreatePresetTour", tour), null)));
+                },
+                ["ModifyPresetTour"] = request =>
+                {
+                    PtzProfile(request);
+                    presetTours.Put(FindPresetTour((string)request.Element(Tptz + "PresetTour")?.Attribute("token")).Token, request, null);
+                    return new XElement(Tptz + "ModifyPresetTourResponse");
+                },
+                ["OperatePresetTour"] = OperatePresetTour,
+                ["RemovePresetTour"] = request =>
+                {
+                    PtzProfile(request);
+                    presetTours.Remove(FindPresetTour(request.Element(Tptz + "PresetTourToken")?.Value).Token);
+                    return new XElement(Tptz + "RemovePresetTourResponse");
+                },
             });
+        }
+
+        /// <summary>
+        /// The node: its spaces, presets, a home position that may be moved, geo moves, the wiper
+        /// commands and preset tours that start, stop and pause.
+        /// </summary>
+        private static XElement PtzNodeXml()
+        {
+            return new XElement(Tptz + "PTZNode", new XAttribute("token", PtzNodeToken), new XAttribute("FixedHomePosition", "false"), new XAttribute("GeoMove", "true"),
+                new XElement(Tt + "Name", "StandInHead"),
+                PtzSpaces(Tt + "SupportedPTZSpaces"),
+                new XElement(Tt + "MaximumNumberOfPresets", 16),
+                new XElement(Tt + "HomeSupported", "true"),
+                AuxiliaryCommands.Select(command => new XElement(Tt + "AuxiliaryCommands", command)),
+                new XElement(Tt + "Extension", new XElement(Tt + "SupportedPresetTour",
+                    new XElement(Tt + "MaximumNumberOfPresetTours", 4),
+                    new[] { "Start", "Stop", "Pause" }.Select(operation => new XElement(Tt + "PTZPresetTourOperation", operation)))));
+        }
+
+        private static XElement PtzSpaces(XName name)
+        {
+            return new XElement(name,
+                Space("AbsolutePanTiltPositionSpace", "PanTiltSpaces/PositionGenericSpace", -1, 1, true),
+                Space("AbsoluteZoomPositionSpace", "ZoomSpaces/PositionGenericSpace", 0, 1),
+                Space("RelativePanTiltTranslationSpace", "PanTiltSpaces/TranslationGenericSpace", -1, 1, true),
+                Space("RelativeZoomTranslationSpace", "ZoomSpaces/TranslationGenericSpace", -1, 1),
+                Space("ContinuousPanTiltVelocitySpace", "PanTiltSpaces/VelocityGenericSpace", -1, 1, true),
+                Space("ContinuousZoomVelocitySpace", "ZoomSpaces/VelocityGenericSpace", -1, 1),
+                Space("PanTiltSpeedSpace", "PanTiltSpaces/GenericSpeedSpace", 0, 1),
+                Space("ZoomSpeedSpace", "ZoomSpaces/ZoomGenericSpeedSpace", 0, 1));
         }
 
         private static XElement Space(string name, string space, float min, float max, bool panTilt = false)
         {
             return new XElement(Tt + name,
                 new XElement(Tt + "URI", "http://www.onvif.org/ver10/tptz/" + space),
-                new XElement(Tt + "XRange", new XElement(Tt + "Min", min), new XElement(Tt + "Max", max)),
-                panTilt ? new XElement(Tt + "YRange", new XElement(Tt + "Min", min), new XElement(Tt + "Max", max)) : null);
+                MinMax(Tt + "XRange", min, max),
+                panTilt ? MinMax(Tt + "YRange", min, max) : null);
+        }
+
+        /// <summary>
+        /// A range of the schema (FloatRange, IntRange, DurationRange): its Min and Max.
+        /// </summary>
+        private static XElement MinMax(XName name, object min, object max)
+        {
+            return new XElement(name, new XElement(Tt + "Min", min), new XElement(Tt + "Max", max));
         }
 
         private static XElement PtzVector(XName name, float pan, float tilt, float zoom)
@@ -119,13 +270,17 @@ namespace OnvifDevice
 
         private XElement PtzConfigurationXml(XName name)
         {
-            return new XElement(name, new XAttribute("token", "PTZConfig_1"),
-                new XElement(Tt + "Name", "MainPTZ"),
-                new XElement(Tt + "UseCount", UseCount()),
-                new XElement(Tt + "NodeToken", PtzNodeToken),
-                new XElement(Tt + "DefaultAbsolutePantTiltPositionSpace", PanTiltPositionSpace),
-                new XElement(Tt + "DefaultAbsoluteZoomPositionSpace", ZoomPositionSpace),
-                new XElement(Tt + "DefaultPTZTimeout", "PT10S"));
+            var xml = new XElement(ptzConfiguration) { Name = name };
+            xml.SetElementValue(Tt + "UseCount", UseCount());
+            return xml;
+        }
+
+        private static void CheckPtzConfiguration(string token)
+        {
+            if (token != PtzConfigurationToken)
+            {
+                throw new DeviceFault("InvalidArgVal", "The requested configuration does not exist.", "NoConfig");
+            }
         }
 
         /// <summary>
@@ -158,6 +313,78 @@ namespace OnvifDevice
         private PtzPreset FindPreset(string token)
         {
             return presets.FirstOrDefault(p => p.Token == token) ?? throw new DeviceFault("NoToken", "The requested preset token does not exist.");
+        }
+
+        private void GoToPreset(string token)
+        {
+            PtzPreset preset = FindPreset(token);
+            (pan, tilt, zoom) = (preset.Pan, preset.Tilt, preset.Zoom);
+        }
+
+        private void GeoMoveTo(XElement location)
+        {
+            double? lon = (double?)location?.Attribute("lon"), lat = (double?)location?.Attribute("lat");
+            if (lon == null || lat == null)
+            {
+                throw new DeviceFault("InvalidArgVal", "The geo location has no longitude or latitude.");
+            }
+            MoveTo(PtzVector(Tt + "Target", (float)(lon / 180), (float)(lat / 90), zoom), false);
+        }
+
+        private StoredEntity FindPresetTour(string token)
+        {
+            return presetTours.Lookup(token) ?? throw new DeviceFault("InvalidArgVal", "The requested preset tour token does not exist.", "NoToken");
+        }
+
+        /// <summary>
+        /// Start, Stop and Pause set the tour's state to Touring, Idle and Paused.
+        /// </summary>
+        private XElement OperatePresetTour(XElement request)
+        {
+            PtzProfile(request);
+            XElement tour = FindPresetTour(request.Element(Tptz + "PresetTourToken")?.Value).Entity;
+            string state = request.Element(Tptz + "Operation")?.Value switch
+            {
+                "Start" => "Touring",
+                "Stop" => "Idle",
+                "Pause" => "Paused",
+                _ => throw new DeviceFault("InvalidArgVal", "The tour operation is not supported.", "ActivationFailed"),
+            };
+            var status = new XElement(Tt + "Status", new XElement(Tt + "State", state));
+            tour.Element(Tt + "Status")?.Remove();
+            if (tour.Element(Tt + "Name") is XElement name)
+            {
+                name.AddAfterSelf(status);
+            }
+            else
+            {
+                tour.AddFirst(status);
+            }
+            return new XElement(Tptz + "OperatePresetTourResponse");
+        }
+
+        private XElement GetPresetTourOptions(XElement request)
+        {
+            PtzProfile(request);
+            string token = request.Element(Tptz + "PresetTourToken")?.Value;
+            if (token != null)
+            {
+                FindPresetTour(token);
+            }
+            return new XElement(Tptz + "GetPresetTourOptionsResponse", new XElement(Tptz + "Options",
+                new XElement(Tt + "AutoStart", "true"),
+                new XElement(Tt + "StartingCondition",
+                    MinMax(Tt + "RecurringTime", 1, 10),
+                    MinMax(Tt + "RecurringDuration", "PT10S", "PT1H"),
+                    new XElement(Tt + "Direction", "Forward"),
+                    new XElement(Tt + "Direction", "Backward")),
+                new XElement(Tt + "TourSpot",
+                    new XElement(Tt + "PresetDetail",
+                        presets.Select(p => new XElement(Tt + "PresetToken", p.Token)),
+                        new XElement(Tt + "Home", "true"),
+                        Space("PanTiltPositionSpace", "PanTiltSpaces/PositionGenericSpace", -1, 1, true),
+                        Space("ZoomPositionSpace", "ZoomSpaces/PositionGenericSpace", 0, 1)),
+                    MinMax(Tt + "StayTime", "PT1S", "PT10M"))));
         }
 
         private XElement SetPreset(XElement request)

@@ -7,8 +7,9 @@ using System.Xml.Linq;
 namespace OnvifDevice
 {
     /// <summary>
-    /// The thermal service for the one video source: its colour palette, polarity and NUC table
-    /// chosen from the options, and its radiometry parameters.
+    /// The thermal service for the one video source: its configuration, whose colour palette,
+    /// polarity and NUC table come from the options, and its radiometry parameters within theirs,
+    /// each kept as the last Set sent it.
     /// </summary>
     public sealed partial class StandInDevice
     {
@@ -30,18 +31,32 @@ namespace OnvifDevice
             new NucTable("NUC_2", "High range", 100, 650),
         };
 
-        private sealed class ThermalSettings
+        // The radiometry parameters and their ranges, in kelvin, metres and fractions of one.
+        private static readonly (string Name, float Min, float Max)[] RadiometryRanges =
         {
-            public string Palette = "Palette_1", Polarity = "WhiteHot", NucTable;
-            public float ReflectedAmbientTemperature = 293.15f, Emissivity = 0.95f, DistanceToObject = 10;
-        }
+            ("ReflectedAmbientTemperature", 223.15f, 373.15f),
+            ("Emissivity", 0.01f, 1),
+            ("DistanceToObject", 0, 10000),
+            ("RelativeHumidity", 0, 1),
+            ("AtmosphericTemperature", 223.15f, 373.15f),
+            ("AtmosphericTransmittance", 0, 1),
+            ("ExtOpticsTemperature", 223.15f, 373.15f),
+            ("ExtOpticsTransmittance", 0, 1),
+        };
 
-        private readonly ThermalSettings thermal = new ThermalSettings();
+        private XElement thermalConfiguration = new XElement(Tth + "Configuration", ColorPaletteXml(ColorPalettes[0]), new XElement(Tth + "Polarity", "WhiteHot"));
+
+        private XElement radiometryConfiguration = new XElement(Tth + "Configuration", new XElement(Tth + "RadiometryGlobalParameters",
+            new XElement(Tth + "ReflectedAmbientTemperature", 293.15f),
+            new XElement(Tth + "Emissivity", 0.95f),
+            new XElement(Tth + "DistanceToObject", 10)));
 
         private void AddThermalService()
         {
             AddService("thermal_service", Tth, new Dictionary<string, Func<XElement, XElement>>
             {
+                ["GetServiceCapabilities"] = _ => new XElement(Tth + "GetServiceCapabilitiesResponse",
+                    new XElement(Tth + "Capabilities", new XAttribute("Radiometry", "true"))),
                 ["GetConfigurations"] = _ => new XElement(Tth + "GetConfigurationsResponse",
                     new XElement(Tth + "Configurations", new XAttribute("token", VideoSourceToken), ThermalConfigurationXml())),
                 ["GetConfiguration"] = request =>
@@ -55,29 +70,30 @@ namespace OnvifDevice
                     ThermalSource(request);
                     return new XElement(Tth + "GetConfigurationOptionsResponse", new XElement(Tth + "ConfigurationOptions",
                         ColorPalettes.Select(ColorPaletteXml),
-                        NucTables.Select(NucTableXml)));
+                        NucTables.Select(NucTableXml),
+                        new XElement(Tth + "CoolerOptions", new XElement(Tth + "Enabled", "true"))));
+                },
+                ["GetRadiometryConfigurationOptions"] = request =>
+                {
+                    ThermalSource(request);
+                    return new XElement(Tth + "GetRadiometryConfigurationOptionsResponse", new XElement(Tth + "ConfigurationOptions",
+                        new XElement(Tth + "RadiometryGlobalParameterOptions", RadiometryRanges.Select(r => MinMax(Tth + r.Name, r.Min, r.Max)))));
                 },
                 ["GetRadiometryConfiguration"] = request =>
                 {
                     ThermalSource(request);
-                    return new XElement(Tth + "GetRadiometryConfigurationResponse", new XElement(Tth + "Configuration",
-                        new XElement(Tth + "RadiometryGlobalParameters",
-                            new XElement(Tth + "ReflectedAmbientTemperature", thermal.ReflectedAmbientTemperature),
-                            new XElement(Tth + "Emissivity", thermal.Emissivity),
-                            new XElement(Tth + "DistanceToObject", thermal.DistanceToObject))));
+                    return new XElement(Tth + "GetRadiometryConfigurationResponse", new XElement(radiometryConfiguration));
                 },
                 ["SetRadiometryConfiguration"] = request =>
                 {
                     ThermalSource(request);
-                    XElement parameters = request.Element(Tth + "Configuration")?.Element(Tth + "RadiometryGlobalParameters");
-                    float emissivity = (float?)parameters?.Element(Tth + "Emissivity") ?? thermal.Emissivity;
-                    if (emissivity <= 0 || emissivity > 1)
+                    XElement configuration = request.Element(Tth + "Configuration") ?? throw new DeviceFault("InvalidArgVal", "The request holds no configuration.");
+                    XElement parameters = configuration.Element(Tth + "RadiometryGlobalParameters");
+                    if (parameters != null && RadiometryRanges.Any(r => parameters.Element(Tth + r.Name) is XElement e && ((float)e < r.Min || (float)e > r.Max)))
                     {
-                        throw new DeviceFault("InvalidArgVal", "Emissivity lies in (0, 1].");
+                        throw new DeviceFault("InvalidArgVal", "A radiometry parameter lies outside its options.");
                     }
-                    thermal.ReflectedAmbientTemperature = (float?)parameters?.Element(Tth + "ReflectedAmbientTemperature") ?? thermal.ReflectedAmbientTemperature;
-                    thermal.Emissivity = emissivity;
-                    thermal.DistanceToObject = (float?)parameters?.Element(Tth + "DistanceToObject") ?? thermal.DistanceToObject;
+                    radiometryConfiguration = new XElement(configuration);
                     return new XElement(Tth + "SetRadiometryConfigurationResponse");
                 },
             });
@@ -98,16 +114,11 @@ namespace OnvifDevice
             new XAttribute("token", table.Token), new XAttribute("LowTemperature", table.Low), new XAttribute("HighTemperature", table.High),
             new XElement(Tth + "Name", table.Name));
 
-        private XElement ThermalConfigurationXml()
-        {
-            return new XElement(Tth + "Configuration",
-                ColorPaletteXml(ColorPalettes.First(p => p.Token == thermal.Palette)),
-                new XElement(Tth + "Polarity", thermal.Polarity),
-                thermal.NucTable == null ? null : NucTableXml(NucTables.First(t => t.Token == thermal.NucTable)));
-        }
+        private XElement ThermalConfigurationXml() => new XElement(thermalConfiguration);
 
         /// <summary>
-        /// Takes the palette and NUC table by token, each one of the options, and the polarity.
+        /// Takes the configuration whose palette and NUC table tokens name ones of the options and
+        /// whose polarity is one of the two.
         /// </summary>
         private XElement SetThermalConfiguration(XElement request)
         {
@@ -120,7 +131,7 @@ namespace OnvifDevice
             {
                 throw new DeviceFault("InvalidArgVal", "The configuration names no palette, polarity or NUC table of the options.");
             }
-            (thermal.Palette, thermal.Polarity, thermal.NucTable) = (palette, polarity, table);
+            thermalConfiguration = new XElement(configuration);
             return new XElement(Tth + "SetConfigurationResponse");
         }
     }
