@@ -77,6 +77,22 @@ namespace SharpOnvifClient.Tests
         }
 
         [Fact]
+        public async Task AudioOutputConfigurationWithinItsOptionsIsSetAndReadBack()
+        {
+            Assert.Equal((await io.GetServiceCapabilitiesAsync()).Capabilities.VideoSources, (await io.GetVideoSourcesAsync()).Token.Length);
+            AudioOutputConfigurationOptions options = (await io.GetAudioOutputConfigurationOptionsAsync("AudioOutput_1", null)).AudioOutputOptions;
+            AudioOutputConfiguration configuration = (await io.GetAudioOutputConfigurationAsync("AudioOutput_1", null)).AudioOutputConfiguration;
+            configuration.OutputLevel = options.OutputLevelRange.Max;
+            configuration.SendPrimacy = options.SendPrimacyOptions.First();
+
+            await io.SetAudioOutputConfigurationAsync(configuration, false, null);
+
+            AudioOutputConfiguration read = (await io.GetAudioOutputConfigurationAsync("AudioOutput_1", null)).AudioOutputConfiguration;
+            Assert.Equal(options.OutputLevelRange.Max, read.OutputLevel);
+            Assert.Equal(options.SendPrimacyOptions.First(), read.SendPrimacy);
+        }
+
+        [Fact]
         public async Task UnknownRelayTokenFaults()
         {
             OnvifFaultException fault = await Assert.ThrowsAsync<OnvifFaultException>(() => io.SetRelayOutputStateAsync("relay9", RelayLogicalState.active));

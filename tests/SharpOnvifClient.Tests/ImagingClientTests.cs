@@ -26,5 +26,19 @@ namespace SharpOnvifClient.Tests
             Assert.Equal(70, read.Brightness);
             Assert.Equal(IrCutFilterMode.ON, read.IrCutFilter);
         }
+
+        [Fact]
+        public async Task PresetChosenIsCurrentAndSetsTheImagingSettings()
+        {
+            var imaging = new ImagingPortClient(fixture.Device.BaseUri + "onvif/imaging_service", DeviceFixture.User, DeviceFixture.Password);
+            ImagingPreset night = Assert.Single((await imaging.GetPresetsAsync("VideoSource_1")).Preset, p => p.type == "Night");
+
+            await imaging.SetCurrentPresetAsync("VideoSource_1", night.token);
+
+            Assert.Equal(night.token, (await imaging.GetCurrentPresetAsync("VideoSource_1")).Preset.token);
+            ImagingSettings20 read = (await imaging.GetImagingSettingsAsync("VideoSource_1")).ImagingSettings;
+            Assert.Equal(80, read.Brightness);
+            Assert.Equal(IrCutFilterMode.OFF, read.IrCutFilter);
+        }
     }
 }

@@ -22,7 +22,7 @@ namespace SharpOnvifClient.Tests
         public async Task ConfigurationFromTheOptionsIsSetAndReadBack()
         {
             ConfigurationOptions options = (await thermal.GetConfigurationOptionsAsync(Source)).ConfigurationOptions;
-            var configuration = new Configuration { ColorPalette = options.ColorPalette.Last(), Polarity = Polarity.BlackHot, NUCTable = options.NUCTable.Last() };
+            var configuration = new Configuration { ColorPalette = options.ColorPalette.Last(), Polarity = Polarity.BlackHot, NUCTable = options.NUCTable.Last(), Cooler = new Cooler { Enabled = true } };
 
             await thermal.SetConfigurationAsync(Source, configuration);
 
@@ -30,19 +30,28 @@ namespace SharpOnvifClient.Tests
             Assert.Equal(Source, read.token);
             Assert.Equal(options.ColorPalette.Last().token, read.Configuration.ColorPalette.token);
             Assert.Equal(Polarity.BlackHot, read.Configuration.Polarity);
-            Assert.Equal(options.NUCTable.Last().token, (await thermal.GetConfigurationAsync(Source)).Configuration.NUCTable.token);
+            Configuration single = (await thermal.GetConfigurationAsync(Source)).Configuration;
+            Assert.Equal(options.NUCTable.Last().token, single.NUCTable.token);
+            Assert.True(single.Cooler.Enabled);
         }
 
         [Fact]
-        public async Task RadiometryParametersSetAreReadBack()
+        public async Task RadiometryParametersWithinTheOptionsAreReadBack()
         {
-            var parameters = new RadiometryGlobalParameters { ReflectedAmbientTemperature = 300, Emissivity = 0.8f, DistanceToObject = 25 };
+            Assert.True((await thermal.GetServiceCapabilitiesAsync()).Capabilities.Radiometry);
+            RadiometryGlobalParameterOptions options = (await thermal.GetRadiometryConfigurationOptionsAsync(Source)).ConfigurationOptions.RadiometryGlobalParameterOptions;
+            var parameters = new RadiometryGlobalParameters
+            {
+                ReflectedAmbientTemperature = 300, Emissivity = 0.8f, DistanceToObject = 25,
+                RelativeHumidity = options.RelativeHumidity.Max, RelativeHumiditySpecified = true,
+            };
 
             await thermal.SetRadiometryConfigurationAsync(Source, new RadiometryConfiguration { RadiometryGlobalParameters = parameters });
 
             RadiometryGlobalParameters read = (await thermal.GetRadiometryConfigurationAsync(Source)).Configuration.RadiometryGlobalParameters;
             Assert.Equal(0.8f, read.Emissivity);
             Assert.Equal(25, read.DistanceToObject);
+            Assert.Equal(options.RelativeHumidity.Max, read.RelativeHumidity);
         }
 
         [Fact]
