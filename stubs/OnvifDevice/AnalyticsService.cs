@@ -77,16 +77,30 @@ namespace OnvifDevice
         }
 
         /// <summary>
-        /// The video analytics configuration of the media profile, with its modules and rules.
+        /// The modules and rules of a video analytics configuration, as its engine configurations.
         /// </summary>
-        private XElement VideoAnalyticsConfigurationXml(XName name)
+        private XElement[] AnalyticsEngineXml(string token)
         {
-            var items = analytics[AnalyticsConfigurationToken];
-            return new XElement(name, new XAttribute("token", AnalyticsConfigurationToken),
-                new XElement(Tt + "Name", "MainAnalytics"),
-                new XElement(Tt + "UseCount", UseCount()),
+            var items = analytics[token];
+            return new[]
+            {
                 new XElement(Tt + "AnalyticsEngineConfiguration", items[Modules].Select(m => new XElement(Tt + "AnalyticsModule", m.Attributes(), m.Elements()))),
-                new XElement(Tt + "RuleEngineConfiguration", items[Rules].Select(r => new XElement(Tt + "Rule", r.Attributes(), r.Elements()))));
+                new XElement(Tt + "RuleEngineConfiguration", items[Rules].Select(r => new XElement(Tt + "Rule", r.Attributes(), r.Elements()))),
+            };
+        }
+
+        /// <summary>
+        /// Takes the modules and rules of a video analytics configuration set through media.
+        /// </summary>
+        private void SetAnalyticsItems(string token, XElement configuration)
+        {
+            List<XElement> Given(string engine, string item, AnalyticsKind kind) =>
+                configuration.Element(Tt + engine)?.Elements(Tt + item).Select(e => AnalyticsItem(e, kind)).ToList() ?? new List<XElement>();
+            analytics[token] = new Dictionary<AnalyticsKind, List<XElement>>
+            {
+                [Modules] = Given("AnalyticsEngineConfiguration", "AnalyticsModule", Modules),
+                [Rules] = Given("RuleEngineConfiguration", "Rule", Rules),
+            };
         }
 
         private XElement Supported(XElement request, AnalyticsKind kind, string name, string description)
@@ -132,10 +146,7 @@ namespace OnvifDevice
         private XElement Change(XElement request, AnalyticsKind kind, string reply, bool create)
         {
             List<XElement> items = AnalyticsItems(request)[kind];
-            List<XElement> given = request.Elements(Tan + kind.Item).Select(e => new XElement("Config",
-                new XAttribute("Name", e.Attribute("Name")?.Value ?? string.Empty),
-                new XAttribute("Type", "tt:" + SupportedType(e, e.Attribute("Type")?.Value, kind)),
-                e.Element(Tt + "Parameters"))).ToList();
+            List<XElement> given = request.Elements(Tan + kind.Item).Select(e => AnalyticsItem(e, kind)).ToList();
             foreach (XElement item in given)
             {
                 string name = item.Attribute("Name").Value;
@@ -162,6 +173,17 @@ namespace OnvifDevice
                 }
             }
             return new XElement(Tan + reply);
+        }
+
+        /// <summary>
+        /// A module or rule as kept: its name, its type as tt:..., and its parameters.
+        /// </summary>
+        private static XElement AnalyticsItem(XElement item, AnalyticsKind kind)
+        {
+            return new XElement("Config",
+                new XAttribute("Name", item.Attribute("Name")?.Value ?? string.Empty),
+                new XAttribute("Type", "tt:" + SupportedType(item, item.Attribute("Type")?.Value, kind)),
+                item.Element(Tt + "Parameters"));
         }
 
         private XElement Delete(XElement request, AnalyticsKind kind, string reply)

@@ -121,7 +121,7 @@ namespace OnvifDevice
         {
             return new XElement(name, new XAttribute("token", "PTZConfig_1"),
                 new XElement(Tt + "Name", "MainPTZ"),
-                new XElement(Tt + "UseCount", UseCount()),
+                new XElement(Tt + "UseCount", UseCount(PtzConfigurationToken)),
                 new XElement(Tt + "NodeToken", PtzNodeToken),
                 new XElement(Tt + "DefaultAbsolutePantTiltPositionSpace", PanTiltPositionSpace),
                 new XElement(Tt + "DefaultAbsoluteZoomPositionSpace", ZoomPositionSpace),
@@ -134,7 +134,7 @@ namespace OnvifDevice
         private MediaProfile PtzProfile(XElement request)
         {
             MediaProfile profile = FindProfile(request.Element(Tptz + "ProfileToken")?.Value);
-            return profile.Configured ? profile : throw new DeviceFault("NoPTZProfile", "The profile holds no PTZ configuration.");
+            return profile.Configurations.ContainsKey(PtzKind) ? profile : throw new DeviceFault("NoPTZProfile", "The profile holds no PTZ configuration.");
         }
 
         /// <summary>
