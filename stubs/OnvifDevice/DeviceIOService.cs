@@ -10,7 +10,7 @@ namespace OnvifDevice
     /// The device IO service: the device service's relay outputs, two digital inputs, one serial
     /// port that loops back what it is sent, one video output, and the audio source and output.
     /// The video source, the video output and the audio source and output each have one
-    /// configuration of their own, kept here as the last Set sent it.
+    /// configuration, kept as the last Set sent it; all but the video output's are media's.
     /// </summary>
     public sealed partial class StandInDevice
     {
@@ -37,16 +37,12 @@ namespace OnvifDevice
             ["SerialPort_1"] = new SerialPortSettings(),
         };
 
-        // The configurations by the kind of input or output they are for.
-        private readonly Dictionary<string, XElement> ioConfigurations = new Dictionary<string, XElement>
-        {
-            ["VideoSource"] = IOConfiguration("VideoSource", VideoSourceToken,
-                new XElement(Tt + "Bounds", new XAttribute("x", 0), new XAttribute("y", 0), new XAttribute("width", 1920), new XAttribute("height", 1080))),
-            ["VideoOutput"] = IOConfiguration("VideoOutput", VideoOutputToken),
-            ["AudioSource"] = IOConfiguration("AudioSource", AudioSourceToken),
-            ["AudioOutput"] = IOConfiguration("AudioOutput", AudioOutputToken,
-                new XElement(Tt + "SendPrimacy", "www.onvif.org/ver20/HalfDuplex/Auto"), new XElement(Tt + "OutputLevel", 50)),
-        };
+        // The video output's configuration; those of the video source, audio source and audio
+        // output are media's.
+        private XElement videoOutputConfiguration = new XElement(Tt + "VideoOutputConfiguration", new XAttribute("token", "VideoOutputConfig_1"),
+            new XElement(Tt + "Name", "VideoOutput"),
+            new XElement(Tt + "UseCount", 1),
+            new XElement(Tt + "OutputToken", VideoOutputToken));
 
         private void AddDeviceIOService()
         {
@@ -152,63 +148,52 @@ namespace OnvifDevice
                 ["GetAudioSources"] = _ => new XElement(Tmd + "GetAudioSourcesResponse", new XElement(Tmd + "Token", AudioSourceToken)),
                 ["GetVideoSources"] = _ => new XElement(Tmd + "GetVideoSourcesResponse", new XElement(Tmd + "Token", VideoSourceToken)),
             };
-            foreach (var (kind, token, optionsName, options) in new[]
+            foreach (var (kind, token, optionsName) in new[]
             {
-                ("VideoSource", VideoSourceToken, "VideoSourceConfigurationOptions", new[]
-                {
-                    new XElement(Tt + "BoundsRange", MinMax(Tt + "XRange", 0, 1920), MinMax(Tt + "YRange", 0, 1080), MinMax(Tt + "WidthRange", 1, 1920), MinMax(Tt + "HeightRange", 1, 1080)),
-                    new XElement(Tt + "VideoSourceTokensAvailable", VideoSourceToken),
-                }),
-                ("VideoOutput", VideoOutputToken, "VideoOutputConfigurationOptions", new XElement[0]),
-                ("AudioSource", AudioSourceToken, "AudioSourceOptions", new[] { new XElement(Tt + "InputTokensAvailable", AudioSourceToken) }),
-                ("AudioOutput", AudioOutputToken, "AudioOutputOptions", new[]
-                {
-                    new XElement(Tt + "OutputTokensAvailable", AudioOutputToken),
-                    new XElement(Tt + "SendPrimacyOptions", "www.onvif.org/ver20/HalfDuplex/Server"),
-                    new XElement(Tt + "SendPrimacyOptions", "www.onvif.org/ver20/HalfDuplex/Client"),
-                    new XElement(Tt + "SendPrimacyOptions", "www.onvif.org/ver20/HalfDuplex/Auto"),
-                    MinMax(Tt + "OutputLevelRange", 0, 100),
-                }),
+                ("VideoSource", VideoSourceToken, "VideoSourceConfigurationOptions"),
+                ("VideoOutput", VideoOutputToken, "VideoOutputConfigurationOptions"),
+                ("AudioSource", AudioSourceToken, "AudioSourceOptions"),
+                ("AudioOutput", AudioOutputToken, "AudioOutputOptions"),
             })
             {
+                MediaKind mediaKind = MediaKinds.FirstOrDefault(k => k.Name == kind);
+                XElement Stored() => mediaKind == null ? videoOutputConfiguration : mediaConfigurations.First(c => KindOf(c) == mediaKind);
                 operations["Get" + kind + "Configuration"] = request =>
                 {
                     IOToken(request, kind, token);
-                    return new XElement(Tmd + ("Get" + kind + "ConfigurationResponse"), new XElement(ioConfigurations[kind]) { Name = Tmd + (kind + "Configuration") });
+                    XName name = Tmd + (kind + "Configuration");
+                    return new XElement(Tmd + ("Get" + kind + "ConfigurationResponse"), mediaKind == null ? new XElement(Stored()) { Name = name } : ConfigurationXml(Stored(), name, false));
                 };
                 operations["Set" + kind + "Configuration"] = request =>
                 {
                     XElement configuration = request.Element(Tmd + "Configuration");
-                    if ((string)configuration?.Attribute("token") != (string)ioConfigurations[kind].Attribute("token"))
+                    if ((string)configuration?.Attribute("token") != (string)Stored().Attribute("token"))
                     {
                         throw new DeviceFault("InvalidArgVal", "The requested configuration does not exist.", "NoConfig");
                     }
-                    if (configuration.Element(IOTokenName(kind))?.Value != token)
+                    if (configuration.Element(Tt + (kind.EndsWith("Source") ? "SourceToken" : "OutputToken"))?.Value != token)
                     {
                         throw new DeviceFault("InvalidArgVal", "The configuration is for no " + kind + " of the device.", "ConfigModify");
                     }
-                    ioConfigurations[kind] = new XElement(configuration) { Name = Tt + (kind + "Configuration") };
+                    if (mediaKind == null)
+                    {
+                        videoOutputConfiguration = new XElement(configuration) { Name = Tt + "VideoOutputConfiguration" };
+                    }
+                    else
+                    {
+                        SetConfiguration(configuration, mediaKind, false);
+                    }
                     return new XElement(Tmd + ("Set" + kind + "ConfigurationResponse"));
                 };
                 operations["Get" + kind + "ConfigurationOptions"] = request =>
                 {
                     IOToken(request, kind, token);
-                    return new XElement(Tmd + ("Get" + kind + "ConfigurationOptionsResponse"), new XElement(Tmd + optionsName, options));
+                    return new XElement(Tmd + ("Get" + kind + "ConfigurationOptionsResponse"),
+                        mediaKind == null ? new XElement(Tmd + optionsName) : ConfigurationOptions(mediaKind, Tmd + optionsName, false));
                 };
             }
             AddService("deviceio_service", Tmd, operations);
         }
-
-        private static XElement IOConfiguration(string kind, string token, params XElement[] rest)
-        {
-            return new XElement(Tt + (kind + "Configuration"), new XAttribute("token", kind + "Config_1"),
-                new XElement(Tt + "Name", kind),
-                new XElement(Tt + "UseCount", 1),
-                new XElement(IOTokenName(kind), token),
-                rest);
-        }
-
-        private static XName IOTokenName(string kind) => Tt + (kind.EndsWith("Source") ? "SourceToken" : "OutputToken");
 
         /// <summary>
         /// The request must name the one input or output of its kind by its token element, such as

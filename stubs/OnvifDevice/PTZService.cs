@@ -17,7 +17,6 @@ namespace OnvifDevice
         public static readonly XNamespace Tptz = "http://www.onvif.org/ver20/ptz/wsdl";
 
         private const string PtzNodeToken = "PTZNode_1";
-        private const string PtzConfigurationToken = "PTZConfig_1";
         private const string PanTiltPositionSpace = "http://www.onvif.org/ver10/tptz/PanTiltSpaces/PositionGenericSpace";
         private const string ZoomPositionSpace = "http://www.onvif.org/ver10/tptz/ZoomSpaces/PositionGenericSpace";
 
@@ -271,7 +270,7 @@ namespace OnvifDevice
         private XElement PtzConfigurationXml(XName name)
         {
             var xml = new XElement(ptzConfiguration) { Name = name };
-            xml.SetElementValue(Tt + "UseCount", UseCount());
+            xml.SetElementValue(Tt + "UseCount", UseCount(PtzConfigurationToken));
             return xml;
         }
 
@@ -289,7 +288,7 @@ namespace OnvifDevice
         private MediaProfile PtzProfile(XElement request)
         {
             MediaProfile profile = FindProfile(request.Element(Tptz + "ProfileToken")?.Value);
-            return profile.Configured ? profile : throw new DeviceFault("NoPTZProfile", "The profile holds no PTZ configuration.");
+            return profile.Configurations.ContainsKey(PtzKind) ? profile : throw new DeviceFault("NoPTZProfile", "The profile holds no PTZ configuration.");
         }
 
         /// <summary>
