@@ -370,11 +370,14 @@ namespace OnvifDevice
             return signing;
         }
 
+        private XElement UploadCertificate(XElement request) => UploadCertificate(request, null);
+
         /// <summary>
         /// Stores an uploaded certificate under the key whose public key it holds, or under a new
-        /// public-key-only key when no stored key matches and no private key is required.
+        /// public-key-only key when no stored key matches and no private key is required; under
+        /// the ID given, or a new one.
         /// </summary>
-        private XElement UploadCertificate(XElement request)
+        private XElement UploadCertificate(XElement request, string id)
         {
             using X509Certificate2 certificate = X509CertificateLoader.LoadCertificate(Convert.FromBase64String((string)request.Element(Tas + "Certificate")));
             byte[] publicKey = certificate.PublicKey.ExportSubjectPublicKeyInfo();
@@ -388,7 +391,7 @@ namespace OnvifDevice
                 keyId = NewSecurityId("Key");
                 keys[keyId] = new StoredKey((string)request.Element(Tas + "KeyAlias"), publicKey, null);
             }
-            string id = NewSecurityId("Certificate");
+            id ??= NewSecurityId("Certificate");
             certificates[id] = new StoredCertificate((string)request.Element(Tas + "Alias"), keyId, certificate.RawData);
             return new XElement(Tas + "UploadCertificateResponse", new XElement(Tas + "CertificateID", id), new XElement(Tas + "KeyID", keyId));
         }
