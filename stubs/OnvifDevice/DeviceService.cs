@@ -26,8 +26,8 @@ namespace OnvifDevice
         // The scopes the device fixes; the configurable ones are the setting Scopes.
         private static readonly string[] FixedScopes = { "onvif://www.onvif.org/type/video_encoder", "onvif://www.onvif.org/hardware/StandIn" };
 
-        // What the device's capabilities list: its auxiliary commands and password hashing algorithms.
-        private const string AuxiliaryCommands = "tt:Wiper|On tt:Wiper|Off tt:IRLamp|On tt:IRLamp|Off";
+        // What the device's capabilities list: its auxiliary commands (the PTZ node's too) and password hashing algorithms.
+        private static readonly string[] AuxiliaryCommands = { "tt:Wiper|On", "tt:Wiper|Off", "tt:IRLamp|On", "tt:IRLamp|Off" };
         private const string HashingAlgorithms = "MD5 SHA-256";
 
         // The settings that a soft factory default keeps.
@@ -469,7 +469,7 @@ namespace OnvifDevice
                 ["SendAuxiliaryCommand"] = request =>
                 {
                     string command = (string)request.Element(Tds + "AuxiliaryCommand");
-                    if (!AuxiliaryCommands.Split(' ').Contains(command))
+                    if (!AuxiliaryCommands.Contains(command))
                     {
                         throw new DeviceFault("InvalidArgVal", "The device has no auxiliary command " + command + ".", "AuxiliaryDataNotSupported");
                     }
@@ -966,6 +966,6 @@ namespace OnvifDevice
                 new XAttribute("CloudFirmwareUpgrade", true), new XAttribute("HttpFirmwareUpgrade", true), new XAttribute("HttpSystemBackup", true),
                 new XAttribute("HttpSystemLogging", true), new XAttribute("HttpSupportInformation", true), new XAttribute("StorageConfiguration", true),
                 new XAttribute("MaxStorageConfigurations", 8), new XAttribute("GeoLocationEntries", 8), new XAttribute("StorageTypesSupported", "NFS CIFS FTP")),
-            new XElement(Tds + "Misc", new XAttribute("AuxiliaryCommands", AuxiliaryCommands)));
+            new XElement(Tds + "Misc", new XAttribute("AuxiliaryCommands", string.Join(" ", AuxiliaryCommands))));
     }
 }

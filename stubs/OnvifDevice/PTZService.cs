@@ -28,7 +28,6 @@ namespace OnvifDevice
         private int presetCount;
         private (float Pan, float Tilt, float Zoom) home;
         private readonly EntityStore presetTours = new EntityStore(Tptz, "PresetTour", null);
-        private static readonly string[] AuxiliaryCommands = { "tt:Wiper|On", "tt:Wiper|Off" };
 
         // The configuration as the last SetConfiguration sent it; its UseCount follows the profiles.
         private XElement ptzConfiguration = new XElement(Tt + "PTZConfiguration", new XAttribute("token", PtzConfigurationToken),
