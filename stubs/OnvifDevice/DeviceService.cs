@@ -912,8 +912,7 @@ namespace OnvifDevice
             foreach (XElement sent in request.Elements(Tds + "CertificateWithPrivateKey"))
             {
                 using X509Certificate2 certificate = X509CertificateLoader.LoadCertificate(Convert.FromBase64String((string)sent.Element(Tt + "Certificate")?.Element(Tt + "Data") ?? ""));
-                AsymmetricAlgorithm key = certificate.GetRSAPublicKey() != null ? RSA.Create() : ECDsa.Create();
-                key.ImportPkcs8PrivateKey(Convert.FromBase64String((string)sent.Element(Tt + "PrivateKey")?.Element(Tt + "Data") ?? ""), out _);
+                AsymmetricAlgorithm key = Pkcs8KeyPair(Convert.FromBase64String((string)sent.Element(Tt + "PrivateKey")?.Element(Tt + "Data") ?? ""), null);
                 if (!key.ExportSubjectPublicKeyInfo().AsSpan().SequenceEqual(certificate.PublicKey.ExportSubjectPublicKeyInfo()))
                 {
                     throw new DeviceFault("InvalidArgVal", "The private key is not the certificate's.", "NoMatchingPrivateKey");
