@@ -634,7 +634,7 @@ namespace OnvifDevice
                 capabilities.Add(new XElement(Tt + "Media",
                     new XElement(Tt + "XAddr", BaseUri + "onvif/media_service"),
                     new XElement(Tt + "StreamingCapabilities",
-                        new XElement(Tt + "RTPMulticast", "false"),
+                        new XElement(Tt + "RTPMulticast", "true"),
                         new XElement(Tt + "RTP_TCP", "true"),
                         new XElement(Tt + "RTP_RTSP_TCP", "true"))));
             }
