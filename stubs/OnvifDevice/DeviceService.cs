@@ -30,6 +30,12 @@ namespace OnvifDevice
         private static readonly string[] AuxiliaryCommands = { "tt:Wiper|On", "tt:Wiper|Off", "tt:IRLamp|On", "tt:IRLamp|Off" };
         private const string HashingAlgorithms = "MD5 SHA-256";
 
+        // The fields of GetCapabilities that the services' own capabilities don't give.
+        private static readonly Dictionary<string, string> CapabilityFields = new Dictionary<string, string>
+        {
+            ["ReceiverSource"] = "false", ["MediaProfileSource"] = "true", ["MaxStringLength"] = "64", ["MaximumRTSPURILength"] = "256",
+        };
+
         // The settings that a soft factory default keeps.
         private static readonly string[] NetworkSettings =
         {
@@ -220,8 +226,10 @@ namespace OnvifDevice
                 },
                 ["RemoveIPAddressFilter"] = request =>
                 {
-                    var removed = request.Element(Tds + "IPAddressFilter")?.Elements().Select(e => e.Value).ToList() ?? new List<string>();
-                    Setting("IPAddressFilter").Elements().Where(e => e.Name.LocalName.StartsWith("IPv") && removed.Contains(e.Value)).Remove();
+                    // An address prefix by its address and its length, each.
+                    static (string, string) Prefix(XElement e) => ((string)e.Element(Tt + "Address"), (string)e.Element(Tt + "PrefixLength"));
+                    var removed = request.Element(Tds + "IPAddressFilter")?.Elements().Select(Prefix).ToList() ?? new List<(string, string)>();
+                    Setting("IPAddressFilter").Elements().Where(e => e.Name.LocalName.StartsWith("IPv") && removed.Contains(Prefix(e))).Remove();
                     return new XElement(Tds + "RemoveIPAddressFilterResponse");
                 },
                 ["GetDot11Capabilities"] = _ => new XElement(Tds + "GetDot11CapabilitiesResponse", new XElement(Tds + "Capabilities",
@@ -598,6 +606,10 @@ namespace OnvifDevice
             var categories = request.Elements(Tds + "Category").Select(e => e.Value).ToList();
             bool Wanted(string category) => categories.Count == 0 || categories.Contains("All") || categories.Contains(category);
             var capabilities = new XElement(Tds + "Capabilities");
+            if (Wanted("Analytics"))
+            {
+                capabilities.Add(ServiceCapabilities(Tt + "Analytics", "analytics_service", "RuleSupport", "AnalyticsModuleSupport"));
+            }
             if (Wanted("Device"))
             {
                 capabilities.Add(new XElement(Tt + "Device",
@@ -625,6 +637,11 @@ namespace OnvifDevice
                         new XElement(Tt + "KerberosToken", "false"),
                         new XElement(Tt + "RELToken", "false"))));
             }
+            if (Wanted("Events"))
+            {
+                capabilities.Add(ServiceCapabilities(Tt + "Events", "event_service",
+                    "WSSubscriptionPolicySupport", "WSPullPointSupport", "WSPausableSubscriptionManagerInterfaceSupport"));
+            }
             if (Wanted("Imaging"))
             {
                 capabilities.Add(new XElement(Tt + "Imaging", new XElement(Tt + "XAddr", BaseUri + "onvif/imaging_service")));
@@ -642,11 +659,34 @@ namespace OnvifDevice
             {
                 capabilities.Add(new XElement(Tt + "PTZ", new XElement(Tt + "XAddr", BaseUri + "onvif/ptz_service")));
             }
+            if (categories.Count == 0 || categories.Contains("All"))
+            {
+                // The recording jobs record media profiles (GetRecordingOptions' compatible sources), not receivers;
+                // the string and RTSP URI lengths are not enforced.
+                capabilities.Add(new XElement(Tt + "Extension",
+                    ServiceCapabilities(Tt + "DeviceIO", "deviceio_service", "VideoSources", "VideoOutputs", "AudioSources", "AudioOutputs", "RelayOutputs"),
+                    ServiceCapabilities(Tt + "Display", "display_service", "FixedLayout"),
+                    ServiceCapabilities(Tt + "Recording", "recording_service", "ReceiverSource", "MediaProfileSource", "DynamicRecordings", "DynamicTracks", "MaxStringLength"),
+                    ServiceCapabilities(Tt + "Search", "search_service", "MetadataSearch"),
+                    ServiceCapabilities(Tt + "Replay", "replay_service"),
+                    ServiceCapabilities(Tt + "Receiver", "receiver_service", "RTP_Multicast", "RTP_TCP", "RTP_RTSP_TCP", "SupportedReceivers", "MaximumRTSPURILength")));
+            }
             if (!capabilities.HasElements)
             {
                 throw new DeviceFault("NoSuchService", "The requested category is not served.");
             }
             return new XElement(Tds + "GetCapabilitiesResponse", capabilities);
+        }
+
+        /// <summary>
+        /// A service's entry in GetCapabilities: its address and the named fields, each as the
+        /// service's GetServiceCapabilities gives it, or as the device gives the rest (CapabilityFields).
+        /// </summary>
+        private XElement ServiceCapabilities(XName name, string path, params string[] fields)
+        {
+            XElement given = services["/onvif/" + path].Operations["GetServiceCapabilities"](null).Elements().First();
+            return new XElement(name, new XElement(Tt + "XAddr", BaseUri + "onvif/" + path),
+                fields.Select(field => new XElement(Tt + field, (string)given.Attribute(field) ?? CapabilityFields[field])));
         }
 
         /// <summary>

@@ -367,9 +367,11 @@ namespace OnvifDevice
 
         private XElement FindConfiguration(MediaKind kind, string token)
         {
-            return mediaConfigurations.FirstOrDefault(c => (string)c.Attribute("token") == token && KindOf(c) == kind)
-                ?? throw new DeviceFault("InvalidArgVal", "No " + kind.Media2Name + " configuration has the token " + token + ".", "NoConfig");
+            return mediaConfigurations.FirstOrDefault(c => (string)c.Attribute("token") == token && KindOf(c) == kind) ?? throw NoConfig(kind, token);
         }
+
+        private static DeviceFault NoConfig(MediaKind kind, string token) =>
+            new DeviceFault("InvalidArgVal", "No " + kind.Media2Name + " configuration has the token " + token + ".", "NoConfig");
 
         private static MediaKind KindOf(XElement configuration) => MediaKinds.First(k => configuration.Name == Tt + k.Type || configuration.Name == Tt + k.Type2);
 
@@ -389,11 +391,14 @@ namespace OnvifDevice
         }
 
         /// <summary>
-        /// The reply with the requested configurations, each under the item name.
+        /// The reply with the requested configurations, each under the item name. One that the
+        /// form has none for is left out of a list, and is unknown when its token is asked for.
         /// </summary>
         private XElement ConfigurationsReply(XElement request, XNamespace ns, MediaKind kind, string reply, string item, bool media2)
         {
-            return new XElement(ns + reply, RequestedConfigurations(request, ns, kind).Select(c => ConfigurationXml(c, ns + item, media2)));
+            var configurations = RequestedConfigurations(request, ns, kind).Select(c => ConfigurationXml(c, ns + item, media2)).ToList();
+            string token = request.Element(ns + "ConfigurationToken")?.Value;
+            return token != null && configurations.Contains(null) ? throw NoConfig(kind, token) : new XElement(ns + reply, configurations);
         }
 
         /// <summary>

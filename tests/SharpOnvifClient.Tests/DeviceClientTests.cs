@@ -85,6 +85,9 @@ namespace SharpOnvifClient.Tests
             Assert.Equal(fixture.Device.DeviceServiceUri, capabilities.Device.XAddr);
             Assert.Equal(2, capabilities.Device.System.SupportedVersions.Single().Major);
             Assert.False(capabilities.Device.Security.TLS12);
+            Service[] services = (await Client().GetServicesAsync(false)).Service;
+            Assert.Equal(services.Single(s => s.Namespace == "http://www.onvif.org/ver10/events/wsdl").XAddr, capabilities.Events.XAddr);
+            Assert.Equal(services.Single(s => s.Namespace == "http://www.onvif.org/ver10/recording/wsdl").XAddr, capabilities.Extension.Recording.XAddr);
         }
 
         [Fact]
