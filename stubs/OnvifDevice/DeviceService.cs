@@ -644,7 +644,7 @@ namespace OnvifDevice
             }
             if (Wanted("Imaging"))
             {
-                capabilities.Add(new XElement(Tt + "Imaging", new XElement(Tt + "XAddr", BaseUri + "onvif/imaging_service")));
+                capabilities.Add(ServiceCapabilities(Tt + "Imaging", "imaging_service"));
             }
             if (Wanted("Media"))
             {
@@ -657,9 +657,9 @@ namespace OnvifDevice
             }
             if (Wanted("PTZ"))
             {
-                capabilities.Add(new XElement(Tt + "PTZ", new XElement(Tt + "XAddr", BaseUri + "onvif/ptz_service")));
+                capabilities.Add(ServiceCapabilities(Tt + "PTZ", "ptz_service"));
             }
-            if (categories.Count == 0 || categories.Contains("All"))
+            if (Wanted("All"))
             {
                 // The recording jobs record media profiles (GetRecordingOptions' compatible sources), not receivers;
                 // the string and RTSP URI lengths are not enforced.

@@ -9,8 +9,9 @@ namespace OnvifDevice
     /// <summary>
     /// The PTZ service: one node in the generic spaces (pan and tilt -1..1, zoom 0..1), its one
     /// configuration (the one the configured profiles hold), moves, status, presets, a home
-    /// position, preset tours and a wiper and an IR lamp as its auxiliary commands. A geo move turns the head as
-    /// if pan spanned the longitudes and tilt the latitudes (pan = lon / 180, tilt = lat / 90).
+    /// position, preset tours and a wiper and an IR lamp as its auxiliary commands. A geo move
+    /// turns the head as if pan spanned the longitudes and tilt the latitudes (pan = lon / 180,
+    /// tilt = lat / 90).
     /// </summary>
     public sealed partial class StandInDevice
     {
