@@ -195,10 +195,11 @@ namespace OnvifDevice
                     SetRelayState(request.Element(Tds + "RelayOutputToken")?.Value, request.Element(Tds + "LogicalState")?.Value);
                     return new XElement(Tds + "SetRelayOutputStateResponse");
                 },
-                ["GetServices"] = _ => new XElement(Tds + "GetServicesResponse",
+                ["GetServices"] = request => new XElement(Tds + "GetServicesResponse",
                     services.Where(s => s.Value.Ns != XNamespace.None).Select(s => new XElement(Tds + "Service",
                         new XElement(Tds + "Namespace", s.Value.Ns.NamespaceName),
                         new XElement(Tds + "XAddr", BaseUri.TrimEnd('/') + s.Key),
+                        (bool)request.Element(Tds + "IncludeCapability") ? new XElement(Tds + "Capabilities", GivenCapabilities(s.Value.Operations)) : null,
                         new XElement(Tds + "Version",
                             new XElement(Tt + "Major", "2"),
                             new XElement(Tt + "Minor", "0"))))),
@@ -684,10 +685,16 @@ namespace OnvifDevice
         /// </summary>
         private XElement ServiceCapabilities(XName name, string path, params string[] fields)
         {
-            XElement given = services["/onvif/" + path].Operations["GetServiceCapabilities"](null).Elements().First();
+            XElement given = GivenCapabilities(services["/onvif/" + path].Operations);
             return new XElement(name, new XElement(Tt + "XAddr", BaseUri + "onvif/" + path),
                 fields.Select(field => new XElement(Tt + field, (string)given.Attribute(field) ?? CapabilityFields[field])));
         }
+
+        /// <summary>
+        /// The Capabilities element that a service's GetServiceCapabilities answers.
+        /// </summary>
+        private static XElement GivenCapabilities(Dictionary<string, Func<XElement, XElement>> operations) =>
+            operations["GetServiceCapabilities"](null).Elements().First();
 
         /// <summary>
         /// Registers Get{name}, which answers with the setting (within the wrapper, when there is

@@ -70,11 +70,13 @@ namespace SharpOnvifClient.Tests
         [Fact]
         public async Task ServicesNameTheDeviceServiceOnTheDevice()
         {
-            Service[] services = (await Client().GetServicesAsync(false)).Service;
+            Service[] services = (await Client().GetServicesAsync(true)).Service;
 
             Service device = Assert.Single(services, s => s.Namespace == "http://www.onvif.org/ver10/device/wsdl");
             Assert.Equal(fixture.Device.DeviceServiceUri, device.XAddr);
             Assert.Equal(2, device.Version.Major);
+            Service events = services.Single(s => s.Namespace == "http://www.onvif.org/ver10/events/wsdl");
+            Assert.Equal("true", events.Capabilities.GetAttribute("WSPullPointSupport"));
         }
 
         [Fact]
