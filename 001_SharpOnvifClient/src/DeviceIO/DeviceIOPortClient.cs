@@ -843,7 +843,7 @@ namespace SharpOnvifClient.DeviceIO {
         /// <returns>The response message.</returns>
         public Task<GetSerialPortConfigurationResponse> GetSerialPortConfigurationAsync(GetSerialPortConfigurationRequest request, CancellationToken cancellationToken = default) {
             return InvokeAsync(
-                "http://www.onvif.org/ver10/deviceio/wsdl/GetSerialPortConfigurations",
+                "http://www.onvif.org/ver10/deviceio/wsdl/GetSerialPortConfiguration",
                 "http://www.onvif.org/ver10/deviceIO/wsdl",
                 "GetSerialPortConfiguration",
                 request,
