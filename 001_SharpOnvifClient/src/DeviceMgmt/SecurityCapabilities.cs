@@ -669,9 +669,12 @@ namespace SharpOnvifClient.DeviceMgmt
             }
             // Each integer is converted to its XML form, then joined into one list value. For
             // example, { 1, 13 } is written as "1 13".
-            writer.WriteAttributeString(null, "SupportedEAPMethods", writer.JoinList(global::System.Array.ConvertAll(this.supportedEAPMethodsField, delegate(int x) {
-                return writer.ToXml(x);
-            })));
+            if (this.supportedEAPMethodsField != null)
+            {
+                writer.WriteAttributeString(null, "SupportedEAPMethods", writer.JoinList(global::System.Array.ConvertAll(this.supportedEAPMethodsField, delegate(int x) {
+                    return writer.ToXml(x);
+                })));
+            }
             if (this.maxUsersFieldSpecified)
             {
                 writer.WriteAttributeString(null, "MaxUsers", writer.ToXml(this.maxUsersField));
