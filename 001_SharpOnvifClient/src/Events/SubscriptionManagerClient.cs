@@ -35,10 +35,10 @@ public class SubscriptionManagerClient : SoapClientBase, SubscriptionManager
         RenewRequest request,
         CancellationToken cancellationToken = default)
     {
-        // Uses the same action strings as PausableSubscriptionManagerClient, so both clients
-        // produce the same messages on the wire for these calls.
+        // Uses the plain SubscriptionManager action strings, which differ from those of
+        // PausableSubscriptionManagerClient for these calls.
         return InvokeAsync<RenewResponse>(
-            "http://docs.oasis-open.org/wsn/bw-2/PausableSubscriptionManager/RenewRequest",
+            "http://docs.oasis-open.org/wsn/bw-2/SubscriptionManager/RenewRequest",
             "http://docs.oasis-open.org/wsn/b-2",
             "Renew",
             request,
@@ -61,7 +61,7 @@ public class SubscriptionManagerClient : SoapClientBase, SubscriptionManager
         CancellationToken cancellationToken = default)
     {
         return InvokeAsync<UnsubscribeResponse>(
-            "http://docs.oasis-open.org/wsn/bw-2/PausableSubscriptionManager/UnsubscribeRequest",
+            "http://docs.oasis-open.org/wsn/bw-2/SubscriptionManager/UnsubscribeRequest",
             "http://docs.oasis-open.org/wsn/b-2",
             "Unsubscribe",
             request,
