@@ -39,7 +39,7 @@ public static class SoapActions
     /// </summary>
     public const string GetVideoSourceConfigurations = "http://www.onvif.org/ver20/media/wsdl/GetVideoSourceConfigurations";
     public const string GetVideoEncoderConfigurations = "http://www.onvif.org/ver20/media/wsdl/GetVideoEncoderConfigurations";
-    public const string GetAudioSourceConfigurations = "http://www.onvif.org/ver20/media/wsdl/GetAudioSourceConfigurations/";
+    public const string GetAudioSourceConfigurations = "http://www.onvif.org/ver20/media/wsdl/GetAudioSourceConfigurations";
     public const string GetAudioEncoderConfigurations = "http://www.onvif.org/ver20/media/wsdl/GetAudioEncoderConfigurations";
     public const string GetAnalyticsConfigurations = "http://www.onvif.org/ver20/media/wsdl/GetAnalyticsConfigurations";
     public const string GetMetadataConfigurations = "http://www.onvif.org/ver20/media/wsdl/GetMetadataConfigurations";
@@ -60,7 +60,7 @@ public static class SoapActions
     /// The ...Options actions return the ranges a device accepts. Reading them before a matching
     /// Set call helps avoid sending values the device will refuse.
     /// </summary>
-    public const string GetVideoSourceConfigurationOptions = "http://www.onvif.org/ver20/media/wsdl/GetVideoSourceConfigurationOptions/";
+    public const string GetVideoSourceConfigurationOptions = "http://www.onvif.org/ver20/media/wsdl/GetVideoSourceConfigurationOptions";
     public const string GetVideoEncoderConfigurationOptions = "http://www.onvif.org/ver20/media/wsdl/GetVideoEncoderConfigurationOptions";
     public const string GetAudioSourceConfigurationOptions = "http://www.onvif.org/ver20/media/wsdl/GetAudioSourceConfigurationOptions";
     public const string GetAudioEncoderConfigurationOptions = "http://www.onvif.org/ver20/media/wsdl/GetAudioEncoderConfigurationOptions";
