@@ -65,11 +65,13 @@ namespace UserRun.Dialogs {
         void CommonMsgManager_DevicesGetted(object sender, NetEventArgs e) {
             // Replies from any other unit are ignored; only the address typed here closes the
             // dialog.
-            if (e.IP.Equals(ipaddr)) {
-                reFindCounter = 4;
-                _overtimeTimer.Stop();
-                this.DialogResult = true;
-            }
+            this.Dispatcher.BeginInvoke(new Action(delegate {
+                if (e.IP.Equals(ipaddr) && this.IsVisible) {
+                    reFindCounter = 4;
+                    _overtimeTimer.Stop();
+                    this.DialogResult = true;
+                }
+            }));
         }
 
         private void btn_ok_Click(object sender, RoutedEventArgs e) {
