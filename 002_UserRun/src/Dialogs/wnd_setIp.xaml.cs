@@ -73,11 +73,10 @@ namespace UserRun.Dialogs {
                 }
             } catch (Exception) {
             } finally {
-                // This block runs for every reply, matching or not, and touches UI elements from
-                // the raising thread.
+                // This block runs for every reply, matching or not, and hands the overlay reset
+                // to the UI thread.
                 _overtimeTimer.Stop();
-                gridMask.Visibility = Visibility.Hidden;
-                IsIndeterminatePB.IsIndeterminate = false;
+                this.Dispatcher.BeginInvoke(new Action(DoDispatcher));
             }
         }
 
