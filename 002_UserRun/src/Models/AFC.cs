@@ -371,9 +371,13 @@ namespace UserRun.Models
 
 		public override BaseParam Copy()
 		{
-			// The copy's channel lists are filled only if InitParam has run on it. The loops below
-			// walk the copy's lists and index the source by the same position.
+			// InitParam fills the copy's channel lists when this instance has its channels. The loops
+			// below walk the copy's lists and index the source by the same position.
 			var copy = new AFC();
+			if (ChanAFCList.Count > 0)
+			{
+				copy.InitParam();
+			}
 			copy.Bypass = Bypass;
 			copy.FltDepth = FltDepth;
 			copy.PanicThreshold = PanicThreshold;
