@@ -63,9 +63,9 @@ namespace UserRun.Models
             get { return N_Threshold.Value / 100F; }
             set
             {
-                // Casting truncates toward zero, so -12.345 becomes -1234; values outside Int16
+                // The value is rounded to the nearest hundredth; values outside Int16
                 // range overflow rather than clamp.
-                N_Threshold.Value = (short)(value * 100);
+                N_Threshold.Value = (short)Math.Round(value * 100);
                 NotifyPropertyChanged("Threshold");
             }
         }
@@ -77,7 +77,7 @@ namespace UserRun.Models
             {
                 // Negative input wraps when cast to UInt16, so callers should stay within the 1.00
                 // to 20.00 range set in InitParam.
-                N_Ratio.Value = (UInt16)(value * 100);
+                N_Ratio.Value = (UInt16)Math.Round(value * 100);
                 NotifyPropertyChanged("Ratio");
             }
         }
@@ -109,7 +109,7 @@ namespace UserRun.Models
             get { return N_TarThreshold.Value / 100F; }
             set
             {
-                N_TarThreshold.Value = (short)(value * 100);
+                N_TarThreshold.Value = (short)Math.Round(value * 100);
                 NotifyPropertyChanged("TarThreshold");
             }
         }
