@@ -129,8 +129,8 @@ namespace UserRun.Models
         }
 
         /// <summary>
-        /// The cached field list is shared, not rebuilt, so its entries still point at the source
-        /// object's Param.
+        /// The cached field list is not shared; it is rebuilt on first access so its entries point
+        /// at this instance.
         /// </summary>
         protected BaseParam(BaseParam param)
         {
@@ -141,7 +141,7 @@ namespace UserRun.Models
             this.ChnnIndex = param.ChnnIndex;
             // The reference is shared, so both objects see the same byte data.
             this.BytesData = param.BytesData;
-            this._compileFiledList = param._compileFiledList;
+            this._compileFiledList = null;
         }
 
         public virtual object Clone()
