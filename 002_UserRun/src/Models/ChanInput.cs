@@ -1078,8 +1078,9 @@ namespace UserRun.Models
             chanInCopy.SinWave = this.SinWave;
             chanInCopy.TestLevel = this.TestLevel;
             chanInCopy.WhiteNoise = this.WhiteNoise;
+            chanInCopy.Phase = this.Phase;
             // Gain is copied last so it is clamped against the fresh copy's default limits, -7200
-            // to 1200. Phase, name, link and limits are not copied.
+            // to 1200. Name, link and limits are not copied.
             chanInCopy.Gain = this.Gain;
 
             return chanInCopy;
