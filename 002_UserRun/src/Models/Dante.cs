@@ -1150,7 +1150,7 @@ namespace UserRun.Models
                     // ListChanTx skips empty names, so its count can be lower than the device's
                     // channel array. A slot past the last named channel is dropped from the flow
                     // rather than raising an error.
-                    if (i.slots[j] > ListChanTx.Count)
+                    if (i.slots[j] > ListChanTx.Count || i.slots[j] < 1)
                     {
                       continue;
                     }
@@ -1158,8 +1158,8 @@ namespace UserRun.Models
                     {
                         // Slot numbers are 1-based, so slot k maps to ListChanTx[k - 1]. Example:
                         // slots {1, 3} take channels 0 and 2 and store {0, 2} in ListChans. The
-                        // guard before this only rejects slots above ListChanTx.Count, so a slot
-                        // of 0 gives index -1 here.
+                        // guard before this also rejects a slot of 0, so the index is never -1
+                        // here.
                         sbin.Append(ListChanTx[i.slots[j] - 1].Name);
                         // Marking the channel as used here is what keeps it from being offered for
                         // a new flow. This happens while the flow is being built, so it applies
