@@ -480,17 +480,18 @@ namespace UserRun.Models
         }
         /// <summary>
         /// Handlers are attached only if a message manager already exists for this IP. Each call
-        /// adds another Elapsed handler to _timerLogin, so repeated calls make one tick send
-        /// several logins.
+        /// detaches the previous handlers first, so one tick sends a single login.
         /// </summary>
         private void InitRegist()
         {
             if (HelperCollection.DicMsgManager.ContainsKey(IPAddr))
             {
                 HelperCollection.DicMsgManager[IPAddr].DevPulsed += new EventHandler<NetEventArgs>(Device_DevPulse);
+                HelperCollection.DicMsgManager[IPAddr].DevLoginRes -= new EventHandler<NetEventArgs>(Device_DevLogin);
                 HelperCollection.DicMsgManager[IPAddr].DevLoginRes += new EventHandler<NetEventArgs>(Device_DevLogin);
             }
             //登陆命令定时器
+            _timerLogin.Elapsed -= new ElapsedEventHandler(_timerLogin_Elapsed);
             _timerLogin.Elapsed += new ElapsedEventHandler(_timerLogin_Elapsed);
         }
 
