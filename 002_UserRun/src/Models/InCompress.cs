@@ -285,11 +285,11 @@ namespace UserRun.Models
             Bypass = comp.bypass == 0x00 ? true : false;
             Attack = comp.attack;
             Release = comp.release;
-            // Dividing by 100 here and multiplying by 100 in the setter gives back the device
-            // value, for example 350 becomes 3.5 and then 350.
-            Gain = comp.gain / 100f;
-            Ratio = comp.ratio / 100f;
-            Threshold = comp.threshold / 100f;
+            // The device values are already in hundredths, so they go straight into the N_
+            // fields, for example 350 stays 350.
+            N_Gain.Value = comp.gain;
+            N_Ratio.Value = comp.ratio;
+            N_Threshold.Value = comp.threshold;
             Soft = comp.soft;
 
             OutLevel = -72;
@@ -308,10 +308,10 @@ namespace UserRun.Models
             {
                 Attack = this.Attack,
                 Bypass = this.Bypass,
-                Gain = this.Gain,
-                Ratio = this.Ratio,
+                N_Gain = { Value = this.N_Gain.Value },
+                N_Ratio = { Value = this.N_Ratio.Value },
                 Release = this.Release,
-                Threshold = this.Threshold,
+                N_Threshold = { Value = this.N_Threshold.Value },
                 Soft = this.Soft,
             };
         }
@@ -328,10 +328,10 @@ namespace UserRun.Models
 
                 Attack = comp.Attack;
                 Bypass = comp.Bypass;
-                Gain = comp.Gain;
-                Ratio = comp.Ratio;
+                N_Gain.Value = comp.N_Gain.Value;
+                N_Ratio.Value = comp.N_Ratio.Value;
                 Release = comp.Release;
-                Threshold = comp.Threshold;
+                N_Threshold.Value = comp.N_Threshold.Value;
                 Soft = comp.Soft;
             }
         }
