@@ -207,6 +207,7 @@ namespace UserRun.Models
         public override BaseParam Copy()
         {
             InEQ newEQ = new InEQ();
+            newEQ.Nsection = Nsection;
             newEQ.InitParam();
             int i = 0;
             foreach (var item in EQSections)
