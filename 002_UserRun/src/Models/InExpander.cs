@@ -207,9 +207,9 @@ namespace UserRun.Models
             Bypass = expander.bypass == 0 ? true : false;
             Attack = expander.attack;
             Release = expander.release;
-            // Scales back to user units because the Ratio setter multiplies by 100 again.
-            Ratio = expander.ratio / 100.0f;
-            Threshold = expander.threshold / 100.0f;
+            // Copies the device units directly, since the struct already holds hundredths.
+            N_Ratio.Value = expander.ratio;
+            N_Threshold.Value = expander.threshold;
             Level = 0;
         }
 
@@ -218,9 +218,9 @@ namespace UserRun.Models
             InExpander exp = new InExpander();
             exp.Attack = Attack;
             exp.Bypass = Bypass;
-            exp.Ratio = Ratio;
+            exp.N_Ratio.Value = N_Ratio.Value;
             exp.Release = Release;
-            exp.Threshold = Threshold;
+            exp.N_Threshold.Value = N_Threshold.Value;
             return exp;
         }
 
@@ -234,9 +234,9 @@ namespace UserRun.Models
             {
                 Attack = exp.Attack;
                 Bypass = exp.Bypass;
-                Ratio = exp.Ratio;
+                N_Ratio.Value = exp.N_Ratio.Value;
                 Release = exp.Release;
-                Threshold = exp.Threshold;
+                N_Threshold.Value = exp.N_Threshold.Value;
             }
         }
     }
