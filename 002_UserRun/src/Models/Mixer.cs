@@ -45,14 +45,14 @@ namespace UserRun.Models
         public ObservableCollection<ChanMixer> GetCurrentOutputGains(int outputIndex)
         {
             var ccs = new ObservableCollection<ChanMixer>();
-            // Rows of InputGain are iterated as inputs here, and the cell read is [i,
-            // outputIndex].
-            for (int i = 0; i < InputGain.GetLength(0); i++)
+            // Columns of InputGain are iterated as inputs here, and the cell read is [outputIndex,
+            // i].
+            for (int i = 0; i < InputGain.GetLength(1); i++)
             {
                 var chanMix = new ChanMixer();
                 // Short divided by the int 100 is integer division, so fractional gain is lost:
                 // -750 shows as -7, not -7.5.
-                chanMix.Gain = InputGain[i, outputIndex].Value / 100;
+                chanMix.Gain = InputGain[outputIndex, i].Value / 100;
                 chanMix.InputIndex = i;
                 chanMix.OutputIndex = outputIndex;
                 chanMix.PropertyChanged += OnUIChanged;
@@ -73,8 +73,8 @@ namespace UserRun.Models
             if (c.PropertyName == "Gain")
             {
                 var mxix = a as ChanMixer;
-                // The write-back uses the same [input, output] order as the read above.
-                if (mxix != null) InputGain[mxix.InputIndex, mxix.OutputIndex].Value = (short)(mxix.Gain * 100);
+                // The write-back uses the same [output, input] order as the read above.
+                if (mxix != null) InputGain[mxix.OutputIndex, mxix.InputIndex].Value = (short)(mxix.Gain * 100);
             }
         }
 
@@ -141,9 +141,9 @@ namespace UserRun.Models
                     }
                 }
                 // Only two mask words are used, so at most 32 inputs. With 16 or fewer inputs
-                // para_nd is empty, and Convert.ToUInt16 would fail on it.
+                // para_nd is empty, and the second word is then 0.
                 mixerStruct.input_mask[i].input_mask[0] = Convert.ToUInt16(para_st, 2);
-                mixerStruct.input_mask[i].input_mask[1] = Convert.ToUInt16(para_nd, 2);
+                mixerStruct.input_mask[i].input_mask[1] = para_nd.Length == 0 ? (ushort)0 : Convert.ToUInt16(para_nd, 2);
             }
             return mixerStruct;
         }
