@@ -127,8 +127,7 @@ namespace UserRun.Models
 
         /// <summary>
         /// When the total is 64, every channel is shown. Otherwise the visible range is
-        /// LOCALOUTPUTNUM-1 up to TOTALOUTPUTNUM-2, which is one lower at both ends than the range
-        /// InitChanDetail uses.
+        /// LOCALOUTPUTNUM up to TOTALOUTPUTNUM-1, the same range InitChanDetail uses.
         /// </summary>
         public void SetDanteVisibile()
         {
@@ -141,10 +140,10 @@ namespace UserRun.Models
             }
             else
             {
-                int tempint = DSPParamConfigCollection.DicDSPParamConfig[DevIP].LOCALOUTPUTNUM - 1;
+                int tempint = DSPParamConfigCollection.DicDSPParamConfig[DevIP].LOCALOUTPUTNUM;
                 foreach (ChanOutput temp in ChanOutputList)
                 {
-                    if ((temp.ChanIndex >= tempint) && (temp.ChanIndex < DSPParamConfigCollection.DicDSPParamConfig[DevIP].TOTALOUTPUTNUM - 1))
+                    if ((temp.ChanIndex >= tempint) && (temp.ChanIndex < DSPParamConfigCollection.DicDSPParamConfig[DevIP].TOTALOUTPUTNUM))
                     {
                         temp.DanteVisibility = Visibility.Visible;
                     }
