@@ -767,7 +767,7 @@ namespace UserRun.Models
 
 		public bool GetCommandDataByNotifyValue(INotifyValue nv, out cmd_data cmdData)
 		{
-			return GetCommandDataByNotifyValue(nv, nv.Value, out cmdData);
+			return GetCommandDataByNotifyValue(nv, null, out cmdData);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
