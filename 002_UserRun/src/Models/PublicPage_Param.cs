@@ -164,13 +164,13 @@ namespace UserRun.Models
             }
             else
             {
-                // The lower bound is LOCALINPUTNUM - 1 and the upper TOTALINPUTNUM - 1, so with 8
-                // local and 16 total inputs, indices 7 to 14 are shown and index 15 is collapsed.
-                int localInputNum = DSPParamConfigCollection.DicDSPParamConfig[DevIP].LOCALINPUTNUM - 1;
+                // The lower bound is LOCALINPUTNUM and the upper TOTALINPUTNUM, so with 8
+                // local and 16 total inputs, indices 8 to 15 are shown and indices 0 to 7 are collapsed.
+                int localInputNum = DSPParamConfigCollection.DicDSPParamConfig[DevIP].LOCALINPUTNUM;
                 foreach (ChanInput input in ChanInputList)
                 {
                     //模拟输入通道
-                    if (input.ChanIndex >= localInputNum && input.ChanIndex < DSPParamConfigCollection.DicDSPParamConfig[DevIP].TOTALINPUTNUM - 1)
+                    if (input.ChanIndex >= localInputNum && input.ChanIndex < DSPParamConfigCollection.DicDSPParamConfig[DevIP].TOTALINPUTNUM)
                     {
                         input.DanteVisibility = Visibility.Visible;
                     }
