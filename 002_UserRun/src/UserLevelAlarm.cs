@@ -121,10 +121,18 @@ namespace UserRun
             float newValue;
             if(userLvControl.ChanType==EnumInputType.INPUT)
             {
+                if (chanIn == null)
+                {
+                    return;
+                }
                 newValue = chanIn.Level;
             }
             else
             {
+                if (chanOut == null)
+                {
+                    return;
+                }
                 newValue = chanOut.Level;
             }
 
