@@ -347,7 +347,7 @@ namespace UserRun.ViewModels
         {
             int maxNum = 1008;
             int count = (int)Math.Ceiling(_uploadBytes.Length / (maxNum * 1.0));//分批发送个数
-            int lef = _uploadBytes.Length % maxNum;//剩余字节
+            int lef = _uploadBytes.Length - (count - 1) * maxNum;//剩余字节
             // An index past the last packet is ignored. This is how the echo chain stops.
             if (packIndex >= count) { return; }
             byte[] data = null;
