@@ -838,6 +838,15 @@ namespace UserRun.ViewModels
                         // Documents and the file's device list are cleared before a new layout
                         // loads, so devices from a previous file are not searched.
                         DocPane.Children.Clear();
+                        foreach (var oldDoc in ListDoc)
+                        {
+                            var oldHost = oldDoc.Content as DrawingHost;
+                            if (oldHost != null)
+                            {
+                                oldHost.Dispose();
+                            }
+                        }
+                        ListDoc.Clear();
                         fileDeviceIPs.Clear();
 
                         System.Collections.Generic.IEnumerable<Newtonsoft.Json.Linq.JToken> winInfos =
@@ -1034,11 +1043,11 @@ namespace UserRun.ViewModels
                 if (control is cOpen.GFigure.Controls.ICameraBase)
                 {
                     cOpen.GFigure.Controls.ICameraBase cameraControl = control as cOpen.GFigure.Controls.ICameraBase;
-                    // A camera control without a camera address stops LoadControls. Controls after
-                    // it in the same window are not loaded.
+                    // A camera control without a camera address is not registered as a camera.
+                    // Controls after it in the same window still load.
                     if (cameraControl.CameraIPAddr == null)
                     {
-                        return;
+                        continue;
                     }
 
                     if (!cameraControls.ContainsKey(cameraControl.CameraIPAddr))
@@ -1240,7 +1249,7 @@ namespace UserRun.ViewModels
                                                 }
                                             }
                                         }
-                                        chanOut.DevIP = System.Net.IPAddress.Parse(uc.IPAddr);
+                                        chanOut.DevIP = System.Net.IPAddress.Parse(uc.IPAddr??"0.0.0.0");
                                         chanOut.ChanIndex = uc.InIndex - 1;
                                         chanOut.LinkVisible=System.Windows.Visibility.Collapsed;
                                         chanOut.ChanName = uc.ChanName;
