@@ -193,7 +193,7 @@ namespace SharpOnvifClient.Media2
 		/// </summary>
 		public Task<GetAudioSourceConfigurationsResponse> GetAudioSourceConfigurationsAsync ( GetAudioSourceConfigurationsRequest request, CancellationToken cancellationToken = default )
 			=> InvokeAsync<GetAudioSourceConfigurationsResponse>(
-				"http://www.onvif.org/ver20/media/wsdl/GetAudioSourceConfigurations/",
+				"http://www.onvif.org/ver20/media/wsdl/GetAudioSourceConfigurations",
 				"http://www.onvif.org/ver20/media/wsdl",
 				"GetAudioSourceConfigurations",
 				request,
@@ -427,7 +427,7 @@ namespace SharpOnvifClient.Media2
 		/// </summary>
 		public Task<GetVideoSourceConfigurationOptionsResponse> GetVideoSourceConfigurationOptionsAsync ( GetVideoSourceConfigurationOptionsRequest request, CancellationToken cancellationToken = default )
 			=> InvokeAsync<GetVideoSourceConfigurationOptionsResponse>(
-				"http://www.onvif.org/ver20/media/wsdl/GetVideoSourceConfigurationOptions/",
+				"http://www.onvif.org/ver20/media/wsdl/GetVideoSourceConfigurationOptions",
 				"http://www.onvif.org/ver20/media/wsdl",
 				"GetVideoSourceConfigurationOptions",
 				request,
