@@ -66,10 +66,9 @@ namespace UserRun.Models
 					}
 				}
 				selector.input_mask[i].mask[0] = Convert.ToUInt16(lowBits, 2);
-				// With 16 inputs or fewer highBits stays empty, so this conversion depends on how
-				// an empty string parses. More than 32 inputs leaves more than 16 bits in highBits
-				// and overflows a ushort.
-				selector.input_mask[i].mask[1] = Convert.ToUInt16(highBits, 2);
+				// With 16 inputs or fewer highBits stays empty, and the second word is then 0. More
+				// than 32 inputs leaves more than 16 bits in highBits and overflows a ushort.
+				selector.input_mask[i].mask[1] = highBits.Length == 0 ? (ushort)0 : Convert.ToUInt16(highBits, 2);
 			}
 			return selector;
 		}
