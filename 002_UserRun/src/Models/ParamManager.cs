@@ -192,8 +192,8 @@ namespace UserRun.Models
 			{
 				// The param class is looked up by name from the config's DspType. Config entries
 				// with no matching type are skipped silently.
-				string text = "UserRun.Models." + dspConfig.DspType;
-				Type type = executingAssembly.GetType(text, throwOnError: false);
+				string typeName = "UserRun.Models." + dspConfig.DspType;
+				Type type = executingAssembly.GetType(typeName, throwOnError: false);
 				if (type == null)
 				{
 					continue;
@@ -206,12 +206,12 @@ namespace UserRun.Models
 				// config.
 				if (dspConfig.DspName == "Param.InputCfg" || dspConfig.DspName == "Param.OutputCfg" || dspConfig.DspName == "Param.mixerCfg" || dspConfig.DspName == "Param.VideoMixer" || dspConfig.DspName == "Param.InputChan" || dspConfig.DspName == "Param.SetInputLinker" || dspConfig.DspName == "Param.InputDanCfg" || dspConfig.DspName == "Param.ExtSysCfg" || dspConfig.DspName == "Param.SysCfg" || dspConfig.DspName == "Param.LMCCfg" || dspConfig.DspName == "Param.OutputChan")
 				{
-					BaseParam baseParam = (BaseParam)executingAssembly.CreateInstance(text);
+					BaseParam baseParam = (BaseParam)executingAssembly.CreateInstance(typeName);
 					baseParam.DevIP = devIp;
 					baseParam.InitParam();
 					// SetCompileFiledList must run before CompileFiledList is read below to build
 					// the lookup keys.
-					MethodInfo method = executingAssembly.GetType(text).GetMethod("SetCompileFiledList");
+					MethodInfo method = executingAssembly.GetType(typeName).GetMethod("SetCompileFiledList");
 					method.Invoke(baseParam, null);
 					baseParam.Name = dspConfig.DspName;
 					baseParam.InputType = dspConfig.InputType;
@@ -229,17 +229,17 @@ namespace UserRun.Models
 							// collection fields. For example, DspIndex 120, field 3 and item 5
 							// give "1200305". AnalySisDevParam rebuilds keys the same way, so the
 							// two formats must stay in step.
-							string text2 = compileFiled.Param.DspIndex + ((compileFiled.FieldInfo.FieldIndex < 10) ? ("0" + compileFiled.FieldInfo.FieldIndex) : compileFiled.FieldInfo.FieldIndex.ToString());
+							string key = compileFiled.Param.DspIndex + ((compileFiled.FieldInfo.FieldIndex < 10) ? ("0" + compileFiled.FieldInfo.FieldIndex) : compileFiled.FieldInfo.FieldIndex.ToString());
 							if (compileFiled.FieldInfo.Type == CompileFiledType.Collection)
 							{
-								int num = compileFiled.FieldInfo.ItemIndexs[0];
-								text2 += ((num < 10) ? ("0" + num) : num.ToString());
+								int itemIndex = compileFiled.FieldInfo.ItemIndexs[0];
+								key += ((itemIndex < 10) ? ("0" + itemIndex) : itemIndex.ToString());
 							}
 							// When two fields produce the same key, the first one registered wins
 							// and later ones cannot be reached through IndexDspParamDic.
-							if (!IndexDspParamDic.ContainsKey(text2))
+							if (!IndexDspParamDic.ContainsKey(key))
 							{
-								IndexDspParamDic.Add(text2, compileFiled);
+								IndexDspParamDic.Add(key, compileFiled);
 							}
 						}
 						continue;
@@ -251,10 +251,10 @@ namespace UserRun.Models
 				{
 					for (int i = 0; i < DSPParamConfigCollection.DicDSPParamConfig[DevIP].TOTALINPUTNUM; i++)
 					{
-						BaseParam baseParam2 = (BaseParam)executingAssembly.CreateInstance(text);
+						BaseParam baseParam2 = (BaseParam)executingAssembly.CreateInstance(typeName);
 						baseParam2.DevIP = devIp;
 						baseParam2.InitParam();
-						MethodInfo method2 = executingAssembly.GetType(text).GetMethod("SetCompileFiledList");
+						MethodInfo method2 = executingAssembly.GetType(typeName).GetMethod("SetCompileFiledList");
 						method2.Invoke(baseParam2, null);
 						baseParam2.Name = dspConfig.DspName;
 						baseParam2.InputType = dspConfig.InputType;
@@ -267,15 +267,15 @@ namespace UserRun.Models
 						DspParamList.Add(baseParam2);
 						foreach (NotifyValueInfo compileFiled2 in baseParam2.CompileFiledList)
 						{
-							string text3 = compileFiled2.Param.DspIndex + ((compileFiled2.FieldInfo.FieldIndex < 10) ? ("0" + compileFiled2.FieldInfo.FieldIndex) : compileFiled2.FieldInfo.FieldIndex.ToString());
+							string key = compileFiled2.Param.DspIndex + ((compileFiled2.FieldInfo.FieldIndex < 10) ? ("0" + compileFiled2.FieldInfo.FieldIndex) : compileFiled2.FieldInfo.FieldIndex.ToString());
 							if (compileFiled2.FieldInfo.Type == CompileFiledType.Collection)
 							{
-								int num2 = compileFiled2.FieldInfo.ItemIndexs[0];
-								text3 += ((num2 < 10) ? ("0" + num2) : num2.ToString());
+								int itemIndex = compileFiled2.FieldInfo.ItemIndexs[0];
+								key += ((itemIndex < 10) ? ("0" + itemIndex) : itemIndex.ToString());
 							}
-							if (!IndexDspParamDic.ContainsKey(text3))
+							if (!IndexDspParamDic.ContainsKey(key))
 							{
-								IndexDspParamDic.Add(text3, compileFiled2);
+								IndexDspParamDic.Add(key, compileFiled2);
 							}
 						}
 					}
@@ -322,10 +322,10 @@ namespace UserRun.Models
 				}
 				// The result of FillCommandData replaces innerValue, so both hold the same int
 				// array from here on.
-				int[] array = (int[])(innerValue = FillCommandData(notifyValueInfo, innerValue));
+				int[] values = (int[])(innerValue = FillCommandData(notifyValueInfo, innerValue));
 				int chnnIndex = notifyValueInfo.Param.ChnnIndex;
-				int num = 0;
-				int num2 = 0;
+				int inputIndex = 0;
+				int outputIndex = 0;
 				if (notifyValueInfo.Param is MainMixer || notifyValueInfo.Param is AECSelector || notifyValueInfo.Param is VideoMixer)
 				{
 					// For mixer-style params, the first value is a flat cell number of input +
@@ -334,17 +334,17 @@ namespace UserRun.Models
 					// cell 35 gives input 3 and output 2, and it is sent as 3 | (2 << 8) = 515. The AEC
 					// selector's rows are its own InputNum long.
 					int rowLength = (notifyValueInfo.Param is AECSelector) ? ((AECSelector)notifyValueInfo.Param).InputNum : DSPParamConfigCollection.DicDSPParamConfig[DevIP].INITTOTALINPUTNUM_MIXER;
-					num = array[0] % rowLength;
-					num2 = array[0] / rowLength;
-					// The repacked array keeps only the cell and array[1], so it assumes
+					inputIndex = values[0] % rowLength;
+					outputIndex = values[0] / rowLength;
+					// The repacked values keep only the cell and values[1], so it assumes
 					// FillCommandData produced exactly two ints for these params.
-					array = new int[2]
+					values = new int[2]
 					{
-						num | (num2 << 8),
-						array[1]
+						inputIndex | (outputIndex << 8),
+						values[1]
 					};
 				}
-				cmdData = new cmd_data(notifyValueInfo.Param.DspIndex, (int)notifyValueInfo.FieldInfo.FieldIndex, -1, array);
+				cmdData = new cmd_data(notifyValueInfo.Param.DspIndex, (int)notifyValueInfo.FieldInfo.FieldIndex, -1, values);
 				string value = string.Empty;
 				if (CommonData.CurrentLanguage == 0)
 				{
@@ -370,7 +370,7 @@ namespace UserRun.Models
 				}
 				// Slots: [0] readable path, [1] display value, [2] hex of the full command, [3]
 				// channel number as text.
-				string[] array2 = new string[4];
+				string[] operationTexts = new string[4];
 				string format = "G15";
 				if (notifyValueInfo.FieldInfo.ObjectFileName == "VOLUMEgainlr" || notifyValueInfo.FieldInfo.ObjectFileName == "EQgain" || notifyValueInfo.FieldInfo.ObjectFileName == "LIMITERthreshold" || notifyValueInfo.FieldInfo.ObjectFileName == "Compressorthreshold" || notifyValueInfo.FieldInfo.ObjectFileName == "GateThreshold")
 				{
@@ -378,49 +378,49 @@ namespace UserRun.Models
 					// DisplayDecimalOffset 10 shows as "12.50".
 					format = "F2";
 				}
-				string str = Application.Current.TryFindResource("Channel").ToString();
-				string str2 = Application.Current.TryFindResource("InputSource").ToString();
-				string str3 = Application.Current.TryFindResource("ToOutput").ToString();
+				string channelText = Application.Current.TryFindResource("Channel").ToString();
+				string inputSourceText = Application.Current.TryFindResource("InputSource").ToString();
+				string toOutputText = Application.Current.TryFindResource("ToOutput").ToString();
 				if (chnnIndex > -1)
 				{
-					array2[3] = chnnIndex.ToString();
-					value = value + str + (chnnIndex + 1) + "->";
-					// EQ commands carry the band in array[0] and the value in array[1]. Bands are
+					operationTexts[3] = chnnIndex.ToString();
+					value = value + channelText + (chnnIndex + 1) + "->";
+					// EQ commands carry the band in values[0] and the value in values[1]. Bands are
 					// shown 1-based.
-					if ((notifyValueInfo.Param is InEQ || notifyValueInfo.Param is OutEQ) && array.Length >= 2)
+					if ((notifyValueInfo.Param is InEQ || notifyValueInfo.Param is OutEQ) && values.Length >= 2)
 					{
 						if (CommonData.CurrentLanguage == 0)
 						{
-							value = value + (array[0] + 1) + "号param";
+							value = value + (values[0] + 1) + "号param";
 						}
 						else
 						{
-							value = value + "param" + (array[0] + 1);
+							value = value + "param" + (values[0] + 1);
 						}
-						array2[1] = ((notifyValueInfo.FieldInfo.DisplayDecimalOffset > 0) ? ((double)array[1] / (double)notifyValueInfo.FieldInfo.DisplayDecimalOffset).ToString(format) : array[1].ToString());
+						operationTexts[1] = ((notifyValueInfo.FieldInfo.DisplayDecimalOffset > 0) ? ((double)values[1] / (double)notifyValueInfo.FieldInfo.DisplayDecimalOffset).ToString(format) : values[1].ToString());
 					}
 					else
 					{
-						array2[1] = ((notifyValueInfo.FieldInfo.DisplayDecimalOffset > 0) ? ((double)array[0] / (double)notifyValueInfo.FieldInfo.DisplayDecimalOffset).ToString(format) : array[0].ToString());
+						operationTexts[1] = ((notifyValueInfo.FieldInfo.DisplayDecimalOffset > 0) ? ((double)values[0] / (double)notifyValueInfo.FieldInfo.DisplayDecimalOffset).ToString(format) : values[0].ToString());
 					}
 				}
-				else if (array.Length >= 2)
+				else if (values.Length >= 2)
 				{
 					if (notifyValueInfo.Param is MainMixer || notifyValueInfo.Param is VideoMixer)
 					{
-						array2[3] = num.ToString();
-						value = value + str2 + (num + 1) + "->" + str3 + (num2 + 1) + "->";
+						operationTexts[3] = inputIndex.ToString();
+						value = value + inputSourceText + (inputIndex + 1) + "->" + toOutputText + (outputIndex + 1) + "->";
 					}
 					else
 					{
-						array2[3] = array[0].ToString();
-						value = value + str + (array[0] + 1) + "->";
+						operationTexts[3] = values[0].ToString();
+						value = value + channelText + (values[0] + 1) + "->";
 					}
-					array2[1] = ((notifyValueInfo.FieldInfo.DisplayDecimalOffset > 0) ? ((double)array[1] / (double)notifyValueInfo.FieldInfo.DisplayDecimalOffset).ToString(format) : array[1].ToString());
+					operationTexts[1] = ((notifyValueInfo.FieldInfo.DisplayDecimalOffset > 0) ? ((double)values[1] / (double)notifyValueInfo.FieldInfo.DisplayDecimalOffset).ToString(format) : values[1].ToString());
 				}
 				else
 				{
-					array2[1] = ((notifyValueInfo.FieldInfo.DisplayDecimalOffset > 0) ? ((double)array[0] / (double)notifyValueInfo.FieldInfo.DisplayDecimalOffset).ToString(format) : array[0].ToString());
+					operationTexts[1] = ((notifyValueInfo.FieldInfo.DisplayDecimalOffset > 0) ? ((double)values[0] / (double)notifyValueInfo.FieldInfo.DisplayDecimalOffset).ToString(format) : values[0].ToString());
 				}
 				if (CommonData.CurrentLanguage == 0)
 				{
@@ -433,15 +433,14 @@ namespace UserRun.Models
 				{
 					value += notifyValueInfo.FieldInfo.ObjectFileName_En;
 				}
-				array2[0] = value;
+				operationTexts[0] = value;
 				MsgData msgData = default(MsgData);
 				msgData.messageType = MsgType.MSG_SET_DEVPARAM;
-				if (array != null)
+				if (values != null)
 				{
 					msgData.data = cmdData.ToBytes();
 				}
-				byte[] array3 = msgData.ToBytes();
-				array2[2] = cOpen.Common.DataConvert.BytesToHex(msgData.ToCmdBytes());
+				operationTexts[2] = cOpen.Common.DataConvert.BytesToHex(msgData.ToCmdBytes());
 				// IsGroupValueChanged is held as an object and unboxed to bool here. It must
 				// always hold a boolean or this cast throws.
 				if (!(bool)IsGroupValueChanged)
@@ -467,41 +466,41 @@ namespace UserRun.Models
 			// The payload is read as 2-byte fields. Bytes 0-1 hold the DspIndex and bytes 2-3 the
 			// field index. For a simple field the value is at byte 4. For a collection field,
 			// bytes 4-5 hold the item index and the value is at byte 6.
-			int num = cOpen.Common.DataConvert.BytesToInt(data, 0, 2);
+			int dspIndex = cOpen.Common.DataConvert.BytesToInt(data, 0, 2);
 			// Mixer, input-linker, video-mixer and system commands are never mirrored to a stereo
 			// partner.
-			if (num == DspParamDic["Param.mixerCfg"][0].DspIndex || num == DspParamDic["Param.SetInputLinker"][0].DspIndex || num == DspParamDic["Param.VideoMixer"][0].DspIndex || num == DspParamDic["Param.SysCfg"][0].DspIndex)
+			if (dspIndex == DspParamDic["Param.mixerCfg"][0].DspIndex || dspIndex == DspParamDic["Param.SetInputLinker"][0].DspIndex || dspIndex == DspParamDic["Param.VideoMixer"][0].DspIndex || dspIndex == DspParamDic["Param.SysCfg"][0].DspIndex)
 			{
 				return;
 			}
-			int num2 = cOpen.Common.DataConvert.BytesToInt(data, 2, 2);
-			int num3 = cOpen.Common.DataConvert.BytesToInt(data, 4, 2);
-			string text = num + ((num2 < 10) ? ("0" + num2) : num2.ToString());
-			if (IndexDspParamDic.ContainsKey(text))
+			int fieldIndex = cOpen.Common.DataConvert.BytesToInt(data, 2, 2);
+			int itemIndex = cOpen.Common.DataConvert.BytesToInt(data, 4, 2);
+			string key = dspIndex + ((fieldIndex < 10) ? ("0" + fieldIndex) : fieldIndex.ToString());
+			if (IndexDspParamDic.ContainsKey(key))
 			{
-				if (IndexDspParamDic[text].Param.InputType == "OUT")
+				if (IndexDspParamDic[key].Param.InputType == "OUT")
 				{
 					OutputSource outputSource = (OutputSource)DspParamDic["Param.OutputChan"][0];
 					int value = BitConverter.ToInt16(data, 4);
-					int chnnIndex = IndexDspParamDic[text].Param.ChnnIndex;
+					int chnnIndex = IndexDspParamDic[key].Param.ChnnIndex;
 					// Stereo pairs are an even channel and the odd channel after it. The link flag
 					// is always read from the odd channel of the pair. The partner's DspIndex is
 					// one above or below, because per-channel params were created with consecutive
 					// DspIndex values in InitParam.
 					if (chnnIndex % 2 == 0)
 					{
-						int num4 = chnnIndex + 1;
-						if (outputSource.ChanOutputList[num4].Link)
+						int partnerChannel = chnnIndex + 1;
+						if (outputSource.ChanOutputList[partnerChannel].Link)
 						{
-							text = (num + 1) + ((num2 < 10) ? ("0" + num2) : num2.ToString());
-							if (IndexDspParamDic.ContainsKey(text))
+							key = (dspIndex + 1) + ((fieldIndex < 10) ? ("0" + fieldIndex) : fieldIndex.ToString());
+							if (IndexDspParamDic.ContainsKey(key))
 							{
 								// IsChangeBySelf is cleared while the partner is written. Its
 								// PropertyChanged then reaches SendNotifyValueToDevice, which
 								// skips the send. Without this, the partner would send its own
 								// command and mirror back again.
 								IsChangeBySelf = false;
-								IndexDspParamDic[text].Value.Value = value;
+								IndexDspParamDic[key].Value.Value = value;
 								IsChangeBySelf = true;
 							}
 						}
@@ -510,11 +509,11 @@ namespace UserRun.Models
 					{
 						if (outputSource.ChanOutputList[chnnIndex].Link)
 						{
-							text = (num - 1) + ((num2 < 10) ? ("0" + num2) : num2.ToString());
-							if (IndexDspParamDic.ContainsKey(text))
+							key = (dspIndex - 1) + ((fieldIndex < 10) ? ("0" + fieldIndex) : fieldIndex.ToString());
+							if (IndexDspParamDic.ContainsKey(key))
 							{
 								IsChangeBySelf = false;
-								IndexDspParamDic[text].Value.Value = value;
+								IndexDspParamDic[key].Value.Value = value;
 								IsChangeBySelf = true;
 							}
 						}
@@ -524,17 +523,17 @@ namespace UserRun.Models
 				{
 					InputSource inputSource = (InputSource)DspParamDic["Param.InputChan"][0];
 					int value2 = BitConverter.ToInt16(data, 4);
-					int chnnIndex2 = IndexDspParamDic[text].Param.ChnnIndex;
+					int chnnIndex2 = IndexDspParamDic[key].Param.ChnnIndex;
 					if (chnnIndex2 % 2 == 0)
 					{
-						int num6 = chnnIndex2 + 1;
-						if (inputSource.ChanInputList[num6].Link)
+						int partnerChannel = chnnIndex2 + 1;
+						if (inputSource.ChanInputList[partnerChannel].Link)
 						{
-							text = (num + 1) + ((num2 < 10) ? ("0" + num2) : num2.ToString());
-							if (IndexDspParamDic.ContainsKey(text))
+							key = (dspIndex + 1) + ((fieldIndex < 10) ? ("0" + fieldIndex) : fieldIndex.ToString());
+							if (IndexDspParamDic.ContainsKey(key))
 							{
 								IsChangeBySelf = false;
-								IndexDspParamDic[text].Value.Value = value2;
+								IndexDspParamDic[key].Value.Value = value2;
 								IsChangeBySelf = true;
 							}
 						}
@@ -543,11 +542,11 @@ namespace UserRun.Models
 					{
 						if (inputSource.ChanInputList[chnnIndex2].Link)
 						{
-							text = (num - 1) + ((num2 < 10) ? ("0" + num2) : num2.ToString());
-							if (IndexDspParamDic.ContainsKey(text))
+							key = (dspIndex - 1) + ((fieldIndex < 10) ? ("0" + fieldIndex) : fieldIndex.ToString());
+							if (IndexDspParamDic.ContainsKey(key))
 							{
 								IsChangeBySelf = false;
-								IndexDspParamDic[text].Value.Value = value2;
+								IndexDspParamDic[key].Value.Value = value2;
 								IsChangeBySelf = true;
 							}
 						}
@@ -557,52 +556,52 @@ namespace UserRun.Models
 			}
 			// This is reached only when the two-part key is unknown, meaning a collection field.
 			// Bytes 4-5 are read as the item index to complete the key.
-			num3 = cOpen.Common.DataConvert.BytesToInt(data, 4, 2);
-			string text2 = text;
-			text += ((num3 < 10) ? ("0" + num3) : num3.ToString());
-			if (!IndexDspParamDic.ContainsKey(text))
+			itemIndex = cOpen.Common.DataConvert.BytesToInt(data, 4, 2);
+			string partnerKey = key;
+			key += ((itemIndex < 10) ? ("0" + itemIndex) : itemIndex.ToString());
+			if (!IndexDspParamDic.ContainsKey(key))
 			{
 				return;
 			}
-			string text3 = IndexDspParamDic[text].FieldInfo.FieldName;
+			string fieldName = IndexDspParamDic[key].FieldInfo.FieldName;
 			// Fields named Safe or StrSafe are never mirrored to the linked partner.
-			if (text3 == "Safe" || text3 == "StrSafe")
+			if (fieldName == "Safe" || fieldName == "StrSafe")
 			{
 				return;
 			}
-			if (IndexDspParamDic[text].Param.InputType == "OUT")
+			if (IndexDspParamDic[key].Param.InputType == "OUT")
 			{
 				OutputSource outputSource2 = (OutputSource)DspParamDic["Param.OutputChan"][0];
 				int value3 = BitConverter.ToInt16(data, 6);
 				// For EQ params, the item index is kept as the band number in the partner key, and
 				// the channel index from the param decides the pair.
-				if (IndexDspParamDic[text].Param is InEQ || IndexDspParamDic[text].Param is OutEQ)
+				if (IndexDspParamDic[key].Param is InEQ || IndexDspParamDic[key].Param is OutEQ)
 				{
-					int num8 = cOpen.Common.DataConvert.BytesToInt(data, 4, 2);
-					num3 = IndexDspParamDic[text].Param.ChnnIndex;
-					if (num3 % 2 == 0)
+					int band = cOpen.Common.DataConvert.BytesToInt(data, 4, 2);
+					itemIndex = IndexDspParamDic[key].Param.ChnnIndex;
+					if (itemIndex % 2 == 0)
 					{
-						int num9 = num3 + 1;
-						if (outputSource2.ChanOutputList[num9].Link)
+						int partnerChannel = itemIndex + 1;
+						if (outputSource2.ChanOutputList[partnerChannel].Link)
 						{
-							text2 = (num + 1) + ((num2 < 10) ? ("0" + num2) : num2.ToString()) + ((num8 < 10) ? ("0" + num8) : num8.ToString());
-							if (IndexDspParamDic.ContainsKey(text2))
+							partnerKey = (dspIndex + 1) + ((fieldIndex < 10) ? ("0" + fieldIndex) : fieldIndex.ToString()) + ((band < 10) ? ("0" + band) : band.ToString());
+							if (IndexDspParamDic.ContainsKey(partnerKey))
 							{
 								IsChangeBySelf = false;
-								IndexDspParamDic[text2].Value.Value = value3;
+								IndexDspParamDic[partnerKey].Value.Value = value3;
 								IsChangeBySelf = true;
 							}
 						}
 					}
 					else
 					{
-						if (outputSource2.ChanOutputList[num3].Link)
+						if (outputSource2.ChanOutputList[itemIndex].Link)
 						{
-							text2 = (num - 1) + ((num2 < 10) ? ("0" + num2) : num2.ToString()) + ((num8 < 10) ? ("0" + num8) : num8.ToString());
-							if (IndexDspParamDic.ContainsKey(text2))
+							partnerKey = (dspIndex - 1) + ((fieldIndex < 10) ? ("0" + fieldIndex) : fieldIndex.ToString()) + ((band < 10) ? ("0" + band) : band.ToString());
+							if (IndexDspParamDic.ContainsKey(partnerKey))
 							{
 								IsChangeBySelf = false;
-								IndexDspParamDic[text2].Value.Value = value3;
+								IndexDspParamDic[partnerKey].Value.Value = value3;
 								IsChangeBySelf = true;
 							}
 						}
@@ -612,30 +611,30 @@ namespace UserRun.Models
 				// For other collection fields, the item index is treated as the channel number.
 				// The partner key keeps the same DspIndex and field and swaps in the partner
 				// channel. For example, item 4 becomes item 5.
-				if (num3 % 2 == 0)
+				if (itemIndex % 2 == 0)
 				{
-					int num11 = num3 + 1;
-					if (outputSource2.ChanOutputList[num11].Link)
+					int partnerChannel = itemIndex + 1;
+					if (outputSource2.ChanOutputList[partnerChannel].Link)
 					{
-						text2 += ((num11 < 10) ? ("0" + num11) : num11.ToString());
-						if (IndexDspParamDic.ContainsKey(text2))
+						partnerKey += ((partnerChannel < 10) ? ("0" + partnerChannel) : partnerChannel.ToString());
+						if (IndexDspParamDic.ContainsKey(partnerKey))
 						{
 							IsChangeBySelf = false;
-							IndexDspParamDic[text2].Value.Value = value3;
+							IndexDspParamDic[partnerKey].Value.Value = value3;
 							IsChangeBySelf = true;
 						}
 					}
 				}
 				else
 				{
-					int num12 = num3 - 1;
-					if (outputSource2.ChanOutputList[num3].Link)
+					int partnerChannel = itemIndex - 1;
+					if (outputSource2.ChanOutputList[itemIndex].Link)
 					{
-						text2 += ((num12 < 10) ? ("0" + num12) : num12.ToString());
-						if (IndexDspParamDic.ContainsKey(text2))
+						partnerKey += ((partnerChannel < 10) ? ("0" + partnerChannel) : partnerChannel.ToString());
+						if (IndexDspParamDic.ContainsKey(partnerKey))
 						{
 							IsChangeBySelf = false;
-							IndexDspParamDic[text2].Value.Value = value3;
+							IndexDspParamDic[partnerKey].Value.Value = value3;
 							IsChangeBySelf = true;
 						}
 					}
@@ -644,33 +643,33 @@ namespace UserRun.Models
 			}
 			InputSource inputSource2 = (InputSource)DspParamDic["Param.InputChan"][0];
 			int value4 = BitConverter.ToInt16(data, 6);
-			if (IndexDspParamDic[text].Param is InEQ || IndexDspParamDic[text].Param is OutEQ)
+			if (IndexDspParamDic[key].Param is InEQ || IndexDspParamDic[key].Param is OutEQ)
 			{
-				int num13 = cOpen.Common.DataConvert.BytesToInt(data, 4, 2);
-				num3 = IndexDspParamDic[text].Param.ChnnIndex;
-				if (num3 % 2 == 0)
+				int band = cOpen.Common.DataConvert.BytesToInt(data, 4, 2);
+				itemIndex = IndexDspParamDic[key].Param.ChnnIndex;
+				if (itemIndex % 2 == 0)
 				{
-					int num14 = num3 + 1;
-					if (inputSource2.ChanInputList[num14].Link)
+					int partnerChannel = itemIndex + 1;
+					if (inputSource2.ChanInputList[partnerChannel].Link)
 					{
-						text2 = (num + 1) + ((num2 < 10) ? ("0" + num2) : num2.ToString()) + ((num13 < 10) ? ("0" + num13) : num13.ToString());
-						if (IndexDspParamDic.ContainsKey(text2))
+						partnerKey = (dspIndex + 1) + ((fieldIndex < 10) ? ("0" + fieldIndex) : fieldIndex.ToString()) + ((band < 10) ? ("0" + band) : band.ToString());
+						if (IndexDspParamDic.ContainsKey(partnerKey))
 						{
 							IsChangeBySelf = false;
-							IndexDspParamDic[text2].Value.Value = value4;
+							IndexDspParamDic[partnerKey].Value.Value = value4;
 							IsChangeBySelf = true;
 						}
 					}
 				}
 				else
 				{
-					if (inputSource2.ChanInputList[num3].Link)
+					if (inputSource2.ChanInputList[itemIndex].Link)
 					{
-						text2 = (num - 1) + ((num2 < 10) ? ("0" + num2) : num2.ToString()) + ((num13 < 10) ? ("0" + num13) : num13.ToString());
-						if (IndexDspParamDic.ContainsKey(text2))
+						partnerKey = (dspIndex - 1) + ((fieldIndex < 10) ? ("0" + fieldIndex) : fieldIndex.ToString()) + ((band < 10) ? ("0" + band) : band.ToString());
+						if (IndexDspParamDic.ContainsKey(partnerKey))
 						{
 							IsChangeBySelf = false;
-							IndexDspParamDic[text2].Value.Value = value4;
+							IndexDspParamDic[partnerKey].Value.Value = value4;
 							IsChangeBySelf = true;
 						}
 					}
@@ -678,30 +677,30 @@ namespace UserRun.Models
 			}
 			else
 			{
-				if (num3 % 2 == 0)
+				if (itemIndex % 2 == 0)
 				{
-					int num16 = num3 + 1;
-					if (inputSource2.ChanInputList[num16].Link)
+					int partnerChannel = itemIndex + 1;
+					if (inputSource2.ChanInputList[partnerChannel].Link)
 					{
-						text2 += ((num16 < 10) ? ("0" + num16) : num16.ToString());
-						if (IndexDspParamDic.ContainsKey(text2))
+						partnerKey += ((partnerChannel < 10) ? ("0" + partnerChannel) : partnerChannel.ToString());
+						if (IndexDspParamDic.ContainsKey(partnerKey))
 						{
 							IsChangeBySelf = false;
-							IndexDspParamDic[text2].Value.Value = value4;
+							IndexDspParamDic[partnerKey].Value.Value = value4;
 							IsChangeBySelf = true;
 						}
 					}
 				}
 				else
 				{
-					int num17 = num3 - 1;
-					if (inputSource2.ChanInputList[num3].Link)
+					int partnerChannel = itemIndex - 1;
+					if (inputSource2.ChanInputList[itemIndex].Link)
 					{
-						text2 += ((num17 < 10) ? ("0" + num17) : num17.ToString());
-						if (IndexDspParamDic.ContainsKey(text2))
+						partnerKey += ((partnerChannel < 10) ? ("0" + partnerChannel) : partnerChannel.ToString());
+						if (IndexDspParamDic.ContainsKey(partnerKey))
 						{
 							IsChangeBySelf = false;
-							IndexDspParamDic[text2].Value.Value = value4;
+							IndexDspParamDic[partnerKey].Value.Value = value4;
 							IsChangeBySelf = true;
 						}
 					}
@@ -773,41 +772,41 @@ namespace UserRun.Models
 		[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
 		private int[] FillCommandData(NotifyValueInfo info, object innerValue)
 		{
-			int[] array = null;
-			int[] array2 = null;
+			int[] values = null;
+			int[] textValues = null;
 			// Simple fields send one int, which is the value. Collection fields send their item
 			// indexes followed by the value. A string value is expanded into ints, 2 bytes
 			// each, by MyConvert.StrTo4IntArray, and these are appended after the indexes.
 			if (info.FieldInfo.Type == CompileFiledType.Simple)
 			{
-				array = new int[1];
+				values = new int[1];
 			}
 			else if (info.FieldInfo.Type == CompileFiledType.Collection)
 			{
 				if (innerValue is string)
 				{
-					array2 = MyConvert.StrTo4IntArray(innerValue.ToString());
-					array = new int[info.FieldInfo.ItemIndexs.Length + array2.Length];
+					textValues = MyConvert.StrTo4IntArray(innerValue.ToString());
+					values = new int[info.FieldInfo.ItemIndexs.Length + textValues.Length];
 				}
 				else
 				{
-					array = new int[info.FieldInfo.ItemIndexs.Length + 1];
+					values = new int[info.FieldInfo.ItemIndexs.Length + 1];
 				}
 				for (int i = 0; i < info.FieldInfo.ItemIndexs.Length; i++)
 				{
-					array[i] = info.FieldInfo.ItemIndexs[i];
+					values[i] = info.FieldInfo.ItemIndexs[i];
 				}
 			}
-			if (innerValue is string && array2 != null)
+			if (innerValue is string && textValues != null)
 			{
-				Array.ConstrainedCopy(array2, 0, array, array.Length - array2.Length, array2.Length);
+				Array.ConstrainedCopy(textValues, 0, values, values.Length - textValues.Length, textValues.Length);
 			}
 			else
 			{
 				// This throws if innerValue cannot be converted to Int32.
-				array[array.Length - 1] = Convert.ToInt32(innerValue);
+				values[values.Length - 1] = Convert.ToInt32(innerValue);
 			}
-			return array;
+			return values;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
