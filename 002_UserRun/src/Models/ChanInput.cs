@@ -441,9 +441,9 @@ namespace UserRun.Models
                 // TryFindResource returns null when a key is missing, and ToString then throws.
                 // Both language keys must exist in the application resources. The min/max labels
                 // are placed in swapped order relative to the values they precede.
-                string str1 = Application.Current.TryFindResource("M_IP_GainMinValue").ToString();
-                string str2 = Application.Current.TryFindResource("M_IP_GainMaxValue").ToString();
-                return str2 + ": " + MinGain.ToString("0.00", CultureInfo.InvariantCulture) + " ~ " + str1 + ": " + MaxGain.ToString("0.00", CultureInfo.InvariantCulture);
+                string minLabel = Application.Current.TryFindResource("M_IP_GainMinValue").ToString();
+                string maxLabel = Application.Current.TryFindResource("M_IP_GainMaxValue").ToString();
+                return maxLabel + ": " + MinGain.ToString("0.00", CultureInfo.InvariantCulture) + " ~ " + minLabel + ": " + MaxGain.ToString("0.00", CultureInfo.InvariantCulture);
             }
         }//增益值范围根据多语言动态改变
 

@@ -568,10 +568,10 @@ namespace UserRun.Models
 
                 for (Int32 outputIdx = 0; outputIdx < OutputNum; outputIdx++)
                 {
-                    String str1 = string.Empty;
-                    String str2 = string.Empty;
-                    String str3 = string.Empty;
-                    String str4 = string.Empty;
+                    String firstWordBits = string.Empty;
+                    String secondWordBits = string.Empty;
+                    String thirdWordBits = string.Empty;
+                    String fourthWordBits = string.Empty;
                     for (int i = 0; i < InputNum; i++)
                     {
                         if (i < 16)
@@ -579,42 +579,43 @@ namespace UserRun.Models
                             // Each new digit is prepended, so input i becomes bit (i % 16) of its
                             // word once the string is parsed as binary; inputs 0 to 15 with only
                             // input 2 on give "100" = 4.
-                            str1 = (MixMatrix[outputIdx, i].Value ? "1" : "0") + str1;
+                            firstWordBits = (MixMatrix[outputIdx, i].Value ? "1" : "0") + firstWordBits;
                         }
                         else if (i < 32)
                         {
-                            str2 = (MixMatrix[outputIdx, i].Value ? "1" : "0") + str2;
+                            secondWordBits = (MixMatrix[outputIdx, i].Value ? "1" : "0") + secondWordBits;
                         }
                         else if (i < 48)
                         {
-                            str3 = (MixMatrix[outputIdx, i].Value ? "1" : "0") + str3;
+                            thirdWordBits = (MixMatrix[outputIdx, i].Value ? "1" : "0") + thirdWordBits;
                         }
                         else
                         {
-                            str4 = (MixMatrix[outputIdx, i].Value ? "1" : "0") + str4;
+                            fourthWordBits = (MixMatrix[outputIdx, i].Value ? "1" : "0") + fourthWordBits;
                         }
                     }
-                    // The padded strings are not assigned back, so str1..str4 are parsed exactly
-                    // as built; a word with no inputs keeps the value tag_videoXixer(0) gave it.
-                    cOpen.Common.DataConvert.PolishZero(str1, 16);
-                    cOpen.Common.DataConvert.PolishZero(str2, 16);
-                    cOpen.Common.DataConvert.PolishZero(str3, 16);
-                    cOpen.Common.DataConvert.PolishZero(str4, 16);
-                    if (!string.IsNullOrEmpty(str1))
+                    // The padded strings are not assigned back, so the bit strings are parsed
+                    // exactly as built; a word with no inputs keeps the value tag_videoXixer(0)
+                    // gave it.
+                    cOpen.Common.DataConvert.PolishZero(firstWordBits, 16);
+                    cOpen.Common.DataConvert.PolishZero(secondWordBits, 16);
+                    cOpen.Common.DataConvert.PolishZero(thirdWordBits, 16);
+                    cOpen.Common.DataConvert.PolishZero(fourthWordBits, 16);
+                    if (!string.IsNullOrEmpty(firstWordBits))
                     {
-                        obj.input_mask[outputIdx].input_mask[0] = Convert.ToUInt16(str1, 2);
+                        obj.input_mask[outputIdx].input_mask[0] = Convert.ToUInt16(firstWordBits, 2);
                     }
-                    if (!string.IsNullOrEmpty(str2))
+                    if (!string.IsNullOrEmpty(secondWordBits))
                     {
-                        obj.input_mask[outputIdx].input_mask[1] = Convert.ToUInt16(str2, 2);
+                        obj.input_mask[outputIdx].input_mask[1] = Convert.ToUInt16(secondWordBits, 2);
                     }
-                    if (!string.IsNullOrEmpty(str3))
+                    if (!string.IsNullOrEmpty(thirdWordBits))
                     {
-                        obj.input_mask[outputIdx].input_mask[2] = Convert.ToUInt16(str3, 2);
+                        obj.input_mask[outputIdx].input_mask[2] = Convert.ToUInt16(thirdWordBits, 2);
                     }
-                    if (!string.IsNullOrEmpty(str4))
+                    if (!string.IsNullOrEmpty(fourthWordBits))
                     {
-                        obj.input_mask[outputIdx].input_mask[3] = Convert.ToUInt16(str4, 2);
+                        obj.input_mask[outputIdx].input_mask[3] = Convert.ToUInt16(fourthWordBits, 2);
                     }
                 }
                 return obj;
