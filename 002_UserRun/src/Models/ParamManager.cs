@@ -481,7 +481,7 @@ namespace UserRun.Models
 				if (IndexDspParamDic[key].Param.InputType == "OUT")
 				{
 					OutputSource outputSource = (OutputSource)DspParamDic["Param.OutputChan"][0];
-					int value = BitConverter.ToInt16(data, 4);
+					int fieldValue = BitConverter.ToInt16(data, 4);
 					int chnnIndex = IndexDspParamDic[key].Param.ChnnIndex;
 					// Stereo pairs are an even channel and the odd channel after it. The link flag
 					// is always read from the odd channel of the pair. The partner's DspIndex is
@@ -500,7 +500,7 @@ namespace UserRun.Models
 								// skips the send. Without this, the partner would send its own
 								// command and mirror back again.
 								IsChangeBySelf = false;
-								IndexDspParamDic[key].Value.Value = value;
+								IndexDspParamDic[key].Value.Value = fieldValue;
 								IsChangeBySelf = true;
 							}
 						}
@@ -513,7 +513,7 @@ namespace UserRun.Models
 							if (IndexDspParamDic.ContainsKey(key))
 							{
 								IsChangeBySelf = false;
-								IndexDspParamDic[key].Value.Value = value;
+								IndexDspParamDic[key].Value.Value = fieldValue;
 								IsChangeBySelf = true;
 							}
 						}
@@ -522,7 +522,7 @@ namespace UserRun.Models
 				else
 				{
 					InputSource inputSource = (InputSource)DspParamDic["Param.InputChan"][0];
-					int value2 = BitConverter.ToInt16(data, 4);
+					int fieldValue = BitConverter.ToInt16(data, 4);
 					int chnnIndex2 = IndexDspParamDic[key].Param.ChnnIndex;
 					if (chnnIndex2 % 2 == 0)
 					{
@@ -533,7 +533,7 @@ namespace UserRun.Models
 							if (IndexDspParamDic.ContainsKey(key))
 							{
 								IsChangeBySelf = false;
-								IndexDspParamDic[key].Value.Value = value2;
+								IndexDspParamDic[key].Value.Value = fieldValue;
 								IsChangeBySelf = true;
 							}
 						}
@@ -546,7 +546,7 @@ namespace UserRun.Models
 							if (IndexDspParamDic.ContainsKey(key))
 							{
 								IsChangeBySelf = false;
-								IndexDspParamDic[key].Value.Value = value2;
+								IndexDspParamDic[key].Value.Value = fieldValue;
 								IsChangeBySelf = true;
 							}
 						}
@@ -572,7 +572,7 @@ namespace UserRun.Models
 			if (IndexDspParamDic[key].Param.InputType == "OUT")
 			{
 				OutputSource outputSource2 = (OutputSource)DspParamDic["Param.OutputChan"][0];
-				int value3 = BitConverter.ToInt16(data, 6);
+				int outputItemValue = BitConverter.ToInt16(data, 6);
 				// For EQ params, the item index is kept as the band number in the partner key, and
 				// the channel index from the param decides the pair.
 				if (IndexDspParamDic[key].Param is InEQ || IndexDspParamDic[key].Param is OutEQ)
@@ -588,7 +588,7 @@ namespace UserRun.Models
 							if (IndexDspParamDic.ContainsKey(partnerKey))
 							{
 								IsChangeBySelf = false;
-								IndexDspParamDic[partnerKey].Value.Value = value3;
+								IndexDspParamDic[partnerKey].Value.Value = outputItemValue;
 								IsChangeBySelf = true;
 							}
 						}
@@ -601,7 +601,7 @@ namespace UserRun.Models
 							if (IndexDspParamDic.ContainsKey(partnerKey))
 							{
 								IsChangeBySelf = false;
-								IndexDspParamDic[partnerKey].Value.Value = value3;
+								IndexDspParamDic[partnerKey].Value.Value = outputItemValue;
 								IsChangeBySelf = true;
 							}
 						}
@@ -620,7 +620,7 @@ namespace UserRun.Models
 						if (IndexDspParamDic.ContainsKey(partnerKey))
 						{
 							IsChangeBySelf = false;
-							IndexDspParamDic[partnerKey].Value.Value = value3;
+							IndexDspParamDic[partnerKey].Value.Value = outputItemValue;
 							IsChangeBySelf = true;
 						}
 					}
@@ -634,7 +634,7 @@ namespace UserRun.Models
 						if (IndexDspParamDic.ContainsKey(partnerKey))
 						{
 							IsChangeBySelf = false;
-							IndexDspParamDic[partnerKey].Value.Value = value3;
+							IndexDspParamDic[partnerKey].Value.Value = outputItemValue;
 							IsChangeBySelf = true;
 						}
 					}
@@ -642,7 +642,7 @@ namespace UserRun.Models
 				return;
 			}
 			InputSource inputSource2 = (InputSource)DspParamDic["Param.InputChan"][0];
-			int value4 = BitConverter.ToInt16(data, 6);
+			int inputItemValue = BitConverter.ToInt16(data, 6);
 			if (IndexDspParamDic[key].Param is InEQ || IndexDspParamDic[key].Param is OutEQ)
 			{
 				int band = cOpen.Common.DataConvert.BytesToInt(data, 4, 2);
@@ -656,7 +656,7 @@ namespace UserRun.Models
 						if (IndexDspParamDic.ContainsKey(partnerKey))
 						{
 							IsChangeBySelf = false;
-							IndexDspParamDic[partnerKey].Value.Value = value4;
+							IndexDspParamDic[partnerKey].Value.Value = inputItemValue;
 							IsChangeBySelf = true;
 						}
 					}
@@ -669,7 +669,7 @@ namespace UserRun.Models
 						if (IndexDspParamDic.ContainsKey(partnerKey))
 						{
 							IsChangeBySelf = false;
-							IndexDspParamDic[partnerKey].Value.Value = value4;
+							IndexDspParamDic[partnerKey].Value.Value = inputItemValue;
 							IsChangeBySelf = true;
 						}
 					}
@@ -686,7 +686,7 @@ namespace UserRun.Models
 						if (IndexDspParamDic.ContainsKey(partnerKey))
 						{
 							IsChangeBySelf = false;
-							IndexDspParamDic[partnerKey].Value.Value = value4;
+							IndexDspParamDic[partnerKey].Value.Value = inputItemValue;
 							IsChangeBySelf = true;
 						}
 					}
@@ -700,7 +700,7 @@ namespace UserRun.Models
 						if (IndexDspParamDic.ContainsKey(partnerKey))
 						{
 							IsChangeBySelf = false;
-							IndexDspParamDic[partnerKey].Value.Value = value4;
+							IndexDspParamDic[partnerKey].Value.Value = inputItemValue;
 							IsChangeBySelf = true;
 						}
 					}
