@@ -53,7 +53,7 @@ namespace UserRun.Models
             get { return !N_Bypass.Value; }
             set
             {
-                N_Bypass.Value = (bool)!value;
+                N_Bypass.Value = !value;
                 NotifyPropertyChanged("Bypass");
             }
         }
