@@ -36,10 +36,13 @@ namespace SharpOnvifClient.Tests
             }
 
             var io = new DeviceIOPortClient(uri);
-            Assert.Equal("http://www.onvif.org/ver10/deviceio/wsdl/GetSerialPortConfiguration", await ActionOf(() => io.GetSerialPortConfigurationAsync("serial0")));
+            string serialAction = await ActionOf(() => io.GetSerialPortConfigurationAsync("serial0"));
+            Assert.Equal("http://www.onvif.org/ver10/deviceio/wsdl/GetSerialPortConfiguration", serialAction);
+            Assert.Equal(DeviceIO.SoapActions.GetSerialPortConfiguration, serialAction);
             var manager = new SubscriptionManagerClient(uri);
             Assert.Equal("http://docs.oasis-open.org/wsn/bw-2/SubscriptionManager/RenewRequest", await ActionOf(() => manager.RenewAsync("PT60S", null)));
             Assert.Equal("http://docs.oasis-open.org/wsn/bw-2/SubscriptionManager/UnsubscribeRequest", await ActionOf(() => manager.UnsubscribeAsync(new UnsubscribeRequest())));
+            Assert.Equal("http://docs.oasis-open.org/wsn/bw-2/SubscriptionManager/UnsubscribeRequest", await ActionOf(() => new PullPointSubscriptionClient(uri).UnsubscribeAsync(new UnsubscribeRequest())));
             var media = new Media2Client(uri);
             Assert.Equal("http://www.onvif.org/ver20/media/wsdl/GetAudioSourceConfigurations", await ActionOf(() => media.GetAudioSourceConfigurationsAsync(null, null)));
             Assert.Equal("http://www.onvif.org/ver20/media/wsdl/GetVideoSourceConfigurationOptions", await ActionOf(() => media.GetVideoSourceConfigurationOptionsAsync(null, null)));

@@ -33,12 +33,7 @@ namespace SharpOnvifClient.DeviceIO
         public const string GetDigitalInputConfigurationOptions = "http://www.onvif.org/ver10/deviceio/wsdl/GetDigitalInputConfigurationOptions";
         public const string SetDigitalInputConfigurations = "http://www.onvif.org/ver10/deviceio/wsdl/SetDigitalInputConfigurations";
         public const string GetSerialPorts = "http://www.onvif.org/ver10/deviceio/wsdl/GetSerialPorts";
-        /// <summary>
-        /// The path of this identifier ends in "GetSerialPortConfigurations" and not in the
-        /// constant's own name. Code that builds action strings from constant names would not
-        /// produce this value.
-        /// </summary>
-        public const string GetSerialPortConfiguration = "http://www.onvif.org/ver10/deviceio/wsdl/GetSerialPortConfigurations";
+        public const string GetSerialPortConfiguration = "http://www.onvif.org/ver10/deviceio/wsdl/GetSerialPortConfiguration";
         public const string SetSerialPortConfiguration = "http://www.onvif.org/ver10/deviceio/wsdl/SetSerialPortConfiguration";
         public const string GetSerialPortConfigurationOptions = "http://www.onvif.org/ver10/deviceio/wsdl/GetSerialPortConfigurationOptions";
         /// <summary>

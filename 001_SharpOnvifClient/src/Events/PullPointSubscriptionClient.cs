@@ -105,10 +105,10 @@ public class PullPointSubscriptionClient : SoapClientBase, PullPointSubscription
         UnsubscribeRequest request,
         CancellationToken cancellationToken = default)
     {
-        // Unsubscribe is sent with the OASIS PausableSubscriptionManager action even though the
-        // other operations on this port are ONVIF ones.
+        // Unsubscribe is sent with the OASIS SubscriptionManager action even though the other
+        // operations on this port are ONVIF ones.
         return InvokeAsync<UnsubscribeResponse>(
-            "http://docs.oasis-open.org/wsn/bw-2/PausableSubscriptionManager/UnsubscribeRequest",
+            "http://docs.oasis-open.org/wsn/bw-2/SubscriptionManager/UnsubscribeRequest",
             "http://docs.oasis-open.org/wsn/b-2",
             "Unsubscribe",
             request,
