@@ -142,11 +142,10 @@ namespace OnvifDevice
                 },
                 ["PlayAudioClip"] = PlayAudioClip,
                 ["GetPlayingAudioClips"] = _ => new XElement(Tr2 + "GetPlayingAudioClipsResponse", playingClips),
-                // The client sends SetEQPreset as SetEQPresetConfiguration.
-                ["SetEQPresetConfiguration"] = request =>
+                ["SetEQPreset"] = request =>
                 {
                     eqPreset = new XElement(request.Element(Tr2 + "Configuration"));
-                    return new XElement(Tr2 + "SetEQPresetConfigurationResponse");
+                    return new XElement(Tr2 + "SetEQPresetResponse");
                 },
             };
             AddProfileActions(operations, Tr2);

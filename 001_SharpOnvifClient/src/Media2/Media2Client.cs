@@ -555,7 +555,7 @@ namespace SharpOnvifClient.Media2
 			=> InvokeAsync<SetEQPresetResponse>(
 				"http://www.onvif.org/ver20/media/wsdl/SetEQPreset",
 				"http://www.onvif.org/ver20/media/wsdl",
-				"SetEQPresetConfiguration",
+				"SetEQPreset",
 				request,
 				() => new SetEQPresetResponse(),
 				cancellationToken );

@@ -5,11 +5,7 @@ using System.Xml.Serialization;
 
 namespace SharpOnvifClient.Media2
 {
-	/// <summary>
-	/// The root element is SetEQPresetConfiguration, even though the class is named
-	/// SetEQPresetRequest.
-	/// </summary>
-	[XmlRoot("SetEQPresetConfiguration", Namespace = "http://www.onvif.org/ver20/media/wsdl")]
+	[XmlRoot("SetEQPreset", Namespace = "http://www.onvif.org/ver20/media/wsdl")]
 	public class SetEQPresetRequest : XmlContract
 	{
 		private EQPreset configurationField;
@@ -56,10 +52,7 @@ namespace SharpOnvifClient.Media2
 		}
 	}
 
-	/// <summary>
-	/// The element name keeps the Configuration suffix to match the request's root element.
-	/// </summary>
-	[XmlRoot("SetEQPresetConfigurationResponse", Namespace="http://www.onvif.org/ver20/media/wsdl")]
+	[XmlRoot("SetEQPresetResponse", Namespace="http://www.onvif.org/ver20/media/wsdl")]
 	public class SetEQPresetResponse : XmlContract
 	{
 	}
