@@ -75,6 +75,25 @@ namespace UserRun.Tests
         }
 
         [Fact]
+        public void OutputBlocksKeepTheirHundredthsWhenLoadedOrPasted()
+        {
+            var ip = IPAddress.Parse("192.0.2.1");
+            var limiter = (OutLimiter)ProgramParts.Block(ProgramParts.Config("OUTLIMITER"), ip, 0);
+            limiter.FillParams(new cOpen.Protocol.DataStructs.tag_limit { threshold = -301 });
+            Assert.Equal(-301, limiter.N_Threshold.Value);
+
+            // Pasting a channel pastes the source channel's blocks into the target's.
+            var pastedLimiter = (OutLimiter)ProgramParts.Block(ProgramParts.Config("OUTLIMITER"), ip, 1);
+            pastedLimiter.Paste(limiter);
+            Assert.Equal(-301, pastedLimiter.N_Threshold.Value);
+            var crossover = (XOver)ProgramParts.Block(ProgramParts.Config("XOVER"), ip, 0);
+            crossover.N_HighGain.Value = -301;
+            var pastedCrossover = (XOver)ProgramParts.Block(ProgramParts.Config("XOVER"), ip, 1);
+            pastedCrossover.Paste(crossover);
+            Assert.Equal(-301, pastedCrossover.N_HighGain.Value);
+        }
+
+        [Fact]
         public void LocalDeviceListIsSavedAndLoaded()
         {
             string file = Path.GetTempFileName();

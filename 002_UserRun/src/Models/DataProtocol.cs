@@ -648,9 +648,9 @@ namespace UserRun.Models
         public override BaseParam Copy()
         {
             XOver other = new XOver();
-            // This goes through the public properties, so the inverted bypass flags and the
-            // hundredths scaling are applied consistently on both sides. Each assignment also
-            // raises notifications on the new object.
+            // This goes through the public properties, so the inverted bypass flags are applied
+            // consistently on both sides; the gains are taken in hundredths as they are held.
+            // Each assignment also raises notifications on the new object.
             other.HighBypass = this.HighBypass;
             other.LowBypass = this.LowBypass;
             other.LowFreq = this.LowFreq;
@@ -659,8 +659,8 @@ namespace UserRun.Models
             other.HighFilterType = this.HighFilterType;
             other.HighFreq = this.HighFreq;
             other.HighLevel = this.HighLevel;
-            other.HighGain = this.HighGain;
-            other.LowGain = this.LowGain;
+            other.N_HighGain.Value = this.N_HighGain.Value;
+            other.N_LowGain.Value = this.N_LowGain.Value;
             return other;
         }
 
@@ -678,8 +678,8 @@ namespace UserRun.Models
                 this.HighFilterType = other.HighFilterType;
                 this.HighFreq = other.HighFreq;
                 this.HighLevel = other.HighLevel;
-                this.HighGain = other.HighGain;
-                this.LowGain = other.LowGain;
+                this.N_HighGain.Value = other.N_HighGain.Value;
+                this.N_LowGain.Value = other.N_LowGain.Value;
             }
         }
     }

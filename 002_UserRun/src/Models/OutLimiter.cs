@@ -193,9 +193,8 @@ namespace UserRun.Models
             var aud_struct = (tag_limit)Aud_struct;
             Bypass = aud_struct.bypass != 0 ? false : true;//0打开，1关闭
             Release = aud_struct.release;
-            // Goes through Threshold, which multiplies by 100 again. The whole-number raw value
-            // survives the round trip.
-            Threshold = aud_struct.threshold / 100.0f;
+            // The device value is already in hundredths, so it goes straight into N_Threshold.
+            N_Threshold.Value = aud_struct.threshold;
             this.Soft = aud_struct.soft;
             this.Ratio = aud_struct.ratio;
             this.Gain = aud_struct.gain;
@@ -218,7 +217,7 @@ namespace UserRun.Models
             OutLimiter outLimiter = new OutLimiter();
             outLimiter.Bypass = Bypass;
             outLimiter.Release = Release;
-            outLimiter.Threshold = Threshold;
+            outLimiter.N_Threshold.Value = N_Threshold.Value;
             outLimiter.Attack = Attack;
             outLimiter.Ratio = Ratio;
             outLimiter.Soft = Soft;
@@ -236,7 +235,7 @@ namespace UserRun.Models
             {
                 Bypass = outLimiter.Bypass;
                 Release = outLimiter.Release;
-                Threshold = outLimiter.Threshold;
+                N_Threshold.Value = outLimiter.N_Threshold.Value;
                 Attack = outLimiter.Attack;
                 Ratio = outLimiter.Ratio;
                 Soft = outLimiter.Soft;
