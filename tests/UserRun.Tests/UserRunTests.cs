@@ -94,6 +94,20 @@ namespace UserRun.Tests
         }
 
         [Fact]
+        public void AecSelectorReadsBackTheMasksItPacks()
+        {
+            var selector = (AECSelector)ProgramParts.Block(ProgramParts.Config("Param.SetInputLinker"), IPAddress.Parse("192.0.2.1"), -1);
+            selector.MixMatrix[1, 3].Value = true;
+            selector.MixMatrix[1, 20].Value = true;
+            object masks = selector.FillAudioStruct();
+
+            var read = (AECSelector)ProgramParts.Block(ProgramParts.Config("Param.SetInputLinker"), IPAddress.Parse("192.0.2.1"), -1);
+            read.FillParams(masks);
+            Assert.True(read.MixMatrix[1, 3].Value && read.MixMatrix[1, 20].Value);
+            Assert.False(read.MixMatrix[0, 0].Value || read.MixMatrix[1, 4].Value);
+        }
+
+        [Fact]
         public void LocalDeviceListIsSavedAndLoaded()
         {
             string file = Path.GetTempFileName();

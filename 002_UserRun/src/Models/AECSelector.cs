@@ -86,9 +86,9 @@ namespace UserRun.Models
 				{
 					for (int j = 0; j < this.InputNum; j++)
 					{
-						// The mask index is j/16 and the bit is j%16, mirroring the packing in
-						// FillAudioStruct.
-						this.MixMatrix[i, j].Value = MyConvert.UintGetBitValue((uint)selector.input_mask[i].mask[(int)Math.Floor((double)((float)j / 16f))], j % 16);
+						// Inputs 0 to 15 are in mask[0] at bit j and the rest in mask[1] at bit j-16,
+						// mirroring the packing in FillAudioStruct.
+						this.MixMatrix[i, j].Value = MyConvert.UintGetBitValue((uint)selector.input_mask[i].mask[j < 16 ? 0 : 1], j < 16 ? j : j - 16);
 					}
 				}
 			}
