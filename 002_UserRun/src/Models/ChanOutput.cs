@@ -148,9 +148,7 @@ namespace UserRun.Models
 				if (_visible != value)
 				{
 					_visible = value;
-					// Raises "visible" in lower case, while the property is named Visible.
-					// Bindings that match the name exactly may not update.
-					NotifyPropertyChanged("visible");
+					NotifyPropertyChanged("Visible");
 				}
 			}
 		}
